@@ -1,0 +1,247 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ALTATO.PlatformClient.Properties;
+
+namespace ALTATO.PlatformClient.Client
+{
+    partial class NoteFrm : Form
+    {
+
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要浏览器中将此处的内容用代码编辑器修改。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.PlBotton = new System.Windows.Forms.Panel();
+            this.PlName = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.PanelTitle = new System.Windows.Forms.Panel();
+            this.LblTitle = new System.Windows.Forms.Label();
+            this.ImgBtnMinSize = new System.Windows.Forms.ImageButton();
+            this.ImgBtnClose = new System.Windows.Forms.ImageButton();
+            this.noteUserControl1 = new ALTATO.BrowseClient.UserControlMng.NoteUserControl();
+            this.imgbtnLogo = new System.Windows.Forms.ImageButton();
+            this.PlName.SuspendLayout();
+            this.PanelTitle.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnMinSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnClose)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgbtnLogo)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.Black;
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
+            this.panel1.Location = new System.Drawing.Point(0, 83);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(5, 402);
+            this.panel1.TabIndex = 8;
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.Black;
+            this.panel3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panel3.Location = new System.Drawing.Point(965, 83);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(5, 402);
+            this.panel3.TabIndex = 9;
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.Black;
+            this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel4.Location = new System.Drawing.Point(5, 83);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(960, 4);
+            this.panel4.TabIndex = 10;
+            // 
+            // panel5
+            // 
+            this.panel5.BackColor = System.Drawing.Color.Black;
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel5.Location = new System.Drawing.Point(5, 484);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(960, 1);
+            this.panel5.TabIndex = 11;
+            // 
+            // PlBotton
+            // 
+            this.PlBotton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.PlBotton.BackgroundImage = global::ALTATO.PlatformClient.Properties.Resources.Preview_Botton;
+            this.PlBotton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.PlBotton.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PlBotton.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.PlBotton.Location = new System.Drawing.Point(0, 485);
+            this.PlBotton.Name = "PlBotton";
+            this.PlBotton.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.PlBotton.Size = new System.Drawing.Size(970, 18);
+            this.PlBotton.TabIndex = 7;
+            // 
+            // PlName
+            // 
+            this.PlName.BackgroundImage = global::ALTATO.PlatformClient.Properties.Resources.Preview_Title;
+            this.PlName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.PlName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.PlName.Controls.Add(this.imgbtnLogo);
+            this.PlName.Controls.Add(this.panel2);
+            this.PlName.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PlName.Location = new System.Drawing.Point(0, 29);
+            this.PlName.Name = "PlName";
+            this.PlName.Size = new System.Drawing.Size(970, 54);
+            this.PlName.TabIndex = 6;
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Transparent;
+            this.panel2.BackgroundImage = global::ALTATO.PlatformClient.Properties.Resources._227;
+            this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panel2.Location = new System.Drawing.Point(20, 6);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(131, 40);
+            this.panel2.TabIndex = 0;
+            // 
+            // PanelTitle
+            // 
+            this.PanelTitle.BackColor = System.Drawing.Color.DimGray;
+            this.PanelTitle.BackgroundImage = global::ALTATO.PlatformClient.Properties.Resources.login_top;
+            this.PanelTitle.Controls.Add(this.LblTitle);
+            this.PanelTitle.Controls.Add(this.ImgBtnMinSize);
+            this.PanelTitle.Controls.Add(this.ImgBtnClose);
+            this.PanelTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PanelTitle.Location = new System.Drawing.Point(0, 0);
+            this.PanelTitle.Name = "PanelTitle";
+            this.PanelTitle.Size = new System.Drawing.Size(970, 29);
+            this.PanelTitle.TabIndex = 5;
+            // 
+            // LblTitle
+            // 
+            this.LblTitle.AutoSize = true;
+            this.LblTitle.BackColor = System.Drawing.Color.Transparent;
+            this.LblTitle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.LblTitle.ForeColor = System.Drawing.Color.WhiteSmoke;
+            this.LblTitle.Location = new System.Drawing.Point(12, 9);
+            this.LblTitle.Name = "LblTitle";
+            this.LblTitle.Size = new System.Drawing.Size(170, 12);
+            this.LblTitle.TabIndex = 2;
+            this.LblTitle.Text = "智能视频综合管理系统 V2.0";
+            // 
+            // ImgBtnMinSize
+            // 
+            this.ImgBtnMinSize.BackColor = System.Drawing.Color.Transparent;
+            this.ImgBtnMinSize.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnMinSize.DownImage = global::ALTATO.PlatformClient.Properties.Resources.MiniSize_Down;
+            this.ImgBtnMinSize.FontColor = System.Drawing.Color.Empty;
+            this.ImgBtnMinSize.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.MiniSize_Hover;
+            this.ImgBtnMinSize.Location = new System.Drawing.Point(910, 2);
+            this.ImgBtnMinSize.Name = "ImgBtnMinSize";
+            this.ImgBtnMinSize.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.MiniSize_Nomal;
+            this.ImgBtnMinSize.Size = new System.Drawing.Size(28, 21);
+            this.ImgBtnMinSize.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.ImgBtnMinSize.TabIndex = 1;
+            this.ImgBtnMinSize.TabStop = false;
+            // 
+            // ImgBtnClose
+            // 
+            this.ImgBtnClose.BackColor = System.Drawing.Color.Transparent;
+            this.ImgBtnClose.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnClose.DownImage = global::ALTATO.PlatformClient.Properties.Resources.Close_Down;
+            this.ImgBtnClose.FontColor = System.Drawing.Color.Empty;
+            this.ImgBtnClose.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.Close_Hover;
+            this.ImgBtnClose.Location = new System.Drawing.Point(940, 2);
+            this.ImgBtnClose.Name = "ImgBtnClose";
+            this.ImgBtnClose.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.Close_Nomal;
+            this.ImgBtnClose.Size = new System.Drawing.Size(28, 21);
+            this.ImgBtnClose.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
+            this.ImgBtnClose.TabIndex = 1;
+            this.ImgBtnClose.TabStop = false;
+            // 
+            // noteUserControl1
+            // 
+            this.noteUserControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.noteUserControl1.Location = new System.Drawing.Point(5, 87);
+            this.noteUserControl1.Name = "noteUserControl1";
+            this.noteUserControl1.Size = new System.Drawing.Size(960, 397);
+            this.noteUserControl1.TabIndex = 12;
+            // 
+            // imgbtnLogo
+            // 
+            this.imgbtnLogo.BackColor = System.Drawing.Color.Transparent;
+            this.imgbtnLogo.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.imgbtnLogo.DownImage = null;
+            this.imgbtnLogo.FontColor = System.Drawing.Color.Black;
+            this.imgbtnLogo.HoverImage = null;
+            this.imgbtnLogo.Location = new System.Drawing.Point(738, 16);
+            this.imgbtnLogo.Name = "imgbtnLogo";
+            this.imgbtnLogo.NormalImage = null;
+            this.imgbtnLogo.Size = new System.Drawing.Size(150, 30);
+            this.imgbtnLogo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.imgbtnLogo.TabIndex = 5;
+            this.imgbtnLogo.TabStop = false;
+            // 
+            // NoteFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(970, 503);
+            this.Controls.Add(this.noteUserControl1);
+            this.Controls.Add(this.panel5);
+            this.Controls.Add(this.panel4);
+            this.Controls.Add(this.panel3);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.PlBotton);
+            this.Controls.Add(this.PlName);
+            this.Controls.Add(this.PanelTitle);
+            this.Name = "NoteFrm";
+            this.Text = "操作日志";
+            this.Load += new System.EventHandler(this.NoteFrm_Load);
+            this.PlName.ResumeLayout(false);
+            this.PanelTitle.ResumeLayout(false);
+            this.PanelTitle.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnMinSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnClose)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgbtnLogo)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Panel PlName;
+        private Panel panel2;
+        private Panel PanelTitle;
+        private Label LblTitle;
+        private ImageButton ImgBtnMinSize;
+        private ImageButton ImgBtnClose;
+        private Panel PlBotton;
+        private ImageButton imgbtnLogo;
+        private Panel panel1;
+        private Panel panel3;
+        private Panel panel4;
+        private Panel panel5;
+        private ALTATO.BrowseClient.UserControlMng.NoteUserControl noteUserControl1;
+    }
+}

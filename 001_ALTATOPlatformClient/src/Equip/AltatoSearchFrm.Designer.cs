@@ -1,0 +1,243 @@
+namespace ALTATO.PlatformClient.Equip
+{
+    partial class AltatoSearchFrm
+    {
+        private System.Windows.Forms.ImageButton ImgBtnMultiAdd;
+        private System.Windows.Forms.ImageButton ImgBtnSearch;
+        private System.Windows.Forms.ImageButton ImgBtnCancel;
+        private System.Windows.Forms.ImageButton ImgBtnSubmit;
+        private System.Windows.Forms.Timer timerGetIPArray;
+        private System.Windows.Forms.Panel panel1;
+        internal System.Windows.Forms.DataGridView dgvOnvifList;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn chk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn IP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Port;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DevName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn user;
+        private System.Windows.Forms.DataGridViewTextBoxColumn pwd;
+        private System.Windows.Forms.CheckBox chbAllSel;
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.ImgBtnMultiAdd = new System.Windows.Forms.ImageButton();
+            this.ImgBtnSearch = new System.Windows.Forms.ImageButton();
+            this.ImgBtnCancel = new System.Windows.Forms.ImageButton();
+            this.ImgBtnSubmit = new System.Windows.Forms.ImageButton();
+            this.timerGetIPArray = new System.Windows.Forms.Timer(this.components);
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.chbAllSel = new System.Windows.Forms.CheckBox();
+            this.dgvOnvifList = new System.Windows.Forms.DataGridView();
+            this.chk = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.IP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Port = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DevName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.user = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.pwd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnMultiAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnSearch)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnCancel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnSubmit)).BeginInit();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvOnvifList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ImgBtnMultiAdd
+            // 
+            this.ImgBtnMultiAdd.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnMultiAdd.DownImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Down;
+            this.ImgBtnMultiAdd.FontColor = System.Drawing.Color.Black;
+            this.ImgBtnMultiAdd.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Hover;
+            this.ImgBtnMultiAdd.Location = new System.Drawing.Point(305, 278);
+            this.ImgBtnMultiAdd.Name = "ImgBtnMultiAdd";
+            this.ImgBtnMultiAdd.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Nomal;
+            this.ImgBtnMultiAdd.Size = new System.Drawing.Size(82, 26);
+            this.ImgBtnMultiAdd.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.ImgBtnMultiAdd.TabIndex = 10;
+            this.ImgBtnMultiAdd.TabStop = false;
+            this.ImgBtnMultiAdd.Text = "批量添加设备";
+            this.ImgBtnMultiAdd.Click += new System.EventHandler(this.ImgBtnMultiAdd_Click);
+            // 
+            // ImgBtnSearch
+            // 
+            this.ImgBtnSearch.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnSearch.DownImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Down;
+            this.ImgBtnSearch.FontColor = System.Drawing.Color.Black;
+            this.ImgBtnSearch.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Hover;
+            this.ImgBtnSearch.Location = new System.Drawing.Point(105, 278);
+            this.ImgBtnSearch.Name = "ImgBtnSearch";
+            this.ImgBtnSearch.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Nomal;
+            this.ImgBtnSearch.Size = new System.Drawing.Size(66, 26);
+            this.ImgBtnSearch.TabIndex = 9;
+            this.ImgBtnSearch.TabStop = false;
+            this.ImgBtnSearch.Text = "搜索";
+            this.ImgBtnSearch.Click += new System.EventHandler(this.ImgBtnSearch_Click);
+            // 
+            // ImgBtnCancel
+            // 
+            this.ImgBtnCancel.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnCancel.DownImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Down;
+            this.ImgBtnCancel.FontColor = System.Drawing.Color.Black;
+            this.ImgBtnCancel.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Hover;
+            this.ImgBtnCancel.Location = new System.Drawing.Point(421, 278);
+            this.ImgBtnCancel.Name = "ImgBtnCancel";
+            this.ImgBtnCancel.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Nomal;
+            this.ImgBtnCancel.Size = new System.Drawing.Size(66, 26);
+            this.ImgBtnCancel.TabIndex = 8;
+            this.ImgBtnCancel.TabStop = false;
+            this.ImgBtnCancel.Text = "取  消";
+            this.ImgBtnCancel.Click += new System.EventHandler(this.ImgBtnCancel_Click);
+            // 
+            // ImgBtnSubmit
+            // 
+            this.ImgBtnSubmit.DialogResult = System.Windows.Forms.DialogResult.None;
+            this.ImgBtnSubmit.DownImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Down;
+            this.ImgBtnSubmit.FontColor = System.Drawing.Color.Black;
+            this.ImgBtnSubmit.HoverImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Hover;
+            this.ImgBtnSubmit.Location = new System.Drawing.Point(205, 278);
+            this.ImgBtnSubmit.Name = "ImgBtnSubmit";
+            this.ImgBtnSubmit.NormalImage = global::ALTATO.PlatformClient.Properties.Resources.btn_Nomal;
+            this.ImgBtnSubmit.Size = new System.Drawing.Size(66, 26);
+            this.ImgBtnSubmit.TabIndex = 7;
+            this.ImgBtnSubmit.TabStop = false;
+            this.ImgBtnSubmit.Text = "选择";
+            this.ImgBtnSubmit.Click += new System.EventHandler(this.ImgBtnSubmit_Click);
+            // 
+            // timerGetIPArray
+            // 
+            this.timerGetIPArray.Interval = 1500;
+            this.timerGetIPArray.Tick += new System.EventHandler(this.timerGetIPArray_Tick);
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.chbAllSel);
+            this.panel1.Controls.Add(this.dgvOnvifList);
+            this.panel1.Location = new System.Drawing.Point(9, 11);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(577, 254);
+            this.panel1.TabIndex = 11;
+            // 
+            // chbAllSel
+            // 
+            this.chbAllSel.AutoSize = true;
+            this.chbAllSel.Location = new System.Drawing.Point(45, 4);
+            this.chbAllSel.Name = "chbAllSel";
+            this.chbAllSel.Size = new System.Drawing.Size(15, 14);
+            this.chbAllSel.TabIndex = 10;
+            this.chbAllSel.UseVisualStyleBackColor = true;
+            this.chbAllSel.CheckedChanged += new System.EventHandler(this.chbAllSel_CheckedChanged);
+            // 
+            // dgvOnvifList
+            // 
+            this.dgvOnvifList.AllowUserToAddRows = false;
+            this.dgvOnvifList.AllowUserToDeleteRows = false;
+            this.dgvOnvifList.AllowUserToResizeRows = false;
+            this.dgvOnvifList.ColumnHeadersHeight = 20;
+            this.dgvOnvifList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvOnvifList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.chk,
+            this.IP,
+            this.Port,
+            this.DevName,
+            this.user,
+            this.pwd});
+            this.dgvOnvifList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvOnvifList.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+            this.dgvOnvifList.Location = new System.Drawing.Point(0, 0);
+            this.dgvOnvifList.MultiSelect = false;
+            this.dgvOnvifList.Name = "dgvOnvifList";
+            this.dgvOnvifList.RowHeadersWidth = 33;
+            this.dgvOnvifList.RowTemplate.Height = 23;
+            this.dgvOnvifList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvOnvifList.Size = new System.Drawing.Size(577, 254);
+            this.dgvOnvifList.TabIndex = 7;
+            this.dgvOnvifList.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DataGridView_RowPostPaint);
+            this.dgvOnvifList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvOnvifList_CellFormatting);
+            // 
+            // chk
+            // 
+            this.chk.HeaderText = "";
+            this.chk.Name = "chk";
+            this.chk.Width = 35;
+            // 
+            // IP
+            // 
+            this.IP.HeaderText = "IP";
+            this.IP.Name = "IP";
+            this.IP.ReadOnly = true;
+            // 
+            // Port
+            // 
+            this.Port.HeaderText = "端口";
+            this.Port.Name = "Port";
+            this.Port.ReadOnly = true;
+            // 
+            // DevName
+            // 
+            this.DevName.HeaderText = "设备名";
+            this.DevName.Name = "DevName";
+            this.DevName.Width = 120;
+            // 
+            // user
+            // 
+            this.user.HeaderText = "用户名";
+            this.user.Name = "user";
+            this.user.Width = 90;
+            // 
+            // pwd
+            // 
+            this.pwd.HeaderText = "密码";
+            this.pwd.Name = "pwd";
+            this.pwd.Width = 90;
+            // 
+            // AltatoSearchFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(593, 316);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.ImgBtnMultiAdd);
+            this.Controls.Add(this.ImgBtnSearch);
+            this.Controls.Add(this.ImgBtnCancel);
+            this.Controls.Add(this.ImgBtnSubmit);
+            this.Name = "AltatoSearchFrm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "设备搜索列表";
+            this.Load += new System.EventHandler(this.AltatoSearchFrm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnMultiAdd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnSearch)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnCancel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ImgBtnSubmit)).EndInit();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvOnvifList)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
