@@ -1,4 +1,4 @@
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.PlatformClient.Login;
 using ALTATO.PlatformClient.Main;
 using System;

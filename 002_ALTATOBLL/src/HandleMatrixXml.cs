@@ -4,7 +4,7 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
-using Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Utility;
 using ALTATO.Tools;
 

@@ -5,7 +5,7 @@ using System.Data;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ALTATO.Utility;
-using Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools;
 using AltatoKindType = ALTATO.Utility.DataDefine.AltatoKindType;
 using PlayStatus = ALTATO.Utility.DataDefine.PlayStatus;

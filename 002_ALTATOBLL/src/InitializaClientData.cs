@@ -255,7 +255,7 @@ namespace ALTATO.BLL
         private static void LoadConFigInfo()
         {
             IntPtr ConfigXml = IntPtr.Zero;
-            uint nRet = Altato_Client_Para.Altato_GetDeviceTreeInfo(InitializaClientPara.IntpLogin, ref ConfigXml);
+            int nRet = Altato_Client_Para.Altato_GetDeviceTreeInfo(InitializaClientPara.IntpLogin, ref ConfigXml);
             if (nRet != DataDefine.Success)
             {
                 MessageBox.Show("初始化失败！", "初始化提示");

@@ -47,6 +47,12 @@ namespace ALTATO.Utility
         [DllImport("Altato_Platform.dll", ExactSpelling = false)]
         public static extern int Altato_Logout(IntPtr loginhandle);
 
+        /// <summary>
+        /// On, playback from a storage server follows its live recording; the client turns it on
+        /// when config.ini PlaybackGoForward is "0".
+        /// </summary>
+        [DllImport("Altato_Platform.dll", ExactSpelling = false)]
+        public static extern int Altato_SetSTSRealtime(IntPtr loginhandle, bool bRealtime);
         #endregion
         #region 远程配置
 
@@ -881,6 +887,17 @@ namespace ALTATO.Utility
 		/// </summary>
 		[DllImport("TDHZ_NetParam.dll")]
 		public static extern void TDHZ_SearchDialog(fNetparam fun, IntPtr user);
+		[DllImport("TDHZ_NetParam.dll")]
+		public static extern void IPNC_Language(int language);
+		[DllImport("TDHZ_NetParam.dll")]
+		public static extern void IPNC_SearchDialog(fNetparam fun, IntPtr user);
+		#endregion
+
+		#region USB键盘
+		[DllImport("ChidUsb.dll")]
+		public static extern int ChidUsb_RegisterCallback(ChidUsbCallback callback, uint dwuser);
+		[DllImport("ChidUsb.dll")]
+		public static extern int ChidUsb_UnRegisterCallback(ChidUsbCallback callback, uint dwuser);
 		#endregion
 
 		#region 代理设置和绑定

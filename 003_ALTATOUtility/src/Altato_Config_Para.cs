@@ -187,7 +187,7 @@ namespace ALTATO.Utility
         #region 设备配置
         //调用设备配置界面
         [DllImport("Altato_Platform.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern int Altato_ConfigDeviceDlg(IntPtr iHandle, ref DeviceInfo pInfo, IntPtr parentWnd);
+        public static extern int Altato_ConfigDeviceDlg(IntPtr iHandle, ref DeviceInfo pInfo, IntPtr parentWnd, int iFlag);
         [DllImport("Altato_Platform.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern int Altato_GetCMSstatus(IntPtr iHandle);
         [DllImport("Altato_Platform.dll", CallingConvention = CallingConvention.StdCall)]

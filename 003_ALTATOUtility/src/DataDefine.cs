@@ -1011,7 +1011,7 @@ namespace ALTATO.Utility
         /// Every Ini lookup above goes through this shared reader. It must be assigned before any
         /// name method is called, or those methods return "".
         /// </summary>
-        public static IniFiles1 Ini;
+        internal static IniFiles1 Ini;
         public const int AltatoReturn = (int)EErrCode.errNone;
         public const string CompanyName = "示例信息技术有限公司";
         /// <summary>

@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ALTATO.Utility;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools;
 using ALTATO.Tools.MyString;
 using ALTATO.PlatformClient.Main;

@@ -6,7 +6,7 @@ using ALTATO.Tools;
 using ALTATO.Tools.HandleEventArgs;
 using ALTATO.BLL;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.PlatformClient.Main;
 
 namespace ALTATO.PlatformClient.Alert

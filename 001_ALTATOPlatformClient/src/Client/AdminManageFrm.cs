@@ -6,13 +6,9 @@ using System.IO.Ports;
 
 using ALTATO.Utility;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools;
-using ALTATO.Tools.TCP;
-using ALTATO.Utility.DataDefine;
-using ALTATO.Utility.ConstDefine;
-using ALTATO.Utility.Packet;
-using ALTATO.Utility.Enum;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.Tools.HandleEventArgs;
 using ALTATO.PlatformClient.Main;
 using ALTATO.PlatformClient.ClientCtrl;

@@ -7,7 +7,7 @@ using ALTATO.Tools;
 using ALTATO.Utility;
 
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 
 namespace ALTATO.PlatformClient.Client
 {

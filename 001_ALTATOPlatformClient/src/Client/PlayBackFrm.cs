@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.BLL;
 using ALTATO.Utility;
 

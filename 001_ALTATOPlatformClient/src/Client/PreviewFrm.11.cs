@@ -5,7 +5,6 @@ using ALTATO.Tools;
 using ALTATO.Utility;
 using ALTATO.PlatformClient.Preview;
 using System.Drawing;
-using ALTATO.Model;
 using ALTATO.PlatformClient.UControls;
 using System.Drawing.Imaging;
 using System.Diagnostics;
@@ -534,7 +533,6 @@ namespace ALTATO.PlatformClient.Client
             if (!lblCPURate.IsDisposed)
                 lblCPURate.Text = text;
         }
-        private PerformanceCounter pcCpuLoad;
         private void TsmiSendToWall_Click(object sender, EventArgs e)
         {
             SendToWallFrm dialog = new SendToWallFrm(PlayListItems[_optionIndex].PreviewSrc);

@@ -3,16 +3,9 @@ using System.Timers;
 using System.Threading;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
-using ALTATO.BLL.Common;
-using ALTATO.BLL.bos;
-using ALTATO.BLL.dbo;
-using ALTATO.PlatformClient.ClientCtrl.PTZ;
-using ALTATO.Tools.PTZ;
+using static ALTATO.BLL.Eng;
 using ALTATO.PlatformClient.Properties;
-using ALTATO.FireWall;
 using ALTATO.Utility;
-using ALTATO.Utility.ServerModels;
 namespace ALTATO.PlatformClient.Client
 {
     public partial class PreviewFrm : Form

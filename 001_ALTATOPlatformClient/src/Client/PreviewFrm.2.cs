@@ -7,12 +7,11 @@ using System.Windows.Forms;
 using System.Xml;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Utility;
 using ALTATO.PlatformClient.Main;
-using ALTATO.PlatformClient.Codes;
 using ALTATO.PlatformClient.Preview;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.Tools;
 
 namespace ALTATO.PlatformClient.Client

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ALTATO.BLL;
 using ALTATO.Tools;
 using ALTATO.Utility;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using PlayStatus = ALTATO.Utility.DataDefine.PlayStatus;
 using AltatoKindType = ALTATO.Utility.DataDefine.AltatoKindType;
 

@@ -2,16 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.PlatformClient.Preview;
 using ALTATO.PlatformClient.Inhot;
-using ALTATO.Utility.DataBaseTables;
 using System.Xml;
-using ALTATO.Utility.AltatoConfig;
 
 namespace ALTATO.PlatformClient.Client
 {

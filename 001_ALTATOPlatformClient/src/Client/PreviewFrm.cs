@@ -3,24 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections;
-using ALTATO.Net;
 using System.Threading;
 using System.Windows.Threading;
 using System.Diagnostics;
 using System.Xml.XPath;
-using ALTATO.PlatformClient.Util.Common;
-using ALTATO.Utility.MSLink;
 using ALTATO.Utility;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.Tools;
-using ALTATO.Data.Meta;
-using ALTATO.Data.Entity;
-using ALTATO.BLL.Entity;
 using ALTATO.BLL;
-using ALTATO.PlatformClient.Enums;
-using ALTATO.Data.Enums;
-using ALTATO.PlatformClient.Util.WindowsAPI;
-using ALTATO.PlatformClient.Util.Helper;
 namespace ALTATO.PlatformClient.Client
 {
     public partial class PreviewFrm : Form

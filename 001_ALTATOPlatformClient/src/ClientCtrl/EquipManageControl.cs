@@ -8,7 +8,7 @@ using System.Xml;
 using System.Runtime.InteropServices;
 using ALTATO.PlatformClient.Area;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Utility;
 using ALTATO.BLL.Config;
 using ALTATO.Tools;

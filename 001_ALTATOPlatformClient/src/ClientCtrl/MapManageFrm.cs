@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.PlatformClient.ClientCtrl;
 
 namespace ALTATO.PlatformClient.ClientCtrl

@@ -9,10 +9,9 @@ using ALTATO.Tools;
 using ALTATO.PlatformClient.MatrixMng;
 using ALTATO.PlatformClient.Main;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.BLL.Eng;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.PlatformClient;
-using ALTATO.PlatformClient.UControls.NoWall;
 
 #endregion
 
@@ -22,7 +21,6 @@ namespace ALTATO.PlatformClient.ClientCtrl
     {
         #region  局部变量 数据
 
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Number of areas in the wall view (1, 4, 9 or 16). The default -1 selects no layout.

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.Tools;
 using System.Data.SqlClient;
 using System.Xml;
@@ -14,7 +14,7 @@ using ALTATO.PlatformClient.ClientCtrl;
 using ALTATO.PlatformClient.MatrixMng;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 
 namespace ALTATO.PlatformClient.ClientCtrl
 {

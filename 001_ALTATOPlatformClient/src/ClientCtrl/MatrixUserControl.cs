@@ -1,10 +1,7 @@
 using ALTATO.Utility;
 using System.Windows.Forms;
 using System.Drawing;
-using ALTATO.PlatformClient.API;
 using ALTATO.PlatformClient.UControls;
-using ALTATO.PlatformClient.GlobalValue;
-using ALTATO.PlatformClient.Common;
 using ALTATO.Tools;
 using ALTATO.BLL;
 

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.Tools;
 using ALTATO.Tools.HandleEventArgs;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 
 namespace ALTATO.PlatformClient.Config
 {

@@ -5,10 +5,9 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ALTATO.Tools;
-using ALTATO.BLL.Log;
 using System.Xml;
 using System.Globalization;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.BLL;
 using ALTATO.Utility;
 

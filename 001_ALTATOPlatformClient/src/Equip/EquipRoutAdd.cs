@@ -5,10 +5,9 @@ using System.Windows.Forms;
 using ALTATO.BLL;
 using ALTATO.Utility;
 using ALTATO.PlatformClient.Main;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools.MyString;
 using ALTATO.Tools;
-using ALTATO.Tools.DataToListControl;
 
 namespace ALTATO.PlatformClient.Equip
 {

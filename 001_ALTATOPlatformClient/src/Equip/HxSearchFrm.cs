@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using System.Runtime.InteropServices;
 using ALTATO.Utility;
 

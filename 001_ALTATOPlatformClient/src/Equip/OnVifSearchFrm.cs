@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALTATO.Utility;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using System.Xml;
 using System.Runtime.InteropServices;
 using System.Threading;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO;
 using System.Runtime.InteropServices;  //要调用DLL里面的函数、请先加这个命名空间
 using ALTATO.Utility;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ALTATO.BLL.Init;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.BLL;
 namespace ALTATO.PlatformClient.Login
 {

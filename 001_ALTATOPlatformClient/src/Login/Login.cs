@@ -333,19 +333,19 @@ namespace ALTATO.PlatformClient.Login
             for (int i = 0; i < dirs.Length; i++)
             {
                 string aPath = dirs[i];
-                string aName = aPath.Substring(aPath.LastIndexOf("\\") + 1);
+                string aName = aPath.Substring(aPath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 cbbLang.Items.Add(new ListItem(aPath,aName));
             }
             IniFiles ifs = new IniFiles(InitializaClientPara.ConfigFilePath + "\\XML\\config.ini"); 
             string strLang = ifs.IniReadvalue("Language", "FileName");
             // Example: a FileName of "...\Language\Lang1\a.ini" gives name "...\Language\Lang1"
             // and then "Lang1", the folder name shown in the list. An empty value or one with no
-            // backslash throws here.
-            string name = strLang.Substring(0,strLang.LastIndexOf("\\"));
+            // path separator throws here.
+            string name = strLang.Substring(0,strLang.LastIndexOfAny(new char[] { '\\', '/' }));
             // Setting Text selects the matching folder entry and fires
             // cbbLang_SelectedIndexChanged, which is attached in the constructor. That handler
             // rewrites the language entry in config.ini and reloads the labels.
-            cbbLang.Text = name.Substring(name.LastIndexOf("\\") + 1);
+            cbbLang.Text = name.Substring(name.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
             if (InitializaClientPara.IsAutoLogin)
             {

@@ -2,7 +2,7 @@ namespace ALTATO.PlatformClient.MapMng
 {
         using ALTATO.Tools;
     using ALTATO.BLL;
-    using ALTATO.BLL.Eng;
+    using static ALTATO.BLL.Eng;
     using ALTATO.Utility;
     using ALTATO.PlatformClient.UControls;
     using System.Collections;
@@ -466,7 +466,7 @@ namespace ALTATO.PlatformClient.MapMng
             /// the item is unchecked. A double-click toggles enlargement, and the border is redrawn
             /// afterwards to fit the tile's new bounds.
             /// </summary>
-            private void uc_UcOnClickedEvent(HandleEventArgs.PreviewArgs e)
+            private void uc_UcOnClickedEvent(Tools.HandleEventArgs.PreviewArgs e)
             {
                 UcPreviewCtl uc = ReserchUcByOrder(e.UcName);
                 if (uc != null)

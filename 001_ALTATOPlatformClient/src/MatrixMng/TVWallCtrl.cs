@@ -6,7 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 
 namespace ALTATO.PlatformClient.MatrixMng
 {

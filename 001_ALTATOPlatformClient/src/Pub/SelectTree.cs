@@ -9,7 +9,6 @@ using ALTATO.BLL;
 using ALTATO.Utility;
 using ALTATO.Tools;
 using ALTATO.PlatformClient;
-using ALTATO.PlatformClient.Organization;
 using ALTATO.PlatformClient.UControls;
 namespace ALTATO.PlatformClient.Pub
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using ALTATO.BLL;
 using ALTATO.Tools;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.PlatformClient.Client;
 using ALTATO.Tools.HandleEventArgs;
 namespace ALTATO.PlatformClient.UControls

@@ -6,10 +6,10 @@ using System.Xml;
 using System.Runtime.InteropServices;
 using ALTATO.Tools;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools.HandleEventArgs;
 using ALTATO.Utility;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 
 namespace ALTATO.PlatformClient.UControls
 {

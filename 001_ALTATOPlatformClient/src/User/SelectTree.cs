@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ALTATO.Utility.DataDefine;
+using static ALTATO.Utility.DataDefine;
 using ALTATO.PlatformClient.Main;
 using ALTATO.Tools;
 using ALTATO.Tools.HandleEventArgs;

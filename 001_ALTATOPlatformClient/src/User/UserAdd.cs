@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.PlatformClient.Properties;
 using ALTATO.Tools;
 using ALTATO.Tools.MyString;

@@ -3,7 +3,7 @@ using ALTATO.Utility;
 using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Tools;
 
 namespace ALTATO.BrowseClient.ClientCtrl

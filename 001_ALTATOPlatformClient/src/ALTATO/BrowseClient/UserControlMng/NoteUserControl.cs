@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using ALTATO.Tools;
-using ALTATO.BLL.Eng;
+using static ALTATO.BLL.Eng;
 using ALTATO.Utility;
 
 namespace ALTATO.BrowseClient.UserControlMng
