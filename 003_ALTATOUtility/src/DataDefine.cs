@@ -594,6 +594,28 @@ namespace ALTATO.Utility
         }
 
         /// <summary>
+        /// Route sources ticked in EquipRoutAdd, as tree kinds (the route tree holds kinds 0-2).
+        /// </summary>
+        public enum AltatoKind
+        {
+            Dc = (int)AltatoKindType.CS,//central server / lower platform
+            Eq = (int)AltatoKindType.DVR//recorder
+        }
+        /// <summary>
+        /// Compared with TreeNode.ImageIndex in the preview group tree.
+        /// </summary>
+        public enum DevSubType
+        {
+            NVR16064020 = 26//icon of a group whose patrol is running; such a group is not dragged again
+        }
+        /// <summary>
+        /// Rights bit positions, as AltatoPurview (bit n = 2^n).
+        /// </summary>
+        public enum EPrivilegePosition
+        {
+            E_POS_PREVIEW = (int)AltatoPurview.LookVideo//6, live preview
+        }
+        /// <summary>
         /// This is a form mode tag. Values start at 1, so 0 is not a valid tag.
         /// </summary>
         public enum FrmTag
@@ -613,7 +635,9 @@ namespace ALTATO.Utility
         public enum UserType
         {
             Nomal = 0,
-            Admin = 1
+            Admin = 1,
+            NomalUser = Nomal,
+            SuperUser = Admin
         }
         public enum IsVideo
         {
@@ -625,7 +649,11 @@ namespace ALTATO.Utility
             EAlarmType_dvr_io = 1,
             EAlarmType_dvr_videomove = 2,
             EAlarmType_dvr_vidoconceal = 3,
-            EAlarmType_dvr_videolost = 4
+            EAlarmType_dvr_videolost = 4,
+            DeviceFault = EAlarmType_dvr_io,//its source tree holds the alarm inputs
+            VAI = EAlarmType_dvr_videomove,
+            AltatoAlarm = EAlarmType_dvr_vidoconceal,
+            DisAlarm = EAlarmType_dvr_videolost
         }
         public enum AlertActionType
         {
@@ -633,7 +661,11 @@ namespace ALTATO.Utility
             PtzUnion = 1,//云台联动
             Video = 2,//视频预览
             AlertOutput = 3,//告警输出
-            MatrixOut = 4//解码输出
+            MatrixOut = 4,//解码输出
+            CallPreset = PtzUnion,
+            Record = Video,//rb7 "Recording"
+            Tooput = AlertOutput,
+            Matrix = MatrixOut
         }
         public enum AlarmType
         {
@@ -685,13 +717,15 @@ namespace ALTATO.Utility
             AlarmStatus_destroy,//告警自动消失
             AlarmStatus_manudestroy,//人工消出
             AlarmStatus_ack,//告警确认
-            AlarmStatus_undef//未定义
+            AlarmStatus_undef,//未定义
+            save = 1//DtAlert status text "1" = alarm active (callback numbering, see REPORT)
         }
 
         public enum WallPlayStatus
         {
             Stop = 0,
-            Play = 1
+            Play = 1,
+            STOP = Stop
         }
         /// <summary>
         /// This login name is reserved for the system administrator.
@@ -732,7 +766,25 @@ namespace ALTATO.Utility
             /// <summary>
             /// 1023 = 2^10 - 1. A new permission at position 10 would need All to become 2047.
             /// </summary>
-            All = 1023//所有10个权限
+            All = 1023,//所有10个权限
+            P_EQPMNG = EquipPara,
+            MatrixView = EquipPara,//TV-wall right on a matrix node is granted as 16
+            DEVICE_CONTROL_VOICE_TALK = Speaker,
+            TwowayAudio = Speaker,
+            View = LookVideo,
+            预览 = LookVideo,
+            PURVIEW_CH_PREVIEW = LookVideo,
+            PURVIEW_CH_MT_PREVIEW = LookVideo,
+            History = VideoRollBack,
+            Record = VideoRollBack,
+            PURVIEW_CH_RECPLAYBACK = VideoRollBack,
+            FilePlayUpDownload = VideoDownLoad,
+            ReplayEdit = VideoDownLoad,//clipping goes with the download right
+            PTZ = HeadControl,
+            PTZControl = HeadControl,
+            Ptzctrl = HeadControl,
+            ALTATO_RIGHT_PTZ_CONTROL = HeadControl,
+            ANTSALLPUR = All//a whole mask, compared with rightMask, not a position
         }
 
         public enum ParenCheckState
@@ -792,8 +844,40 @@ namespace ALTATO.Utility
 
             DVRS_TYPE_ONVIF = 6001,//ONVIF
 
-            DVRS_TYPE_HAIXIN = 4003//海芯
+            DVRS_TYPE_HAIXIN = 4003,//海芯
 
+            Altato_HengYi_4k = HY1000,
+            Altato_HengYi_9k = HY1001,
+            Altato_TL_3k = TL2000,
+            Altato_TL_3k_No = DVRS_TYPE_TONGLI_1,
+            Altato_HaiKang_DVS = HK3000,
+            Altato_DH_DVS = DH4000,
+            Altato_DL_DVR = DL,
+            ALTATO = DVRS_TYPE_ALTATO,
+            AltatoDVR = DVRS_TYPE_ALTATO,
+            Altato_EN_DVR = DVRS_TYPE_ALTATO,
+            Inhot = DVRS_TYPE_INHOT,
+            Altato_YH_DVR = DVRS_TYPE_INHOT,
+            Altato_IpcCamera = DVRS_TYPE_TDHZ,
+            Altato_CF_DVR = DVRS_TYPE_CF,
+            Altato_DJL_DVR = DVRS_TYPE_TKL_DVR1,
+            Altato_XM_DVR_3k = DVRS_TYPE_XM,
+            ANTSXMNET = DVRS_TYPE_XM,
+            Altato_ZhiLin_DVR = DVRS_TYPE_ZL,
+            AWDVR = DVRS_TYPE_JB_1,
+            Altato_YAWEI_1 = DVRS_TYPE_JB_1,
+            AWDVR8 = DVRS_TYPE_JB_2,
+            Altato_YAWEI_2 = DVRS_TYPE_JB_2,
+            Altato_HuangHe = DVRS_TYPE_HH,
+            Altato_ONVIF_IpcCamera = DVRS_TYPE_ONVIF,
+            Altato_HX_DVR = DVRS_TYPE_HAIXIN,
+            Altato_EN_DVR_No = 6002,//恩智单路; AltatoSearchFrm serves 6000/6002/6003
+            MATRIX_Type_HK_Camera = 102,//only type offered for a matrix kind
+            MATRIX_CONF_TYPE = 103,//matrix host; EquipAdd compares it with a kind id
+            ANTSENCODER = 10001,
+            ANTSDECODER = 10002,
+            ANTSSCREEN = 10003,
+            ANTSCENTER = 10004
         }
 
         //录像存储类型
@@ -805,12 +889,29 @@ namespace ALTATO.Utility
             RecordType_LinkedRecord = 3,//联动录像
             RecordType_MobileLinked = 4,//移动侦测
             RecordType_AlarmLinked = 5,//告警联动录像
+            Record_All = RecordType_AllRecord,
+            ERECORD_TYPE_NORMAL = RecordType_AllRecord,
+            ERECORD_TYPE_MANUAL = RecordType_ManualRecord,
+            ERECORD_TYPE_MOTION = RecordType_MobileLinked,
+            ERECORD_TYPE_ALARM = RecordType_AlarmLinked,
+            ERECORD_TYPE_CHEAT = 6,//video tampering
+            ERECORD_TYPE_DISK = 7
         }
         //存储地
         public enum ERecordPlace
         {
             ERecordPlace_centerServer = 0,//中心服务器
             ERecordPlace_equipment = 1,//前端设备
+            ERECORD_PLACE_CENTER = ERecordPlace_centerServer,
+            ARecordServer = ERecordPlace_centerServer,
+            NRU = ERecordPlace_centerServer,
+            FromNRU = ERecordPlace_centerServer,
+            ERECORD_PLACE_DEVICE = ERecordPlace_equipment,
+            ARecordDevice = ERecordPlace_equipment,
+            Device = ERecordPlace_equipment,
+            FromRemoteDevice = ERecordPlace_equipment,
+            CMS = ERecordPlace_equipment,//device-side file playback (Altato_StartFileEx), despite the name
+            ONDEVICES = ERecordPlace_equipment
         }
         public enum OpenWinParaType
         {
@@ -823,6 +924,20 @@ namespace ALTATO.Utility
             EventOri,//事件联动
             Port,//通道参数管理
             MatrixOp,//矩阵控制
+            Win_hardware = EquipPara,
+            设备检查权限 = EquipPara,
+            Win_LookLive = LookVideo,
+            实时查看 = LookVideo,
+            Win_HistroyPlay = VideoRollBack,
+            录像回放 = VideoRollBack,
+            Win_HistroyPlayDownload = VideoDownLoad,
+            录像下载 = VideoDownLoad,
+            Win_HeadControl = HeadControl,
+            云台控制 = HeadControl,
+            Win_Broad = Speaker,
+            设备控制 = Speaker,
+            Win_TV = MatrixOp,
+            同步任务 = MatrixOp
         }
         //数据库排序项
         public enum SortLog
@@ -852,7 +967,102 @@ namespace ALTATO.Utility
             enc = 10,
             dec = 11,
             wall = 12,
-            Map = 20
+            Map = 20,
+            CompanyKind = Area,
+            ANTSAREA = Area,
+            ALTATO_L_USR = Area,
+            Group = Area,
+            MapGroup = Area,
+            ALTATO_DOM_ROOT = Area,
+            ALTATO_INSTANCE_KIND_ROOT = Area,
+            DepartmentKind = CS,//upper bound "kind <= DepartmentKind": areas and CS
+            ALTATO_TREE_INFO = CS,//upper bound: areas and CS
+            ECouncil = CS,//upper bound: areas and CS
+            ANTSDEV = CS,
+            ALTATO_L_GRP = CS,
+            ALTATO_DOM_PLAT = CS,
+            ALTATO_INSTANCE_KIND_ENTERPRISE = CS,
+            ALTATO_DVR = DVR,
+            ALTATO_CASSADETOP = DVR,
+            ALTATO_SERVER_TYPE = DVR,
+            Type_Kind_Video = DVR,
+            Type_Kind_IpcSpeedDome = DVR,//an IPC/speed dome is added as a dvr with its own type
+            ANTSCHL = DVR,
+            DEVICE_DVR = DVR,
+            DEV_CHANNEL_GROUP = DVR,//the node that holds the channels
+            node = DVR,//parent of the channels in the preview list
+            dvrEncoder = DVR,
+            AMTS_DVR = DVR,
+            ALTATO_DOM_DEVICEGROUP = DVR,
+            ALTATO_INSTANCE_KIND_CORPORATE = DVR,//also the upper bound of the map device tree
+            ToAnts单元 = DVR,
+            ALTATO_KIND_NRU = STS,
+            ALTATO_STORAGE_TYPE = STS,
+            CENTERSERVER = STS,//opens EquipParaMng (record plan, routes)
+            ECouncilMemberCamera = STS,//its record plan is read with Altato_GetSTDeviceRecordPlanInfo
+            ALTATO_DOM_NAS = STS,
+            ALTATO_INSTANCE_KIND_VSU = STS,
+            AreaKind = DS,//matrix node whose walls the TV-wall tree lists
+            ECouncilHub = DS,
+            ALTATO_CASSADE = DS,
+            ALTATO_MATRIX = DS,
+            ALTATO_MATRIX_TYPE = DS,
+            Type_Kind_MatrixCamera = DS,
+            ToAnts拾音器 = DS,
+            ALTATO_DOM_MONITORAREA = DS,
+            FLEXGRIDWALL = DS,//wall-owning device as seen in tvEquip (kinds <= 6)
+            TSSERVER = TS,
+            ALTATO_INSTANCE_KIND_PROXY = TS,
+            DecoderChannel = almin,//drawn with the alarm-input icon on maps
+            ALTATO_INSTANCE_KIND_VIDEO_OUTPUT = almin,//second kind of the map device tree; maps hold \enc= and \almin= only
+            AltatoDevice = almin,
+            ALTATO_DOM_SENBER = almin,
+            ALTATO_NET = enc,
+            ALTATO_KIND_MATRIX = enc,
+            ALTATO_INSTANCE_KIND_CAMERA = enc,
+            ALTATO_DOM_CAMERA = enc,
+            AMCU_CAMERA = enc,
+            AltatoKindCamera = enc,
+            AltatoKind_Matrix_OutPut = enc,
+            AltatoGrp = enc,
+            AutoContent = enc,
+            CHANNEL_VIDEO = enc,
+            DEV = enc,
+            MatrixKind = enc,
+            ToAltatoDecoder = enc,
+            kind_video = enc,
+            AltatoPlan = enc,//channel entry of a storage server's record plan
+            ALTATO_STENCH_TYPE = dec,
+            ALTATO_INSTANCE_KIND_DECODER = dec,
+            Wall = wall,
+            kind_wall = wall,
+            AltatoKind_TVWall = wall,
+            AltatoPhyVideoWall = wall,
+            ECouncilMatrix = wall,
+            ALTATO_DOM_SCREEN = wall,
+            ALTATO_INSTANCE_KIND_START_WALL = wall,
+            ALTATO_L_MAP = Map,
+            Picture = Map,
+            NMap = 101,//map node of the map-admin tree; must differ from Map (same switch)
+            ALTATO_INSTANCE_KIND_VIRTUAL_BLOCK_REGION = NMap,
+            ANTSPLAN = 102,//102-119: names of things the device tree never holds
+            DEVICE_MDVR = 103,
+            DEVICE_IPC = 104,
+            DEVICE_MIPC = 105,
+            ALTATO_IPC_TYPE = 106,
+            ALTATO_L_MKZ_FSU = 107,
+            ToAnts音柱 = 108,
+            ToAnts调音台 = 109,
+            ALTATO_DOM_TRAFFICLABEL = 110,
+            ALTATO_DOM_POLICECENTER = 111,
+            ALTATO_DOM_POLICELABEL = 112,
+            ALTATO_DOM_PTZ = 113,
+            ALTATO_DOM_MICROPHONE = 114,
+            ALTATO_DOM_USER = 115,
+            ALTATO_INSTANCE_KIND_GROUP = 116,
+            ALTATO_INSTANCE_KIND_USER = 117,
+            ALTATO_INSTANCE_KIND_AUDIO = 118,
+            ALTATO_INSTANCE_KIND_INPORT = 119
         }
         /// <summary>
         /// 设备状态(NO为离线；Yes为在线对应枚举小于等于0即为离线运行的设备；枚举大于等于1即为在线运行的设备)
@@ -861,6 +1071,12 @@ namespace ALTATO.Utility
         {
             NoOnline = 0,
             Online = 1,
+            ALTATO_OFF_LINE = NoOnline,
+            Offline = NoOnline,
+            ALTATO_ON_LINE = Online,
+            ASTATUS_ONLINE = Online,
+            ONLINE = Online,
+            AltatoSNormal = Online
         }
         /// <summary>
         /// 树状态
@@ -891,6 +1107,9 @@ namespace ALTATO.Utility
             No = 0,
             Time = 1,
             Union = 2,
+            视频关闭 = No,
+            定时视频 = Time,
+            报警视频 = Union
         }
         /// <summary>
         /// 编码串口类型（串口与解码器连接成功后大于等于1 才为解码器，小于则为串口）
@@ -906,6 +1125,10 @@ namespace ALTATO.Utility
             HalfMonitor = 3,//半速球机
 
             GunVoice = 4,//枪机带声音
+            Decvice_YTDoomCamera = Monitor,
+            Decvice_YTGunCamera = Gun,
+            Decvice_YTHermibalDomeCamera = HalfMonitor,
+            Decvice_YTAVGuiCamera = GunVoice
         }
         /// <summary>
         /// 平台机构关系
@@ -945,7 +1168,15 @@ namespace ALTATO.Utility
             DevicePara = 1,//设备参数
             Video = 2,//视频
             Sounds = 3,//声音
-            Matrix = 4//矩阵
+            Matrix = 4,//矩阵
+            EquipPara = DevicePara,
+            ALTATO_DVRPARA = DevicePara,
+            LookVideo = Video,
+            ALTATO_SETDUTY = Video,//the only tree that reaches the channels
+            Speaker = Sounds,
+            ALTATO_BINDPURVIEW = Sounds,
+            MartixLook = Matrix,
+            ALTATO_EQUIP = Matrix//the only tree that reaches the matrix (DS) nodes
         }
         public enum SortAlarm
         {
@@ -967,6 +1198,23 @@ namespace ALTATO.Utility
             DelDevice = 3,//删除设备
             TreeChange = 4,//树改变
             FirstOnLine = 5,//第一次在线
+            bhestatus = DeviceIsOnLine,//status event; the new status comes in "type"
+            CallBackTypeConNectDevice = DeviceIsOnLine,
+            DeclareState = DeviceIsOnLine,
+            DEVICE_CONNECT_SUCCESS = DeviceIsOnLine,
+            DEVICE_CONNECT_FAIL = DeviceIsOnLine,
+            OnLine = DeviceIsOnLine,
+            OffLine = DeviceIsOnLine,
+            STATUS_EQUIPMENT_ONLINE = DeviceIsOnLine,
+            STATUS_EQUIPMENT_OFFLINE = DeviceIsOnLine,
+            connectb = DeviceIsOnLine,
+            connectc = DeviceIsOnLine,
+            benameupdate = UpdataChannelName,
+            CallBackTypeConNectDeviceName = UpdataChannelName,
+            DeclareNameChange = UpdataChannelName,
+            nrutreechange = TreeChange,
+            RegionOrLayoutDeleted = TreeChange,
+            STATUS_USER_CONFIGURATION_CHANGED = TreeChange
         }
         public enum PlayStatus//播放视频状态
         {
@@ -974,20 +1222,70 @@ namespace ALTATO.Utility
             Preview = 1,//预览
             AlertPreview = 2,//报警预览
             PreviewAndAlert = 3,//预览和报警预览
-            CyclePreview = 4//巡回预览
+            CyclePreview = 4,//巡回预览
+            无 = No,
+            NoPlay = No,
+            bNoPlay = No,
+            Null = No,
+            Init = No,
+            Stop = No,
+            Close = No,
+            close = No,
+            PLAY_STATUS_STOP = No,
+            Straight = No,//HandlePreviewXml.IsHaveNoPlayPanel counts it as the empty panel
+            预览 = Preview,
+            Play = Preview,
+            Playing = Preview,
+            PrePlay = Preview,
+            Start = Preview,
+            preview = Preview,
+            bPreview = Preview,
+            PREVIEW = Preview,
+            PLAY__STATUS_PREVIEW = Preview,
+            报警预览 = AlertPreview,
+            PreAlert = AlertPreview,
+            bAlertPreview = AlertPreview,
+            主动报警预览 = PreviewAndAlert,//alarm video pushed into a preview panel, PreviewSrc kept (TansAltatoPreviewByAlert)
+            LinkAlert = PreviewAndAlert,//must equal 主动报警预览, or TansAltatoPreviewByAlert does nothing
+            bMobilePreview = PreviewAndAlert,
+            AlertPlay = PreviewAndAlert,
+            Waiting = PreviewAndAlert,
+            PLAY_STATUS_PREVIEWBACK = PreviewAndAlert,
+            轮询分组 = CyclePreview,
+            Cycle = CyclePreview,
+            CyclePriv = CyclePreview,
+            TimerMon = CyclePreview,
+            PREVIEW_PATROL = CyclePreview,
+            PLAY_STATUS_CYCLE = CyclePreview,
+            bInstantReplay = CyclePreview,//PreviewFrm.4 saves it with iCurCycIndex and PreviewFrm.2 restores it as a patrol
+            Alert = CyclePreview,//PreviewFrm.8 restarts a slot that is still cycling with it
+            预览报警 = 5,//treated as a preview by HandlePreviewPanel.Altato_Preview, never set
+            Exception = 6//excluded by HandlePreviewXml.CheckIsPlay, never set
         }
 
         public enum AudioStatus//播放音频状态
         {
             No = 0,
-            Yes = 1
+            Yes = 1,
+            AUDIO_CLOSE = No,
+            atClose = No,
+            NotAudio = No,
+            forbid = No,
+            AUDIO_OPEN = Yes,
+            atOpen = Yes,
+            HaveAudio = Yes,
+            active = Yes
         }
         public enum ENEVideoStandard
         {
             ENEVideoStandard_none,
             ENEVideoStandard_ntsc,
             ENEVideoStandard_pal,
-            ENEVideoStandard_secam
+            ENEVideoStandard_secam,
+            NTSC = ENEVideoStandard_ntsc,
+            PAL = ENEVideoStandard_pal,
+            SECAM = ENEVideoStandard_secam,
+            RGB = 4
         }
         public enum AreaKind
         {
@@ -999,7 +1297,17 @@ namespace ALTATO.Utility
             /// </summary>
             AreaKind_a4,
             AreaKind_a9,
-            AreaKind_a16
+            AreaKind_a16,
+            OneWin = AreaKind_a1,
+            OneWindow = AreaKind_a1,
+            AreaOfType1X1 = AreaKind_a1,
+            OnlyVideo = AreaKind_a1,//wall playback of one camera (MatrixVideoPlayBack)
+            FourWindow = AreaKind_a4,
+            AreaOfType1X4 = AreaKind_a4,//4 areas, rtareatype 2
+            NineWindow = AreaKind_a9,
+            AreaOfType3X3 = AreaKind_a9,
+            SixteenWindow = AreaKind_a16,
+            AreaOfType4X4 = AreaKind_a16
         }
         /// <summary>
         /// Both Success and AltatoReturn equal errNone (0). Success is a settable static, while

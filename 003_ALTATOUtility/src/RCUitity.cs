@@ -484,6 +484,7 @@ namespace ALTATO.Utility
         public Int64 PlayMiniSeconds;           //上一次播放的时间,setPosition时使用
         public ushort SameSeconds;              //相同时间，不必出发setpostion
         public bool IsCuyVideo;                 //系统录像
+        public uint seconds;                    //上一次定时器读到的播放时间(秒)，与SameSeconds一起判断是否卡住
     }
 
     /// <summary>
@@ -545,6 +546,22 @@ namespace ALTATO.Utility
     /// <param name="handle"></param>
     /// <param name="nState"></param>
     public delegate void PlayBackStateCallback(int nPort, IntPtr handle, int nState);
+    /// <summary>
+    /// 回放状态: the nState of PlayBackStateCallback (2 render failed and -1 old graphics card
+    /// are compared as numbers).
+    /// </summary>
+    public enum AltatoPlaybackState
+    {
+        ALTATO_PB_PLAY_END = 0,
+        ALTATO_PB_FIRST_FRAME = 1
+    }
+    /// <summary>
+    /// 连接状态: the link state Altato_GetCurTime reports for a playback.
+    /// </summary>
+    public enum AltatoLinkState
+    {
+        ALTATO_LinkState_Fail = -1
+    }
 
     /// <summary>
     /// 视频查看数据
@@ -673,6 +690,18 @@ namespace ALTATO.Utility
         /// </summary>
         STOP,
         START,
+        ALTATO_SWITCH_OFF = STOP,
+        CammerClose = STOP,
+        StopPTZ = STOP,
+        StopScan = STOP,
+        Stop = STOP,
+        CLose = STOP,
+        ALTATO_SWITCH_ON = START,
+        CammerOpen = START,
+        StartPTZ = START,
+        StartScan = START,
+        Start = START,
+        Open = START,
     }
 
     public enum Cammer
@@ -737,6 +766,121 @@ namespace ALTATO.Utility
         PTZ_END_TRACK,//结束轨迹
         PTZ_CLEAR_PATROL,//清除预置点
 
+        //辅助开关（云台辅助功能下拉框）
+        LIGHT = PTZ_LIGHT_POWER,
+        WIPER = PTZ_RAIN_POWER,
+        BLOW = PTZ_FAN_POWER,
+        HOT = PTZ_HEATER_POWER,
+
+        //停止
+        CmrMove = PTZ_STOP_ALL,//sent with 0 on mouse-up to stop the drag steering (PreviewFrm.4)
+        ZoomStop = PTZ_STOP_ALL,//sent when the patrol editor opens (PreviewPartoFrm)
+
+        //拉远/变倍-
+        ZoomOut = PTZ_FOCUS_ZOOMOUT,
+        CammerZoomDown = PTZ_FOCUS_ZOOMOUT,
+        zoomReduce = PTZ_FOCUS_ZOOMOUT,
+        ALTATO_CAMERA_ZOOM_OUT = PTZ_FOCUS_ZOOMOUT,
+        //拉近/变倍+
+        ZoomIn = PTZ_FOCUS_ZOOMIN,
+        CammerZoomUp = PTZ_FOCUS_ZOOMIN,
+        zoomAdd = PTZ_FOCUS_ZOOMIN,
+        ALTATO_CAMERA_ZOOM_IN = PTZ_FOCUS_ZOOMIN,
+        //聚焦+（近）
+        FocusNear = PTZ_FOCUS_FORWARD,
+        CammerFocusUp = PTZ_FOCUS_FORWARD,
+        focusAdd = PTZ_FOCUS_FORWARD,
+        ALTATO_CAMERA_FOCUS_NEAR = PTZ_FOCUS_FORWARD,
+        //聚焦-（远）
+        FocusFar = PTZ_FOCUS_BAKWARD,
+        CammerFocusDown = PTZ_FOCUS_BAKWARD,
+        focusReduce = PTZ_FOCUS_BAKWARD,
+        ALTATO_CAMERA_FOCUS_FAR = PTZ_FOCUS_BAKWARD,
+        //光圈+
+        IrisOpen = PTZ_CIRCLE_ZOOMOUT,
+        CammerCircleUp = PTZ_CIRCLE_ZOOMOUT,
+        irisAdd = PTZ_CIRCLE_ZOOMOUT,
+        ALTATO_CAMERA_IRIS_OPEN = PTZ_CIRCLE_ZOOMOUT,
+        //光圈-
+        IrisClose = PTZ_CIRCLE_ZOOMIN,
+        CammerCircleDown = PTZ_CIRCLE_ZOOMIN,
+        irisReduce = PTZ_CIRCLE_ZOOMIN,
+        ALTATO_CAMERA_IRIS_CLOSE = PTZ_CIRCLE_ZOOMIN,
+
+        //上
+        TiltUp = PTZ_TURN_UP,
+        CammerUP = PTZ_TURN_UP,
+        up = PTZ_TURN_UP,
+        UP_LONG = PTZ_TURN_UP,
+        ALTATO_CAMERA_TILT_UP = PTZ_TURN_UP,
+        //下
+        TiltDown = PTZ_TURN_DOWN,
+        CammerDown = PTZ_TURN_DOWN,
+        down = PTZ_TURN_DOWN,
+        ALTATO_CAMERA_TILT_DOWN = PTZ_TURN_DOWN,
+        //左
+        PanLeft = PTZ_TURN_LEFT,
+        CammerLeft = PTZ_TURN_LEFT,
+        left = PTZ_TURN_LEFT,
+        LEFT_LONG = PTZ_TURN_LEFT,
+        ALTATO_CAMERA_PAN_LEFT = PTZ_TURN_LEFT,
+        //右
+        PanRight = PTZ_TURN_RIGHT,
+        CammerRight = PTZ_TURN_RIGHT,
+        right = PTZ_TURN_RIGHT,
+        RIGHT_LONG = PTZ_TURN_RIGHT,
+        ALTATO_CAMERA_PAN_RIGHT = PTZ_TURN_RIGHT,
+        //左上
+        LeftUp = PTZ_TURN_UPLEFT,
+        CammerUpLeft = PTZ_TURN_UPLEFT,
+        LEFT_UP = PTZ_TURN_UPLEFT,
+        ALTATO_CAMERA_UPLEFT = PTZ_TURN_UPLEFT,
+        //右上
+        RightUp = PTZ_TURN_UPRIGHT,
+        CammerUpRight = PTZ_TURN_UPRIGHT,
+        RIGHT_UP = PTZ_TURN_UPRIGHT,
+        ALTATO_CAMERA_UPRIGHT = PTZ_TURN_UPRIGHT,
+        //左下
+        LeftDown = PTZ_TURN_DOWNLEFT,
+        CammerDownLeft = PTZ_TURN_DOWNLEFT,
+        LEFT_DOWN = PTZ_TURN_DOWNLEFT,
+        ALTATO_CAMERA_DOWNLEFT = PTZ_TURN_DOWNLEFT,
+        //右下
+        RightDown = PTZ_TURN_DOWNRIGHT,
+        CammerDownRight = PTZ_TURN_DOWNRIGHT,
+        RIGHT_DOWN = PTZ_TURN_DOWNRIGHT,
+        ALTATO_CAMERA_DOWNRIGHT = PTZ_TURN_DOWNRIGHT,
+        //自动扫描
+        AutoScan = PTZ_AUTO_SCAN,
+        CammerAuto = PTZ_AUTO_SCAN,
+        AUTO = PTZ_AUTO_SCAN,
+        stopScan = PTZ_AUTO_SCAN,//PreviewFrm.12 toggles the scan with it, start and stop
+        ALTATO_CAMERA_SPSCAN = PTZ_AUTO_SCAN,
+
+        //预置点
+        setPreset = PTZ_SET_VIEWPORT,
+        ALTATO_SET_POINT = PTZ_SET_VIEWPORT,
+        callPreset = PTZ_TURN_VIEWPORT,
+        ALTATO_CALL_POINT = PTZ_TURN_VIEWPORT,
+
+        //巡航
+        PATROLOP = PTZ_ADDPORT_PATROL,//adds one point (preset, dwell, speed) to the patrol
+        PATROLSTART = PTZ_BEGIN_PATROL,
+        ALTATO_CALL_PATTERN = PTZ_BEGIN_PATROL,
+        StopOP = PTZ_END_PATROL,
+        ALTATO_STOP_PATTERN = PTZ_END_PATROL,
+        PRESETDEL = PTZ_CLEAR_PATROL,
+
+        //轨迹
+        ALTATO_SET_TRACK = PTZ_SET_TRACK,
+        ALTATO_RUN_TRACK = PTZ_BEGIN_TRACK,
+        ALTATO_STOP_TRACK = PTZ_END_TRACK,
+        ALTATO_CALL_TRACK = PTZ_END_TRACK,//second press of the track-record button, ends the recording
+
+        //无对应云台命令
+        FILTER = 100,
+        WATER = 101,
+        PULSE = 102,
     }
     public struct TPTZName
     {
@@ -752,6 +896,8 @@ namespace ALTATO.Utility
         PTZTpye_preset, ////预置点
         PTZTpye_curiser, ////巡航
         PTZTpye_trace, ////轨迹
+        ALTATO_PTZ = PTZTpye_preset, ////预置点名称
+        ALTATO_PATTERN = PTZTpye_curiser, ////巡航名称
     }
 
     ////视频查询条件
@@ -797,6 +943,10 @@ namespace ALTATO.Utility
         /// </summary>
         Stream_Sub = 0,
         Stream_Main,
+        SubStream = Stream_Sub,
+        sub = Stream_Sub,
+        MainStream = Stream_Main,
+        primary = Stream_Main,
     }
     #endregion
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
@@ -918,7 +1068,18 @@ namespace ALTATO.Utility
 
         INHOT_MEDIATYPE1080P = 22,						//1080p输出往图像带宽，内存格式
 
-
+        INHOT_STOP = INHOT_ENDROAM,						//结束漫游（预览，btnEndRoam）
+        INHOT_AUTOROAM = INHOT_AUTOROAM30,				//预览初始模式，对应默认选中的Rb30
+        INHOT_THREEROAM = INHOT_AUTOROAM30,				//预览Rb30/Rb45/Rb60
+        INHOT_ACTION_AUTO30 = INHOT_AUTOROAM30,			//回放30度
+        INHOT_ACTION_AUTO45 = INHOT_AUTOROAM45,			//回放45度
+        INHOT_ACTION_AUTO60 = INHOT_AUTOROAM60,			//回放60度
+        INHOT_HORIZONALWATER = INHOT_AUTOROAMHORIZONTAL,	//预览横向
+        INHOT_ACTION_LINEHORIZONAL = INHOT_AUTOROAMHORIZONTAL,	//回放横向
+        INHOT_VERTICALWATER = INHOT_AUTOROAMVERTICAL,		//预览纵向
+        INHOT_ACTION_LINEVERTICAL = INHOT_AUTOROAMVERTICAL,	//回放纵向
+        INHOT_ACTION_SPLITVIEW = INHOT_VIEWNUM,			//分屏，actionData为画面数1/2/4/9
+        INHOT_ACTION_SET_SPLITSPEED = 100,				//分屏速度，无对应的SDK动作
     }
     /// <summary>
     /// The progress struct is passed by reference, so the callee sees the caller's copy.

@@ -153,7 +153,7 @@ namespace ALTATO.PlatformClient.MapMng
                 //开启对讲
                 if (!Pv1.isVoice)
                 {
-                    Int32 val = Altato_Client_Para.Altato_StartVoiceTalk(InitializaClientPara.IntpLogin, cammerId, InitializaClientData.GetDevTypeByChOid(PreviewSrc));
+                    bool val = Altato_Client_Para.Altato_StartVoiceTalk(InitializaClientPara.IntpLogin, cammerId, InitializaClientData.GetDevTypeByChOid(PreviewSrc));
                     Pv1.isVoice = true;
                     Pv1.btnVoice.DownImage = Properties.Resources.voiceOpen;
                     Pv1.btnVoice.NormalImage = Properties.Resources.voiceOpen;
@@ -161,7 +161,7 @@ namespace ALTATO.PlatformClient.MapMng
                 }
                 else
                 {
-                    Int32 val = Altato_Client_Para.Altato_StopVoiceTalk(InitializaClientPara.IntpLogin);
+                    bool val = Altato_Client_Para.Altato_StopVoiceTalk(InitializaClientPara.IntpLogin);
                     Pv1.isVoice = false;
                     Pv1.btnVoice.DownImage = Properties.Resources.voiceClose;
                     Pv1.btnVoice.NormalImage = Properties.Resources.voiceClose;

@@ -22,7 +22,7 @@ namespace ALTATO.PlatformClient.User
 		private System.ComponentModel.IContainer components = null;
 	    private TreeView tv;
         public ImageButton sbut;
-        public ParenCheckState ParengCheckState;
+        public CheckState ParengCheckState;
         public bool ParentTag = false;
         public string NoteStr = "";
         public string OriStr = "";
@@ -143,15 +143,15 @@ namespace ALTATO.PlatformClient.User
         {
             // Bound: every loaded node is pre-checked. Unbound: none is. Absent: NoteStr keeps
             // whatever the caller set.
-            if (ParengCheckState == ParenCheckState.绑定)
+            if (ParengCheckState == CheckState.Checked)
             {
                 NoteStr = this.OriStr;
             }
-            else if (ParengCheckState == ParenCheckState.不绑定)
+            else if (ParengCheckState == CheckState.Unchecked)
             {
                 NoteStr = "";
             }
-            else if (ParengCheckState == ParenCheckState.不存在)
+            else if (ParengCheckState == CheckState.Indeterminate)
             {
 
             }
