@@ -7,7 +7,7 @@ dotnet build ALTATO.slnx -nologo -v q
 export MONO_IOMAP=all
 cd tests/ALTATO.Tests/bin
 if [ -n "${DISPLAY:-}" ]; then
-    mono xunit.console.exe ALTATO.Tests.dll -parallel none "$@"
+    mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none "$@"
 else
-    xvfb-run -a -s "-screen 0 1600x1000x24" mono xunit.console.exe ALTATO.Tests.dll -parallel none "$@"
+    xvfb-run -a -s "-screen 0 1600x1000x24" mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none "$@"
 fi

@@ -126,38 +126,20 @@ API int32_t Altato_GetCMSstatus(void *h)
     return ERR_NONE;
 }
 
-/* Licence from <license channels=".." expires="YYYY-MM-DD HH:MM:SS"/>; time in seconds. */
-static void license(int64_t *channels, int64_t *expires_s)
-{
-    xmlNodePtr lic = store_section("license");
-    int64_t exp = client_parse(attr(lic, "expires"));
-    *channels = attr_ll(lic, "channels", 64);
-    *expires_s = exp < 0 ? client_parse("2099-12-31 23:59:59") / 1000 : exp / 1000;
-}
-
+/* The licence limits of the platform: no licence is held here, so the queries are refused. */
 API int32_t Altato_GetCmsLimit(void *h, int64_t *channels, int64_t *time_s)
 {
-    int64_t c, t;
-    if (!api_enter(h)) return ERR_ACCESS;
-    license(&c, &t);
-    api_leave();
-    if (channels) *channels = c;
-    if (time_s) *time_s = t;
-    return ERR_NONE;
+    return ERR_ACCESS;
 }
 
 API int32_t Altato_GetLimitChannel(void *h, int32_t *channels)
 {
-    int64_t c = 0, t = 0;
-    int32_t rc = Altato_GetCmsLimit(h, &c, &t);
-    if (channels) *channels = (int32_t)c;
-    return rc;
+    return ERR_ACCESS;
 }
 
 API int32_t Altato_GetLimitTime(void *h, int64_t *time_s)
 {
-    int64_t c = 0;
-    return Altato_GetCmsLimit(h, &c, time_s);
+    return ERR_ACCESS;
 }
 
 API int32_t Altato_ReleaseXML(void *h, void *p)

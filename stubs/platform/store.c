@@ -34,7 +34,7 @@ static char g_data_dir[4096];
 
 static xmlNodePtr tree_root_of(xmlDocPtr doc);
 
-static const char *SECTIONS[] = { "license", "users", "tree", "maps", "linkages", "oplog", "alarmlog" };
+static const char *SECTIONS[] = { "users", "tree", "maps", "linkages", "oplog", "alarmlog" };
 
 void stub_log(const char *fmt, ...)
 {

@@ -101,11 +101,31 @@ namespace ALTATO.PlatformClient.Main
             frm.Show();
         }
 
-        /// <summary>The module window of a slot, or null while it is not part of the program.</summary>
+        /// <summary>The module window of a slot.</summary>
         private Form CreateModule(OpenForm slot)
         {
             switch (slot)
             {
+                case OpenForm.PreviewForm:
+                    return new Client.PreviewFrm();
+                case OpenForm.PlayBackForm:
+                    return new Client.PlayBackFrm();
+                case OpenForm.MapForm:
+                    return new Client.MapFrm();
+                case OpenForm.MatrixForm:
+                    return new Client.MatrixFrm();
+                case OpenForm.NoteForm:
+                    return new Client.NoteFrm();
+                case OpenForm.ClientConfigForm:
+                    return new Client.ClientConfigFrm();
+                case OpenForm.EquipManageForm:
+                    return new Client.EquipManageFrm();
+                case OpenForm.AdminManageForm:
+                    return new Client.AdminManageFrm();
+                case OpenForm.AlertManageForm:
+                    return new ClientCtrl.AlertManageFrm();
+                case OpenForm.MapManageForm:
+                    return new ClientCtrl.MapManageFrm();
                 default:
                     return null;
             }
