@@ -359,7 +359,7 @@ namespace ALTATO.Player
                 for (int i = 0; i <= videoPath.Length - 1; i++)
                 {
                     //获取文件名
-                    int _StringDD = videoPath[i].LastIndexOf('\\') + 1;
+                    int _StringDD = videoPath[i].LastIndexOfAny(new char[] { '\\', '/' }) + 1;
                     string _names = videoPath[i].ToString().Substring(_StringDD, videoPath[i].Length - _StringDD);
 
                     //将文件名加入显示列表
@@ -747,7 +747,7 @@ namespace ALTATO.Player
                     for (int i = 0; i < openDialog.FileNames.Length; i++)
                     {
                         //获取文件名
-                        int _StringDD = openDialog.FileNames[i].LastIndexOf('\\') + 1;
+                        int _StringDD = openDialog.FileNames[i].LastIndexOfAny(new char[] { '\\', '/' }) + 1;
                         string _names = openDialog.FileNames[i].ToString().Substring(_StringDD, openDialog.FileNames[i].Length - _StringDD);
 
                         //将文件名加入显示列表
@@ -1142,7 +1142,7 @@ namespace ALTATO.Player
                 for (int i = 0; i <= videoPath.Length - 1; i++)
                 {
                     //获取文件名
-                    int _StringDD = videoPath[i].LastIndexOf('\\') + 1;
+                    int _StringDD = videoPath[i].LastIndexOfAny(new char[] { '\\', '/' }) + 1;
                     string _names = videoPath[i].ToString().Substring(_StringDD, videoPath[i].Length - _StringDD);
 
                     //将文件名加入显示列表
