@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Timers;
 using System.Windows.Forms;
 using static ALTATO.BLL.Eng;
@@ -25,7 +26,7 @@ namespace ALTATO.PlatformClient.Client
             this.Text = Ini.IniReadvalue("MainCaption", "Caption2");
             this.Load += new EventHandler(PlayBackFrm_Load);
             this.Disposed += new EventHandler(PlayBackFrm_Disposed);
-            panel6.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\200.png");
+            panel6.BackgroundImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "200.png")));
             label23 = new Label();
             label23.AutoSize = true;
             label23.BackColor = Color.Transparent;
@@ -83,7 +84,7 @@ namespace ALTATO.PlatformClient.Client
             lblCPURate.Location = new Point(this.PlName.Width - 82, 18);
             // Image.FromFile throws if the file is missing and keeps the file locked while the
             // image is alive.
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png")));
             imgbtnLogo.Location = new Point(this.PlName.Width - 380, 12);
             timerCPURate.Start();
             this.PlayBackControl.Language();

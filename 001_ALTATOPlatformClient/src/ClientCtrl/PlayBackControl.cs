@@ -2724,6 +2724,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             // 
             // dtPbSelct
             // 
+            this.dtPbSelct.CustomFormat = "yyyy-MM-dd";
             this.dtPbSelct.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtPbSelct.Location = new System.Drawing.Point(17, 106);
             this.dtPbSelct.MaxDate = new System.DateTime(9998, 12, 10, 0, 0, 0, 0);
