@@ -6,7 +6,8 @@
  * audio flag and picture settings. A playback is a clock that runs with wall time x 2^speed,
  * stops on pause and at the end of the recording. Recordings come from each channel's daily
  * pattern in the store (<enc recordings="08:00-09:00,...">), so a search for any day finds
- * that day's segments, up to now. Snapshots, clips and downloads write small placeholder files
+ * that day's segments, up to now. A playback that starts reports its first frame to the
+ * client's playback-state callback a moment later, from a thread of its own. Snapshots, clips and downloads write small placeholder files
  * (a valid BMP for snapshots) into the folder the client names; downloads report progress to
  * the client's callback from a worker thread. Work state, PTZ names and PTZ control type are
  * here too.
@@ -595,6 +596,35 @@ API int32_t Altato_GetPlatPZTProtocol(void *h, const char *oid, char **xml) { re
 
 /* ---- recorded playback ---------------------------------------------------------------------------- */
 
+#define PB_FIRST_FRAME 1         /* the client's AltatoPlaybackState.ALTATO_PB_FIRST_FRAME */
+
+struct first_frame { int id; void *hwnd; };
+
+/* As a decoder would, a moment after the start; no lock is held during the call. */
+static void *first_frame_thread(void *arg)
+{
+    struct first_frame f = *(struct first_frame *)arg;
+    free(arg);
+    usleep(200000);
+    api_enter_nohandle();
+    State_cb cb = g_cb_playback_state;
+    int playing = sess_get(f.id, S_FILE) != NULL;
+    api_leave();
+    if (cb && playing) cb(f.id, f.hwnd, PB_FIRST_FRAME);
+    return NULL;
+}
+
+static void first_frame(int id, void *hwnd)
+{
+    pthread_t th;
+    struct first_frame *f = malloc(sizeof *f);
+    if (!f) return;
+    f->id = id;
+    f->hwnd = hwnd;
+    if (pthread_create(&th, NULL, first_frame_thread, f) != 0) free(f);
+    else pthread_detach(th);
+}
+
 /* file: "<storage server or device oid>\\replay=<record name>" as found by a search;
  * length and offset in seconds; the clock runs from offset to length. */
 API int32_t Altato_PlayFile(void *h, const char *file, const char *channel, void *hwnd, uint32_t length,
@@ -623,6 +653,7 @@ API int32_t Altato_PlayFile(void *h, const char *file, const char *channel, void
         s->start = offset;
         clk_start(&s->clk, 0, length, offset);
         if (id) *id = s->id;
+        first_frame(s->id, hwnd);
     }
     api_leave();
     return rc;
@@ -647,6 +678,7 @@ API BOOL32 Altato_StartFileEx(void *h, const char *oid, const int32_t *channels,
         s->hwnd = hwnd ? hwnd[i] : NULL;
         s->start = begin;
         clk_start(&s->clk, begin, end, begin);
+        first_frame(s->id, s->hwnd);
     }
     api_leave();
     return all;
