@@ -2374,6 +2374,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             this.PanelBack.Name = "PanelBack";
             this.PanelBack.Size = new System.Drawing.Size(1022, 376);
             this.PanelBack.TabIndex = 12;
+            this.PanelBack.SizeChanged += new System.EventHandler(this.PanelBack_SizeChanged);
             // 
             // plBorder
             // 

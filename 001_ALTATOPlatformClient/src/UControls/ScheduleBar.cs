@@ -612,6 +612,7 @@ namespace ALTATO.PlatformClient.UControls
             this.Name = "ScheduleBar";
             this.Size = new System.Drawing.Size(1135, 128);
             this.Load += new System.EventHandler(this.ScheduleBar_Load);
+            this.Resize += new System.EventHandler(this.ScheduleBar_Resize);
             this.ResumeLayout(false);
             this.PerformLayout();
 
