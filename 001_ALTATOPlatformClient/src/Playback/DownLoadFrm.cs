@@ -97,7 +97,7 @@ namespace ALTATO.PlatformClient.Playback
 
         /// <summary>
         /// Starts one download task per channel with checked recordings: the channel's file list
-        /// from the search, less the uncheckedFiles files, into DownLoadPath\&lt;channel name&gt;.
+        /// from the search, less the unchecked files, into DownLoadPath\&lt;channel name&gt;.
         /// </summary>
         private void ImgBtnDownLoad_Click(object sender, EventArgs e)
         {
@@ -123,7 +123,7 @@ namespace ALTATO.PlatformClient.Playback
                 int num = 0;
                 XmlDocument xd = HandlePlaybackXml.DownLoadxmlfile(DownLoadVideo, video.Oid, EcRecordPlace, dtSelect, ref num);
                 // The file list holds every recording of the channel, in the rows' order; the
-                // uncheckedFiles ones are taken out.
+                // unchecked ones are taken out.
                 List<DataGridViewRow> rows = new List<DataGridViewRow>();
                 List<BarProcess> process = new List<BarProcess>();
                 XmlNodeList files = xd.GetElementsByTagName("ListItem");
