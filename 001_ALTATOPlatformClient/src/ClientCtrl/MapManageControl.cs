@@ -900,7 +900,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                         MessageBox.Show(this, BLL.Eng.Ini.IniReadvalue("Common", "Oprfail"), BLL.Eng.Ini.IniReadvalue("Common", "Prompt"));
                         return;
                     }
-                    tvEquipMap.Nodes.Remove((MapNode));
+                    MapNode.Remove();
                     pMap.BackgroundImage = global::ALTATO.PlatformClient.Properties.Resources._124;
                     pMap.Enabled = false;
                     DeletePanels("");

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using static ALTATO.BLL.Eng;
@@ -18,7 +19,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             this.Text = Ini.IniReadvalue("MainCaption", "Caption10");
             // Image.FromFile throws if the language folder lacks this file, and keeps the file
             // locked while the image lives.
-            panel2.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\261.png");
+            panel2.BackgroundImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "261.png"));
             InitializaClientData.setFormFont(this);
         }
 
@@ -39,7 +40,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             this.ImgBtnMinSize.Click += new System.EventHandler(this.ImgBtnMinSize_Click);
             this.Disposed += new EventHandler(MapManageFrm_Disposed);
             mapManageControl1.Language();
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png"));
             // Puts the logo 380 pixels left of the name bar's right edge, e.g. width 1128 gives x
             // = 748.
             imgbtnLogo.Location = new Point(PlName.Width - 380, 12);
