@@ -1041,7 +1041,8 @@ API int32_t Altato_GetMapInfo(void *h, const char *area, char **out)
         out_attr_ll(o, "map_pid", attr_ll(m, "pid", 0));
         out_attr(o, "area", attr(m, "area"));
         out_attr(o, "name", attr(m, "name"));
-        out_attr_ll(o, "crc32", img ? crc32_of(img, len) : 0);
+        /* signed, as the client reads it with int.Parse (HandleCommonAttribute.GetNode) */
+        out_attr_ll(o, "crc32", img ? (int32_t)crc32_of(img, len) : 0);
         out_attr_ll(o, "size", (long long)len);
         out_attr_ll(o, "userdata", attr_ll(m, "userdata", 0));
         free(img);

@@ -830,6 +830,14 @@ namespace ALTATO.PlatformClient.ClientCtrl
         /// </summary>
         public void HandleEquipCallBack(int eventtype, string oid, int type, string name)
         {
+            // Device events arrive on the platform's thread; the icons are changed on the
+            // control's own thread.
+            if (this.PlMap.InvokeRequired)
+            {
+                Utility.DeviceInfoCallback reloadele = HandleEquipCallBack;
+                this.Invoke(reloadele, new object[] { eventtype, oid, type, name });
+                return;
+            }
             // Errors are shown to the user rather than thrown back into the main form's event.
             try
             {

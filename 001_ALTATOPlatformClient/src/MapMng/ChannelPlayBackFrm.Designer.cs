@@ -298,6 +298,9 @@ namespace ALTATO.PlatformClient.MapMng
             // 
             // dtMonthCal
             // 
+            // A custom format needs its pattern: without one Mono shows no text, and the query
+            // parses the text.
+            this.dtMonthCal.CustomFormat = "yyyy-MM-dd";
             this.dtMonthCal.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtMonthCal.Location = new System.Drawing.Point(26, 140);
             this.dtMonthCal.MaxDate = new System.DateTime(9998, 12, 10, 0, 0, 0, 0);
