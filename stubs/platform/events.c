@@ -9,9 +9,9 @@
  *     online <oid> / offline <oid>  a device comes on-line / goes off-line
  * Alarms go into the alarm log and reach the client's alarm callback as <xmlLink> XML, with the
  * channels of the enabled linkage rules on that source as children; device status changes reach
- * the device-info callback. Callbacks are queued while the store lock is held and delivered by
- * the worker with no lock held. This file also has the client's alarm calls (arm / disarm,
- * clear, alarm outputs) and the callback registrations.
+ * the device-info callback. Callbacks are queued while the store lock is held and delivered with
+ * no lock held, each by a short thread the worker starts and waits for. This file also has the
+ * client's alarm calls (arm / disarm, clear, alarm outputs) and the callback registrations.
  */
 #define _GNU_SOURCE
 #include "platform.h"
@@ -462,6 +462,14 @@ static void deliver(struct event *e)
     }
 }
 
+/* A thread that has run the client's (managed) code keeps Mono from exiting while it lives, so
+ * each event is handed over by a thread of its own that ends with it. */
+static void *deliver_thread(void *arg)
+{
+    deliver(arg);
+    return NULL;
+}
+
 static void *worker(void *arg)
 {
     pthread_mutex_lock(&g_evlock);
@@ -481,7 +489,9 @@ static void *worker(void *arg)
             }
             pthread_mutex_unlock(&g_evlock);
             if (!e) break;
-            deliver(e);
+            pthread_t t;
+            if (pthread_create(&t, NULL, deliver_thread, e) == 0) pthread_join(t, NULL);
+            else deliver(e);
             free(e->s1);
             free(e->s2);
             free(e);
