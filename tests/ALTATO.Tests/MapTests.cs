@@ -393,6 +393,13 @@ namespace ALTATO.Tests
             }
             Assert.True(WaitFor(() => (string)Icon(plMap, Corridor).Image.Tag == "Monitor"));
 
+            // the work-state refresh reads recording and signal of both recorders without a fault
+            int start = MessageCount();
+            TestEnv.Run(() => TestEnv.Call(map, "timerDVRState_Tick", map, EventArgs.Empty));
+            Assert.Empty(MessagesSince(start));
+            Assert.Equal(2, TestEnv.Get<System.Collections.ArrayList>(map, "DevOidList").Count);
+            Assert.Equal("Monitor", TestEnv.Run(() => Icon(plMap, Gate).Image.Tag));
+
             TestEnv.Run(() => TestEnv.Call(frm, "ImgBtnClose_Click", frm, EventArgs.Empty));
             Assert.False(InitializaClientPara.isOpen[(int)OpenForm.MapForm]);
         }
