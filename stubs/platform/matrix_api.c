@@ -5,8 +5,11 @@
  * its split (layout 1 = 1x1, 2 = 2x2, 3 = 3x3, 4 = 4x4, 0 = not split), the focused area and
  * one <pane rid=".."> per area with the channels switched to it (status 3 = on screen, period
  * = seconds in the rotation), the rotation (cycle) flag, brightness, contrast and audio output.
- * Areas beyond the current split keep their channels and come back when the wall is split again.
- * Recorded playback on a wall is a virtual clock in milliseconds kept in memory.
+ * Turning an area's rotation on puts its first channel on screen when none is. Areas beyond the
+ * current split keep their channels and come back when the wall is split again.
+ * A decoder keeps the split its walls use for recorded playback (playlayout), set by splitting the
+ * decoder itself; the walls' own splits stay as they are. Recorded playback on a wall is a virtual
+ * clock in milliseconds kept in memory.
  * The "rootid" argument of every call is always "\" and is not used.
  */
 #define _GNU_SOURCE
@@ -129,25 +132,23 @@ API int32_t Altato_QueryAllAudio(void *h, const char *root_unused, const char *m
     return ERR_NOT_SUPPORT;
 }
 
-/* num: AreaKind 1..4 = 1x1, 2x2, 3x3, 4x4, 0 = not split. oid: a wall, or a decoder (all its walls). */
+/* num: AreaKind 1..4 = 1x1, 2x2, 3x3, 4x4, 0 = not split. oid: a wall (its live split), or a
+ * decoder (the split of recorded playback on its walls). */
 API int32_t Altato_SetAreaOfWall(void *h, const char *root_unused, const char *oid, int16_t num)
 {
-    int rc = ERR_NONE, walls = 0;
+    int rc = ERR_NONE;
     if (!api_enter(h)) return ERR_ACCESS;
     xmlNodePtr n = tree_find(oid);
-    if (!n) rc = ERR_NOT_EXIST;
+    if (!n || (node_kind(n) != KIND_WALL && node_kind(n) != KIND_DS && node_kind(n) != KIND_DEC)) rc = ERR_NOT_EXIST;
     else if (num < 0 || num > 4) rc = ERR_BAD_ARG;
-    else {
-        xmlNodePtr only = node_kind(n) == KIND_WALL ? n : NULL;
-        for (xmlNodePtr w = only ? only : n->children; w; w = only ? NULL : w->next) {
-            if (!is_tree_node(w) || node_kind(w) != KIND_WALL) continue;
-            set_attr_ll(w, "layout", num);     /* areas beyond the split are kept, only hidden */
-            for (int rid = 1; rid <= pane_count(w); rid++) pane_get(w, rid, 1);
-            if (attr_ll(w, "focus", 0) > pane_count(w)) set_attr(w, "focus", "0");
-            walls++;
-        }
-        if (!walls) rc = ERR_NOT_EXIST;
-        else store_commit(h, "SetAreaOfWall", "%s split %d (%d areas per wall)", oid, num, num * num);
+    else if (node_kind(n) != KIND_WALL) {
+        set_attr_ll(n, "playlayout", num);
+        store_commit(h, "SetAreaOfWall", "%s plays recordings in %d areas", oid, num * num);
+    } else {
+        set_attr_ll(n, "layout", num);     /* areas beyond the split are kept, only hidden */
+        for (int rid = 1; rid <= pane_count(n); rid++) pane_get(n, rid, 1);
+        if (attr_ll(n, "focus", 0) > pane_count(n)) set_attr(n, "focus", "0");
+        store_commit(h, "SetAreaOfWall", "%s split %d (%d areas)", oid, num, num * num);
     }
     api_leave();
     return rc;
@@ -159,7 +160,7 @@ API int32_t Altato_SetDisplayStandard(void *h, const char *root_unused, const ch
     if (!api_enter(h)) return ERR_ACCESS;
     xmlNodePtr w = wall_find(walloid);
     if (!w) rc = ERR_NOT_EXIST;
-    else if (type < 0 || type > 3) rc = ERR_BAD_ARG;
+    else if (type < 0 || type > 4) rc = ERR_BAD_ARG;     /* 0 none, 1 NTSC, 2 PAL, 3 SECAM, 4 RGB */
     else {
         set_attr_ll(w, "standard", type);
         store_commit(h, "SetDisplayStandard", "%s standard %d", walloid, type);
@@ -284,6 +285,9 @@ API int32_t Altato_SetAreaTurn(void *h, const char *root_unused, const char *wal
     if (!api_enter(h)) return ERR_ACCESS;
     int rc = pane_for(walloid, rid, &p);
     if (rc == ERR_NONE) {
+        xmlNodePtr shown = NULL;
+        FOR_CHILDREN(s, p, "src") if (attr_ll(s, "status", 0) == 3) shown = s;
+        if (run && !shown && first_child(p, "src")) set_attr(first_child(p, "src"), "status", "3");
         set_attr(p, "cycle", run ? "1" : "0");
         store_commit(h, "SetAreaTurn", "%s area %u rotation %s", walloid, rid, run ? "on" : "off");
     }

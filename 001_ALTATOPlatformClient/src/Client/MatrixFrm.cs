@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using static ALTATO.BLL.Eng;
@@ -27,7 +28,7 @@ namespace ALTATO.PlatformClient.Client
             LblTitle.Text = InitializaClientPara.SoftTitle;
             this.Text = Ini.IniReadvalue("MainCaption", "Caption4");
 
-            panel2.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\154.png");
+            panel2.BackgroundImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "154.png")));
             InitializaClientData.setFormFont(this);
         }
 
@@ -134,7 +135,7 @@ namespace ALTATO.PlatformClient.Client
             this.MatrixUserControl.Location = new Point(0, 83);
             this.Controls.Add(this.MatrixUserControl);
             this.MatrixUserControl.Language();
-            this.imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            this.imgbtnLogo.NormalImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png")));
             this.imgbtnLogo.Location = new Point(PlName.Width - 380, 12);
         }
     }

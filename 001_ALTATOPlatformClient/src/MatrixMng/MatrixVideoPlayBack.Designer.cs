@@ -313,6 +313,8 @@ namespace ALTATO.PlatformClient.MatrixMng
             // 
             // dtPbSelct
             // 
+            // Mono shows a custom format with no pattern as empty text, which the search reads.
+            this.dtPbSelct.CustomFormat = "yyyy-MM-dd";
             this.dtPbSelct.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtPbSelct.Location = new System.Drawing.Point(488, 42);
             this.dtPbSelct.MaxDate = new System.DateTime(9998, 12, 10, 0, 0, 0, 0);
