@@ -312,13 +312,11 @@ namespace ALTATO.PlatformClient.ClientCtrl
             this.tsbAlertUpdate.Size = new System.Drawing.Size(79, 24);
             this.tsbAlertUpdate.Text = "修改告警";
             this.tsbAlertUpdate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.tsbAlertUpdate.Visible = false;
             // 
             // toolStripSeparator8
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 23);
-            this.toolStripSeparator8.Visible = false;
             // 
             // tsbAlertDelete
             // 
