@@ -7,7 +7,8 @@
  *     alarm <oid> 1 [type [text]]   start an alarm on that source
  *     alarm <oid> 0                 end it
  *     online <oid> / offline <oid>  a device comes on-line / goes off-line
- * Alarms go into the alarm log and reach the client's alarm callback as <xmlLink> XML, with the
+ * Alarms go into the alarm log and reach every alarm callback the client registered (the preview
+ * and the map each register one), each with its own copy of the <xmlLink> XML, with the
  * channels of the enabled linkage rules on that source as children; device status changes reach
  * the device-info callback. Callbacks are queued while the store lock is held and delivered by
  * the worker with no lock held. This file also has the client's alarm calls (arm / disarm,
@@ -28,7 +29,9 @@
 #define POLL_MS 250
 
 DeviceInfo_cb g_cb_devinfo;
-Alarm_cb g_cb_alarm;
+/* Every distinct alarm callback registered, in registration order. */
+static Alarm_cb *g_cb_alarms;
+static int g_cb_alarm_count, g_cb_alarm_cap;
 State_cb g_cb_preview_state, g_cb_playback_state;
 MatrixChange_cb g_cb_matrix;
 MatrixTurn_cb g_cb_matrix_turn;
@@ -335,7 +338,7 @@ API int32_t Altato_SetAlarmOutState(void *h, const char *oid, BOOL32 open)
     return n ? ERR_NONE : ERR_NOT_EXIST;
 }
 
-/* ---- callback registrations (one slot each; the last registration wins) ---------------------------- */
+/* ---- callback registrations (one slot each, the last registration wins; alarms keep them all) ------ */
 
 API int32_t Altato_RegisterDeviceInfoCB(void *h, DeviceInfo_cb cb)
 {
@@ -347,11 +350,24 @@ API int32_t Altato_RegisterDeviceInfoCB(void *h, DeviceInfo_cb cb)
 
 API BOOL32 Altato_RegisterAlarmCB(void *h, Alarm_cb cb, uint32_t user)
 {
+    int ok = 1, i;
     if (!api_enter(h)) return 0;
-    g_cb_alarm = cb;
+    for (i = 0; i < g_cb_alarm_count && g_cb_alarms[i] != cb; i++) {}
+    if (cb && i == g_cb_alarm_count) {
+        if (g_cb_alarm_count == g_cb_alarm_cap) {
+            int cap = g_cb_alarm_cap ? 2 * g_cb_alarm_cap : 4;
+            Alarm_cb *a = realloc(g_cb_alarms, cap * sizeof *a);
+            if (a) {
+                g_cb_alarms = a;
+                g_cb_alarm_cap = cap;
+            }
+        }
+        if (g_cb_alarm_count < g_cb_alarm_cap) g_cb_alarms[g_cb_alarm_count++] = cb;
+        else ok = 0;
+    }
     g_cb_alarm_user = user;
     api_leave();
-    return 1;
+    return ok;
 }
 
 /* Stored only: nothing is decoded, so there are no frame or link states to report. */
@@ -446,7 +462,9 @@ static void deliver(struct event *e)
 {
     api_enter_nohandle();
     DeviceInfo_cb devinfo = g_cb_devinfo;
-    Alarm_cb alarm = g_cb_alarm;
+    int nalarm = e->type == EV_ALARM ? g_cb_alarm_count : 0;
+    Alarm_cb *alarms = nalarm ? malloc(nalarm * sizeof *alarms) : NULL;
+    if (alarms) memcpy(alarms, g_cb_alarms, nalarm * sizeof *alarms);
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
         if (d) device_set_online(d, 1);
@@ -456,10 +474,13 @@ static void deliver(struct event *e)
      * be waiting for the store lock in another call. */
     if (e->type == EV_DEVINFO && devinfo) {
         devinfo(e->a, e->s1, e->b, e->s2 ? e->s2 : "");
-    } else if (e->type == EV_ALARM && alarm) {
-        char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
-        if (p) alarm(&p);
+    } else if (e->type == EV_ALARM && alarms) {
+        for (int i = 0; i < nalarm; i++) {
+            char *p = strdup(e->s1);      /* each handler frees its own copy with Altato_ReleaseXML */
+            if (p) alarms[i](&p);
+        }
     }
+    free(alarms);
 }
 
 static void *worker(void *arg)

@@ -151,9 +151,9 @@ void media_stop_all(void);
 /* ---- events.c -------------------------------------------------------------------------- */
 void events_start(void);
 void events_stop(void);
-/* Callback slots; set under the store lock, read by the worker under it. */
+/* Callback slots; set under the store lock, read by the worker under it (the alarm callbacks
+ * are kept in events.c). */
 extern DeviceInfo_cb g_cb_devinfo;
-extern Alarm_cb      g_cb_alarm;
 extern State_cb      g_cb_preview_state, g_cb_playback_state;
 extern MatrixChange_cb g_cb_matrix;
 extern MatrixTurn_cb g_cb_matrix_turn;
