@@ -238,7 +238,7 @@ namespace ALTATO.PlatformClient.Alert
             groupBox5.Visible = action != AlertActionType.PtzUnion && action != AlertActionType.MatrixOut;
             groupBox5.Text = action == AlertActionType.Video ? Ini.IniReadvalue("AlertVideoSelect", "groupBox3") : Ini.IniReadvalue("AlertLookSelect", "groupBox4");
             rbEnd3.Visible = action == AlertActionType.Look;
-            if (!rbEnd3.Visible && rbEnd3.Checked)
+            if (action != AlertActionType.Look && rbEnd3.Checked)
                 rbEnd1.Checked = true;
         }
 
@@ -357,7 +357,8 @@ namespace ALTATO.PlatformClient.Alert
                 MessageBox.Show(this, Ini.IniReadvalue("AlertAdd", "show2"), Ini.IniReadvalue("Common", "Prompt"));
                 return false;
             }
-            if (groupBox5.Visible && rbEnd2.Checked && !Regex.IsMatch(txtSeconds.Text.Trim(), @"^[1-9]\d{0,8}$"))
+            AlertActionType action = GetActionType();
+            if (action != AlertActionType.PtzUnion && action != AlertActionType.MatrixOut && rbEnd2.Checked && !Regex.IsMatch(txtSeconds.Text.Trim(), @"^[1-9]\d{0,8}$"))
             {
                 MessageBox.Show(this, Ini.IniReadvalue("MatrixUserControl", "show13"), Ini.IniReadvalue("Common", "Prompt"));
                 txtSeconds.Focus();
