@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 using System.IO.Ports;
+using System.IO;
 
 using ALTATO.Utility;
 using ALTATO.BLL;
@@ -24,7 +25,7 @@ namespace ALTATO.PlatformClient.Client
             PanelTitle.SizeChanged += new EventHandler(PanelTitle_SizeChanged); //标题栏大小
             LblTitle.Text = InitializaClientPara.SoftTitle;
             this.Text = Ini.IniReadvalue("MainCaption", "Caption8");
-            this.panel6.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + @"\257.png");
+            this.panel6.BackgroundImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "257.png")));
             this.adminUserControl1.Language();
             InitializaClientData.setFormFont(this);
         }
@@ -47,7 +48,7 @@ namespace ALTATO.PlatformClient.Client
             // at 831, labelUser at 901 and the logo at 611.
             this.label1.Location = new Point(PlName.Width - 210, label1.Location.Y);
             this.labelUser.Location = new Point(PlName.Width - 140, labelUser.Location.Y);
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + @"\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png")));
             imgbtnLogo.Location = new Point(PlName.Width - 430, 12);
             ImgBtnClose.Click += new EventHandler(ImgBtnClose_Click);  //工具栏2关闭
             ImgBtnMinSize.Click += new EventHandler(ImgBtnMinSize_Click);   //工具栏2最小
