@@ -271,9 +271,11 @@ int oid_under(const char *oid, const char *anc)
     return strncmp(oid, anc, la) == 0 && (oid[la] == '\0' || oid[la] == '\\');
 }
 
+/* Element name and oid step of each kind. A matrix (decoder with TV walls) is "matrix=": the
+ * client tells a user's TV-wall grants from device grants by that step in the oid. */
 const char *kind_tag(int kind)
 {
-    static const char *tags[] = { "area", "CS", "dvr", "DVS", "STS", "DS", "TS", "serial",
+    static const char *tags[] = { "area", "CS", "dvr", "DVS", "STS", "matrix", "TS", "serial",
                                   "almin", "almout", "enc", "dec", "wall" };
     if (kind >= 0 && kind < (int)(sizeof tags / sizeof tags[0])) return tags[kind];
     return kind == 20 ? "map" : "node";
