@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using static ALTATO.BLL.Eng;
@@ -20,7 +21,7 @@ namespace ALTATO.PlatformClient.Client
             this.Disposed += new EventHandler(ClientConfigFrm_Disposed);
             LblTitle.Text = InitializaClientPara.SoftTitle;
             this.Text = Ini.IniReadvalue("MainCaption", "Caption6");
-            panel2.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\231.png");
+            panel2.BackgroundImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "231.png"));
 
             // Applies the localized captions to the embedded settings control before the form font
             // is set.
@@ -55,7 +56,7 @@ namespace ALTATO.PlatformClient.Client
 
         private void ClientConfigFrm_Load(object sender, EventArgs e)
         {
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png"));
             // Width 1036 puts the logo at x = 656.
             imgbtnLogo.Location = new Point(PlName.Width - 380, 12);
         }

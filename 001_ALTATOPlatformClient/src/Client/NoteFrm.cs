@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
 
@@ -16,7 +17,7 @@ namespace ALTATO.PlatformClient.Client
             Disposed += new EventHandler(NoteFrm_Disposed);
             LblTitle.Text = InitializaClientPara.SoftTitle;
             Text = ALTATO.BLL.Eng.Ini.IniReadvalue("MainCaption", "Caption5");
-            panel2.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\227.png");
+            panel2.BackgroundImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "227.png"));
             noteUserControl1.Language();
             InitializaClientData.setFormFont(this);
         }
@@ -50,7 +51,7 @@ namespace ALTATO.PlatformClient.Client
 
         private void NoteFrm_Load(object sender, EventArgs e)
         {
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png"));
             // Placed once on load; at a 970 px PlName this is x 590.
             imgbtnLogo.Location = new Point(PlName.Width - 380, 12);
         }
