@@ -460,9 +460,10 @@ namespace ALTATO.PlatformClient.Config
                 if (selectnode != null)
                 {
                     string OldOid = tvGroup.SelectedNode.Text;
-                    // Keeps everything up to the last "(" and appends the new time. For example,
-                    // "Lobby(30秒)" with 60 becomes "Lobby(60秒)". The text must contain "(".
-                    string NewOid = OldOid.Substring(0, OldOid.LastIndexOf("(")) + "(" + txtPrevTime.Text + "秒)";
+                    // Keeps everything up to the last "(" and appends the new time and unit label,
+                    // as adding does. For example, "Lobby(30秒)" with 60 becomes "Lobby(60秒)".
+                    // The text must contain "(".
+                    string NewOid = OldOid.Substring(0, OldOid.LastIndexOf("(")) + "(" + txtPrevTime.Text + Ini.IniReadvalue("AlertLookSelect", "label1") + ")";
 
                     if (((TreeStruct)selectnode.Tag).kind != "-1")//编辑的是单个视频，修改XML
                     {

@@ -594,7 +594,6 @@ namespace ALTATO.BrowseClient.ClientCtrl
             this.btnDownLoadPlan.TabIndex = 38;
             this.btnDownLoadPlan.TabStop = false;
             this.btnDownLoadPlan.Text = "定时下载计划";
-            this.btnDownLoadPlan.Visible = false;
             // 
             // panel9
             // 
@@ -614,7 +613,6 @@ namespace ALTATO.BrowseClient.ClientCtrl
             this.label15.Size = new System.Drawing.Size(57, 12);
             this.label15.TabIndex = 36;
             this.label15.Text = "定时下载";
-            this.label15.Visible = false;
             // 
             // label14
             // 
