@@ -118,6 +118,8 @@ namespace ALTATO.PlatformClient.Config
                     // Kind "-1" marks a group node. Delete, move and rename all branch on it, and
                     // channel nodes use "10".
                     node.kind = "-1";
+                    // The duplicate check above reads the bare name from oid.
+                    node.oid = addgpfrm.strGroupName;
                     PTreeNode.Tag = node;
 
                     // Groups carry "-1" in every attribute except name and oid. Later lookups
