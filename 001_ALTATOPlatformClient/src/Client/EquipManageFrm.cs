@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.IO;
 
 using ALTATO.Tools;
 using ALTATO.Utility;
@@ -220,7 +221,7 @@ namespace ALTATO.PlatformClient.Client
             LblTitle.Text = InitializaClientPara.SoftTitle;
             this.Text = Ini.IniReadvalue("MainCaption", "Caption7");
             // Image.FromFile throws if the language folder lacks 253.png.
-            panel6.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + @"\253.png");
+            panel6.BackgroundImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "253.png")));
             InitializaClientData.setFormFont(this);
         }
 
@@ -234,7 +235,7 @@ namespace ALTATO.PlatformClient.Client
             // clears isOpen[6] through this handler.
             this.Disposed += new EventHandler(EquipManageFrm_Disposed);
             deviceManageControl1.Language();
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + @"\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.GetFullPath(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png")));
             // Place the logo 380 px from the right edge. With a width of 954, it sits at x 574.
             imgbtnLogo.Location = new Point(PlName.Width-380,12);
         }

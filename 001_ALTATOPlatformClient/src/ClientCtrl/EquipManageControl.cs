@@ -863,16 +863,18 @@ namespace ALTATO.PlatformClient.ClientCtrl
         private void DataGridView_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DataGridView grid = (DataGridView)sender;
+            // Mono leaves the inherited row font unset; the grid's font is what it inherits.
+            Font rowFont = e.InheritedRowStyle.Font ?? grid.Font;
             using (SolidBrush p_Brush = new SolidBrush(grid.RowHeadersDefaultCellStyle.ForeColor))
             {
                 if (e.RowIndex < 9)
                     e.Graphics.DrawString(
                         Convert.ToString(e.RowIndex + 1, CultureInfo.CurrentUICulture),
-                        e.InheritedRowStyle.Font, p_Brush, e.RowBounds.Location.X + 14, e.RowBounds.Location.Y + 5);
+                        rowFont, p_Brush, e.RowBounds.Location.X + 14, e.RowBounds.Location.Y + 5);
                 else
                     e.Graphics.DrawString(
                         Convert.ToString(e.RowIndex + 1, CultureInfo.CurrentUICulture),
-                        e.InheritedRowStyle.Font, p_Brush, e.RowBounds.Location.X + 11, e.RowBounds.Location.Y + 5);
+                        rowFont, p_Brush, e.RowBounds.Location.X + 11, e.RowBounds.Location.Y + 5);
             }
         }
         private void HandelLoading()
