@@ -672,7 +672,8 @@ namespace ALTATO.BLL
         {
             if (Node != null)
             {
-                tv.Nodes.Remove(Node);
+                // Removes the node from its own parent; Mono's tv.Nodes.Remove only finds root nodes.
+                Node.Remove();
             }
         }
         /// <summary>

@@ -3,9 +3,10 @@
  *
  * config_api.c: what the client configures on the server. Login sessions; users with their
  * passwords, types, areas and rights; the area / device / channel tree; storage servers
- * (routes, record plans, disks); maps with their images and placed channels; alarm linkage
- * rules; operator- and alarm-log queries. Every Get* answer is built from the store and every
- * add / modify / delete changes it, is logged to the operator log and is saved.
+ * (routes, record plans, disks) and forwarding servers (routes); maps with their images and
+ * placed channels; alarm linkage rules; operator- and alarm-log queries. Every Get* answer is
+ * built from the store and every add / modify / delete changes it, is logged to the operator log
+ * and is saved.
  */
 #define _GNU_SOURCE
 #include "platform.h"
@@ -927,10 +928,11 @@ API int32_t Altato_SetSTDeviceConfigInfo(void *h, const char *sts_oid, uint32_t 
     return rc;
 }
 
+/* Routes belong to storage servers and to forwarding servers (EquipTSEdit). */
 static xmlNodePtr sts_by_sn(const char *sn)
 {
     xmlNodePtr s = tree_find_sn(sn);
-    return (s && node_kind(s) == KIND_STS) ? s : NULL;
+    return (s && (node_kind(s) == KIND_STS || node_kind(s) == KIND_TS)) ? s : NULL;
 }
 
 API int32_t Altato_GetRouteInfo(void *h, const char *sts_sn, char **out)

@@ -220,6 +220,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 if (resulttt == DialogResult.OK)
                 {                    
                     XmlToTree.XmltoTree(tvEquip, dgvEquip);
+                    HandelLoading();
                     _SELECTRow = "";
                     _SELECT_Eqipoid = "";
                 }
@@ -308,6 +309,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                         Node = UpdateNode;
                         XmlToTree.OPERAT_SUCESS_LOAD_INFO();
                          XmlToTree.XmltoTree(tvEquip, dgvEquip);                        
+                        HandelLoading();
                         _SELECTRow = "";
                         _SELECT_Eqipoid= "";
                     }
@@ -578,6 +580,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                     if (result == DialogResult.OK)
                                     {
                                         XmlToTree.XmltoTree(tvEquip, dgvEquip);
+                                        HandelLoading();
                                     }
                                 }
                                 else
@@ -600,6 +603,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                     if (result == DialogResult.OK)
                                     {
                                         XmlToTree.XmltoTree(tvEquip, dgvEquip);
+                                        HandelLoading();
                                     }
                                 }                                                         
                             }
@@ -625,6 +629,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
 
                                             XmlToTree.DelAreaNoteByOid(tvEquip, Node);
                                             XmlToTree.OPERAT_SUCESS_LOAD_INFO();
+                                            HandelLoading();
                                         }
                                 }
                             }
@@ -645,6 +650,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                 if (result == DialogResult.OK)
                                 {
                                     XmlToTree.XmltoTree(tvEquip, dgvEquip);
+                                    HandelLoading();
                                     _SELECTRow = "";
                                     _SELECT_Eqipoid = "";
                                 }            
@@ -799,6 +805,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                         {
                                             XmlToTree.OPERAT_SUCESS_LOAD_INFO();
                                             XmlToTree.XmltoTree(tvEquip, dgvEquip);
+                                            HandelLoading();
                                             _SELECTRow = "";
                                             _SELECT_Eqipoid = "";
                                         }
@@ -814,6 +821,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                     emc.Node = Node;
                                     FromAttribute.SetShowDialog(emc);
                                     DialogResult result = emc.ShowDialog();
+                                    HandelLoading();
                                 }
                             }
                                  #endregion

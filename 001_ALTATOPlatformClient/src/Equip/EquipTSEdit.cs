@@ -121,6 +121,7 @@ namespace ALTATO.PlatformClient.Equip
 
                 var ip = new byte[100] ;
                 ushort port = 0;
+                Altato_Config_Para.Altato_GetDeviceLoginInfo(InitializaClientPara.IntpLogin, ts.oid, ip, ref port, new byte[100], new byte[100]);
                 txtIP.Text = FormatString.ConvertbyteToString(ip);
                 txtPort.Text = port.ToString();
 
