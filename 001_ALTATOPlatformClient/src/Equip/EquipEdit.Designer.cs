@@ -134,6 +134,7 @@ namespace ALTATO.PlatformClient.Equip
             this.txtArea.Size = new System.Drawing.Size(224, 21);
             this.txtArea.TabIndex = 1;
             this.txtArea.ReadOnly = true;
+            this.txtArea.TabStop = false;
             // 
             // label9
             // 

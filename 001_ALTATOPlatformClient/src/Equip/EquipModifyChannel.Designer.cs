@@ -112,7 +112,6 @@ namespace ALTATO.PlatformClient.Equip
             // 
             this.tvChannel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(111)))), ((int)(((byte)(111)))), ((int)(((byte)(111)))));
             this.tvChannel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tvChannel.HideSelection = false;
             this.tvChannel.Location = new System.Drawing.Point(20, 40);
             this.tvChannel.Name = "tvChannel";
             this.tvChannel.Size = new System.Drawing.Size(318, 200);

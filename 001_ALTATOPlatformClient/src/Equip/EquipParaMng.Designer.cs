@@ -344,6 +344,7 @@ namespace ALTATO.PlatformClient.Equip
             // label
             // 
             this.label.DataPropertyName = "label";
+            this.label.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.label.HeaderText = "磁盘";
             this.label.Name = "label";
             this.label.ReadOnly = true;
@@ -390,7 +391,6 @@ namespace ALTATO.PlatformClient.Equip
             // 
             this.tvChannel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(111)))), ((int)(((byte)(111)))), ((int)(((byte)(111)))));
             this.tvChannel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(235)))), ((int)(((byte)(235)))), ((int)(((byte)(235)))));
-            this.tvChannel.HideSelection = false;
             this.tvChannel.Location = new System.Drawing.Point(8, 8);
             this.tvChannel.Name = "tvChannel";
             this.tvChannel.Size = new System.Drawing.Size(190, 200);
@@ -429,6 +429,7 @@ namespace ALTATO.PlatformClient.Equip
             // channelName
             // 
             this.channelName.DataPropertyName = "channelName";
+            this.channelName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.channelName.HeaderText = "通道";
             this.channelName.Name = "channelName";
             this.channelName.ReadOnly = true;
@@ -532,6 +533,7 @@ namespace ALTATO.PlatformClient.Equip
             this.dgvTime.TabIndex = 3;
             this.dgvTime.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvTime_CellMouseDown);
             this.dgvTime.CellMouseEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTime_CellMouseEnter);
+            this.dgvTime.SelectionChanged += new System.EventHandler(this.dgvTime_SelectionChanged);
             // 
             // rbNo
             // 
@@ -671,6 +673,7 @@ namespace ALTATO.PlatformClient.Equip
             // SourceSnName
             // 
             this.SourceSnName.DataPropertyName = "SourceSnName";
+            this.SourceSnName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.SourceSnName.HeaderText = "设备";
             this.SourceSnName.Name = "SourceSnName";
             this.SourceSnName.ReadOnly = true;
@@ -736,6 +739,7 @@ namespace ALTATO.PlatformClient.Equip
             // Recordchannel
             // 
             this.Recordchannel.DataPropertyName = "Recordchannel";
+            this.Recordchannel.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.Recordchannel.HeaderText = "通道";
             this.Recordchannel.Name = "Recordchannel";
             this.Recordchannel.ReadOnly = true;

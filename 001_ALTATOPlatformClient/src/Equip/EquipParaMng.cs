@@ -79,6 +79,8 @@ namespace ALTATO.PlatformClient.Equip
         /// </summary>
         private void InitiaTimeGrid()
         {
+            dgvTime.ColumnHeadersDefaultCellStyle.Font = new Font("Arial", 6F);
+            dgvTime.ColumnHeadersDefaultCellStyle.Padding = new Padding(0);
             for (int i = 0; i < 48; i++)
             {
                 DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
@@ -105,6 +107,9 @@ namespace ALTATO.PlatformClient.Equip
         private void EquipParaMng_Load(object sender, EventArgs e)
         {
             tvChannel.ImageList = InitializaClientPara.Img;
+            DataGridViewStyle dgvstyle = new DataGridViewStyle();
+            foreach (DataGridView dgv in new DataGridView[] { dgvDisk, dgvPlan, dgvRoute, dgvStatus })
+                dgvstyle.SetDataGridViewStyle(dgv);
             LoadDisk();
             LoadPlan();
             LoadRoute();
@@ -196,6 +201,7 @@ namespace ALTATO.PlatformClient.Equip
             }
             dgvPlan.DataSource = HandleConfigEquipXml.LoadVideoPlan(ToXml(p));
             HandleConfigEquipXml.XmltoVideoPlanTree(tvChannel, ts.sn);
+            tvChannel.ExpandAll();
             ShowPlan(channelOid);
         }
 
@@ -208,15 +214,16 @@ namespace ALTATO.PlatformClient.Equip
             channelOid = oid;
             ClearTimeGrid();
             chbEnable.Checked = true;
+            dgvPlan.ClearSelection();
             foreach (DataGridViewRow row in dgvPlan.Rows)
             {
                 if (row.Cells["channel"].Value.ToString() == oid)
                 {
+                    row.Selected = true;
                     HandleConfigEquipXml.LoadVideoPoint(row, dgvTime);
                     chbEnable.Checked = row.Cells["enable"].Value.ToString() == "1";
                 }
             }
-            dgvTime.ClearSelection();
         }
 
         private void tvChannel_AfterSelect(object sender, TreeViewEventArgs e)
@@ -248,6 +255,14 @@ namespace ALTATO.PlatformClient.Equip
                 PaintTimeCell(e.RowIndex, e.ColumnIndex);
         }
 
+        /// <summary>
+        /// The schedule shows colours only; a selected cell would hide its own.
+        /// </summary>
+        private void dgvTime_SelectionChanged(object sender, EventArgs e)
+        {
+            dgvTime.ClearSelection();
+        }
+
         private void PaintTimeCell(int row, int col)
         {
             if (row < 0 || col < 0)
@@ -256,7 +271,6 @@ namespace ALTATO.PlatformClient.Equip
             DataGridViewCell cell = dgvTime.Rows[row].Cells[col];
             cell.Tag = ((int)type).ToString()[0];
             cell.Style.BackColor = type == DataDefine.VideoType.定时视频 ? Color.Blue : type == DataDefine.VideoType.报警视频 ? Color.SpringGreen : Color.White;
-            dgvTime.ClearSelection();
         }
 
         private void btnPlanSave_Click(object sender, EventArgs e)
