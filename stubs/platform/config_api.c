@@ -3,9 +3,10 @@
  *
  * config_api.c: what the client configures on the server. Login sessions; users with their
  * passwords, types, areas and rights; the area / device / channel tree; storage servers
- * (routes, record plans, disks); maps with their images and placed channels; alarm linkage
- * rules; operator- and alarm-log queries. Every Get* answer is built from the store and every
- * add / modify / delete changes it, is logged to the operator log and is saved.
+ * (routes, record plans, disks) and forwarding servers (routes); maps with their images and
+ * placed channels; alarm linkage rules; operator- and alarm-log queries. Every Get* answer is
+ * built from the store and every add / modify / delete changes it, is logged to the operator log
+ * and is saved.
  */
 #define _GNU_SOURCE
 #include "platform.h"
@@ -336,13 +337,16 @@ static int sn_free(const char *sn) { return !tree_find_sn(sn); }
 static xmlNodePtr new_node(xmlNodePtr parent, int kind, int type, const char *name, const char *sn)
 {
     const char *tag = kind_tag(kind);
+    /* a matrix (decoder with TV walls) keeps its DS tag but steps its oid as "matrix=": the
+     * client tells a user's TV-wall grants from device grants by that step */
+    const char *step = kind == KIND_DS ? "matrix" : tag;
     const char *poid = attr(parent, "oid");
     char oid[1024], gen[128], prefix[32];
     long n = 0;
     for (xmlNodePtr c = parent->children; c; c = c->next)
         if (is_tree_node(c) && strcmp((const char *)c->name, tag) == 0 && oid_number(attr(c, "oid")) > n)
             n = oid_number(attr(c, "oid"));
-    snprintf(oid, sizeof oid, "%s\\%s=%ld", strcmp(poid, "\\") == 0 ? "" : poid, tag, n + 1);
+    snprintf(oid, sizeof oid, "%s\\%s=%ld", strcmp(poid, "\\") == 0 ? "" : poid, step, n + 1);
     if (!sn || !*sn) {
         if (kind == KIND_ENC || kind == KIND_ALMIN || kind == KIND_ALMOUT || kind == KIND_WALL) {
             const char *letter = kind == KIND_ENC ? "C" : kind == KIND_ALMIN ? "I" : kind == KIND_ALMOUT ? "O" : "W";
@@ -927,10 +931,11 @@ API int32_t Altato_SetSTDeviceConfigInfo(void *h, const char *sts_oid, uint32_t 
     return rc;
 }
 
+/* Routes belong to storage servers and to forwarding servers (EquipTSEdit). */
 static xmlNodePtr sts_by_sn(const char *sn)
 {
     xmlNodePtr s = tree_find_sn(sn);
-    return (s && node_kind(s) == KIND_STS) ? s : NULL;
+    return (s && (node_kind(s) == KIND_STS || node_kind(s) == KIND_TS)) ? s : NULL;
 }
 
 API int32_t Altato_GetRouteInfo(void *h, const char *sts_sn, char **out)
@@ -1041,7 +1046,8 @@ API int32_t Altato_GetMapInfo(void *h, const char *area, char **out)
         out_attr_ll(o, "map_pid", attr_ll(m, "pid", 0));
         out_attr(o, "area", attr(m, "area"));
         out_attr(o, "name", attr(m, "name"));
-        out_attr_ll(o, "crc32", img ? crc32_of(img, len) : 0);
+        /* signed, as the client reads it with int.Parse (HandleCommonAttribute.GetNode) */
+        out_attr_ll(o, "crc32", img ? (int32_t)crc32_of(img, len) : 0);
         out_attr_ll(o, "size", (long long)len);
         out_attr_ll(o, "userdata", attr_ll(m, "userdata", 0));
         free(img);
