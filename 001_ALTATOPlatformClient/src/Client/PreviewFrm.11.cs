@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using ALTATO.Tools;
@@ -466,7 +467,7 @@ namespace ALTATO.PlatformClient.Client
             }
             // Image.FromFile throws if the file is missing, and it keeps the file locked while the
             // image is alive.
-            panel2.BackgroundImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Preview.png");
+            panel2.BackgroundImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "Preview.png"));
         }
 
         /// <summary>

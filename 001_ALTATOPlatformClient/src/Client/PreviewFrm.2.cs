@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -421,7 +422,7 @@ namespace ALTATO.PlatformClient.Client
             lblCPURate.Location = new Point(this.PlName.Width - 82, 18);
             // Image.FromFile throws FileNotFoundException when Logo.png is missing from the
             // language folder.
-            imgbtnLogo.NormalImage = Image.FromFile(InitializaClientPara.LangFilePath + "\\Logo.png");
+            imgbtnLogo.NormalImage = Image.FromFile(Path.Combine(InitializaClientPara.LangFilePath, "Logo.png"));
             imgbtnLogo.Location = new Point(this.PlName.Width - 380, 12);
             TVGroup.Dock = DockStyle.None;
             TVList.Dock = DockStyle.Fill;

@@ -326,7 +326,7 @@ namespace ALTATO.PlatformClient.Login
             Txtport.Text = InitializaClientPara.Port;
             TxtAdmin.Text = InitializaClientPara.LogName;
 
-             string path = InitializaClientPara.ConfigFilePath + "\\XML\\Language";
+             string path = Path.Combine(InitializaClientPara.ConfigFilePath, "XML", "Language");
             // Each subfolder of XML\Language becomes one list entry, with its full path as the
             // item ID and its folder name as the text. A missing folder throws.
             string[] dirs = Directory.GetDirectories(path);
