@@ -9,7 +9,8 @@
  *     online <oid> / offline <oid>  a device comes on-line / goes off-line
  * Alarms go into the alarm log and reach the client's alarm callback as <xmlLink> XML, with the
  * channels of the enabled linkage rules on that source as children; device status changes reach
- * the device-info callback. Callbacks are queued while the store lock is held and delivered by
+ * the device-info callback; a live preview reports its link state (connecting, then connected)
+ * to the preview-state callback. Callbacks are queued while the store lock is held and delivered by
  * the worker with no lock held. This file also has the client's alarm calls (arm / disarm,
  * clear, alarm outputs) and the callback registrations.
  */
@@ -35,14 +36,15 @@ MatrixTurn_cb g_cb_matrix_turn;
 SearchHi_cb g_cb_search_hi;
 uint32_t g_cb_alarm_user, g_cb_matrix_user;
 
-enum { EV_DEVINFO, EV_ALARM, EV_ONLINE };
+enum { EV_DEVINFO, EV_ALARM, EV_ONLINE, EV_PSTATE };
 
 struct event {
     struct event *next;
     int type;
     double due;                  /* monotonic seconds */
-    int a, b;                    /* device info: event type, status / kind */
+    int a, b;                    /* device info: event type, status / kind; preview: id, state */
     char *s1, *s2;               /* oid and name, or the alarm XML */
+    void *p;                     /* preview: the window handle */
 };
 
 static pthread_mutex_t g_evlock = PTHREAD_MUTEX_INITIALIZER;   /* taken after the store lock */
@@ -77,6 +79,23 @@ void ev_devinfo(int eventtype, const char *oid, int type, const char *name)
 void ev_schedule_online(const char *oid, int delay_ms)
 {
     enqueue(EV_ONLINE, delay_ms / 1000.0, 0, 0, oid, NULL);
+}
+
+void ev_preview_state(int id, void *hwnd, int state, int delay_ms)
+{
+    struct event *e = calloc(1, sizeof *e);
+    if (!e) return;
+    e->type = EV_PSTATE;
+    e->due = mono_seconds() + delay_ms / 1000.0;
+    e->a = id;
+    e->b = state;
+    e->p = hwnd;
+    pthread_mutex_lock(&g_evlock);
+    struct event **p = &g_events;
+    while (*p) p = &(*p)->next;
+    *p = e;
+    pthread_cond_signal(&g_evcond);
+    pthread_mutex_unlock(&g_evlock);
 }
 
 int device_set_online(xmlNodePtr dev, int online)
@@ -354,7 +373,7 @@ API BOOL32 Altato_RegisterAlarmCB(void *h, Alarm_cb cb, uint32_t user)
     return 1;
 }
 
-/* Stored only: nothing is decoded, so there are no frame or link states to report. */
+/* Receives the link state of each live preview: 0 connecting, then 1 connected (media.c). */
 API BOOL32 Altato_RegisterPreviewStateCB(void *h, State_cb cb)
 {
     if (!api_enter(h)) return 0;
@@ -447,6 +466,7 @@ static void deliver(struct event *e)
     api_enter_nohandle();
     DeviceInfo_cb devinfo = g_cb_devinfo;
     Alarm_cb alarm = g_cb_alarm;
+    State_cb pstate = g_cb_preview_state;
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
         if (d) device_set_online(d, 1);
@@ -459,6 +479,8 @@ static void deliver(struct event *e)
     } else if (e->type == EV_ALARM && alarm) {
         char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
         if (p) alarm(&p);
+    } else if (e->type == EV_PSTATE && pstate) {
+        pstate(e->a, e->p, e->b);
     }
 }
 

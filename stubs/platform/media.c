@@ -3,13 +3,14 @@
  *
  * media.c: video, without any video. Live previews and recorded playbacks are sessions with
  * ids from one counter; each keeps its channel, window handle (only stored), stream mode,
- * audio flag and picture settings. A playback is a clock that runs with wall time x 2^speed,
+ * audio flag and picture settings; a new live preview reports "connecting" and, a moment
+ * later, "connected" to the client's preview-state callback. A playback is a clock that runs with wall time x 2^speed,
  * stops on pause and at the end of the recording. Recordings come from each channel's daily
  * pattern in the store (<enc recordings="08:00-09:00,...">), so a search for any day finds
  * that day's segments, up to now. Snapshots, clips and downloads write small placeholder files
  * (a valid BMP for snapshots) into the folder the client names; downloads report progress to
  * the client's callback from a worker thread. Work state, PTZ names and PTZ control type are
- * here too.
+ * here too; every PTZ command accepted is written to the operator log.
  */
 #define _GNU_SOURCE
 #include "platform.h"
@@ -331,6 +332,8 @@ static BOOL32 preview_open(void *h, const char *oid, void *hwnd, int sub, int *i
         s->sub = sub;
         s->stream_mode = !sub;
         if (id) *id = s->id;
+        ev_preview_state(s->id, hwnd, 0, 0);
+        ev_preview_state(s->id, hwnd, 1, 300);
     }
     api_leave();
     return s != NULL;
@@ -507,12 +510,33 @@ API BOOL32 Altato_GetOpenVoiceTalk(void *h, const char *oid)
 
 /* ---- PTZ ------------------------------------------------------------------------------------------ */
 
+/* The names of DataDefine's PTZ command codes (Cammer), for the operator log. */
+static const char *ptz_name(uint32_t cmd)
+{
+    static const struct { uint32_t cmd; const char *name; } names[] = {
+        { 0, "power down" }, { 1, "camera power" }, { 2, "light" }, { 3, "wiper" }, { 4, "fan" },
+        { 5, "heater" }, { 6, "auxiliary power" }, { 10, "stop" }, { 11, "zoom out" }, { 12, "zoom in" },
+        { 13, "focus near" }, { 14, "focus far" }, { 15, "iris open" }, { 16, "iris close" },
+        { 21, "up" }, { 22, "down" }, { 23, "left" }, { 24, "right" }, { 25, "up left" },
+        { 26, "up right" }, { 27, "down left" }, { 28, "down right" }, { 29, "auto scan" },
+        { 40, "set preset" }, { 42, "call preset" }, { 51, "set patrol" }, { 52, "delete patrol" },
+        { 53, "add patrol point" }, { 54, "start patrol" }, { 55, "stop patrol" }, { 61, "set track" },
+        { 62, "delete track" }, { 63, "start track" }, { 64, "stop track" }, { 65, "clear patrol" },
+    };
+    for (size_t i = 0; i < sizeof names / sizeof names[0]; i++)
+        if (names[i].cmd == cmd) return names[i].name;
+    return "command";
+}
+
+/* The arguments follow the command: start / stop and speed for a move, the preset, patrol or
+ * track number for the others. */
 API BOOL32 Altato_PTZControl(void *h, const char *oid, uint32_t cmd, int32_t start, int32_t speed, int32_t p1,
                              int32_t p2)
 {
     if (!api_enter(h)) return 0;
     xmlNodePtr ch = channel_find(oid);
     int ok = ch && node_online(ch);
+    if (ok) store_commit(h, "PTZControl", "%s %s (%u): %d %d %d %d", oid, ptz_name(cmd), cmd, start, speed, p1, p2);
     api_leave();
     return ok;
 }

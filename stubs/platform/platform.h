@@ -165,6 +165,8 @@ void ev_devinfo(int eventtype, const char *oid, int type, const char *name);
 int  device_set_online(xmlNodePtr dev, int online);
 /* Online again after delay_ms (device reboot). */
 void ev_schedule_online(const char *oid, int delay_ms);
+/* Report preview id's link state to the preview-state callback after delay_ms. */
+void ev_preview_state(int id, void *hwnd, int state, int delay_ms);
 /* Start (on=1) or end (on=0) an alarm on source (lock held). type < 0 = from the source kind. */
 int  alarm_raise(const char *source, int on, int type, const char *text);
 /* End every active alarm whose source is oid or below it (lock held). */

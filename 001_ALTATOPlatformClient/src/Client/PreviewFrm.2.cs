@@ -388,8 +388,8 @@ namespace ALTATO.PlatformClient.Client
 
             /*创建监视图像控制指令线程*/
             Thread thrImgList = new Thread(HandlePTZ);
-            // A new Thread is a foreground thread by default. If HandlePTZ does not return, it
-            // keeps the process alive after the form closes.
+            // HandlePTZ never returns, so the thread must not keep the process alive.
+            thrImgList.IsBackground = true;
             thrImgList.Start(); 
 
             #endregion

@@ -616,7 +616,7 @@ namespace ALTATO.PlatformClient.Client
                         if (InitializaClientPara.IsAutoStream == true)
                         {
                             PlayStatus firstStatus = PlayListItems[0].Status;
-                            string _strPrevSrc = PlayListItems[_optionIndex].PreviewSrc;
+                            string _strPrevSrc = PlayListItems[0].PreviewSrc;
                             ALTATO.PlatformClient.UControls.UcPreviewCtl ucPreview = Pv1;
 
                             if (firstStatus != PlayStatus.NoPlay
@@ -775,7 +775,7 @@ namespace ALTATO.PlatformClient.Client
                         {
                             PlayStatus firstStatus = PlayListItems[0].Status;
                             ALTATO.PlatformClient.UControls.UcPreviewCtl ucPreview = Pv1;
-                            string _strPrevSrc = PlayListItems[_optionIndex].PreviewSrc;
+                            string _strPrevSrc = PlayListItems[0].PreviewSrc;
 
                             if (firstStatus != PlayStatus.NoPlay
                                 && ucPreview.Alert.Visible == false)

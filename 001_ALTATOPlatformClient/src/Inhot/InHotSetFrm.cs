@@ -94,13 +94,13 @@ namespace ALTATO.PlatformClient.Inhot
 
          private void Rb45_CheckedChanged(object sender, EventArgs e)
          {
-             ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_THREEROAM;
+             ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_AUTOROAM45;
              BLL.HandlePreviewPanel.Altato_SetInhotAction(PreviewID, ACTIONTYPE, Speed);
          }
 
          private void Rb60_CheckedChanged(object sender, EventArgs e)
          {
-             ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_THREEROAM;
+             ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_AUTOROAM60;
              BLL.HandlePreviewPanel.Altato_SetInhotAction(PreviewID, ACTIONTYPE, Speed);
          }
 

@@ -75,7 +75,7 @@ namespace ALTATO.PlatformClient.Preview
         private void btnReset_Click(object sender, System.EventArgs e)
         {
             // The grid is cleared only if the camera accepts the delete. Otherwise the rows stay.
-            if (HandlePreviewPanel.Altato_PTZPStartPATROLControl(_playListItems, pl, Cammer.PRESETDEL, 2))
+            if (HandlePreviewPanel.Altato_PTZPStartPATROLControl(_playListItems, pl, Cammer.PRESETDEL, PATRO))
             {
                 // Clone copies the columns but no rows, so the grid binding still finds Point,
                 // PointName, Speed and StatyTime.
