@@ -461,27 +461,44 @@ static void check_trigger(void)
     }
 }
 
+struct call {
+    struct event *e;
+    DeviceInfo_cb devinfo;
+    Alarm_cb alarm;
+    State_cb pstate;
+};
+
+static void *call_client(void *arg)
+{
+    struct call *c = arg;
+    struct event *e = c->e;
+    if (e->type == EV_DEVINFO && c->devinfo) {
+        c->devinfo(e->a, e->s1, e->b, e->s2 ? e->s2 : "");
+    } else if (e->type == EV_ALARM && c->alarm) {
+        char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
+        if (p) c->alarm(&p);
+    } else if (e->type == EV_PSTATE && c->pstate) {
+        c->pstate(e->a, e->p, e->b);
+    }
+    return NULL;
+}
+
 static void deliver(struct event *e)
 {
     api_enter_nohandle();
-    DeviceInfo_cb devinfo = g_cb_devinfo;
-    Alarm_cb alarm = g_cb_alarm;
-    State_cb pstate = g_cb_preview_state;
+    struct call c = { e, g_cb_devinfo, g_cb_alarm, g_cb_preview_state };
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
         if (d) device_set_online(d, 1);
     }
     api_leave();
     /* No lock is held from here on: the client's handlers Invoke onto its UI thread, which may
-     * be waiting for the store lock in another call. */
-    if (e->type == EV_DEVINFO && devinfo) {
-        devinfo(e->a, e->s1, e->b, e->s2 ? e->s2 : "");
-    } else if (e->type == EV_ALARM && alarm) {
-        char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
-        if (p) alarm(&p);
-    } else if (e->type == EV_PSTATE && pstate) {
-        pstate(e->a, e->p, e->b);
-    }
+     * be waiting for the store lock in another call. Each callback runs on a thread of its own
+     * that ends with it: a thread the runtime attached to call into the client would otherwise
+     * stay a foreground thread and keep the client's process from exiting. */
+    pthread_t t;
+    if (pthread_create(&t, NULL, call_client, &c) == 0) pthread_join(t, NULL);
+    else call_client(&c);
 }
 
 static void *worker(void *arg)
