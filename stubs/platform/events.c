@@ -10,9 +10,9 @@
  * Alarms go into the alarm log and reach the client's alarm callback as <xmlLink> XML, with the
  * channels of the enabled linkage rules on that source as children; device status changes reach
  * the device-info callback; a live preview reports its link state (connecting, then connected)
- * to the preview-state callback. Callbacks are queued while the store lock is held and delivered by
- * the worker with no lock held. This file also has the client's alarm calls (arm / disarm,
- * clear, alarm outputs) and the callback registrations.
+ * to the preview-state callback. Callbacks are queued while the store lock is held and delivered
+ * with no lock held, each by a short thread the worker starts and waits for. This file also has
+ * the client's alarm calls (arm / disarm, clear, alarm outputs) and the callback registrations.
  */
 #define _GNU_SOURCE
 #include "platform.h"
@@ -461,44 +461,35 @@ static void check_trigger(void)
     }
 }
 
-struct call {
-    struct event *e;
-    DeviceInfo_cb devinfo;
-    Alarm_cb alarm;
-    State_cb pstate;
-};
-
-static void *call_client(void *arg)
-{
-    struct call *c = arg;
-    struct event *e = c->e;
-    if (e->type == EV_DEVINFO && c->devinfo) {
-        c->devinfo(e->a, e->s1, e->b, e->s2 ? e->s2 : "");
-    } else if (e->type == EV_ALARM && c->alarm) {
-        char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
-        if (p) c->alarm(&p);
-    } else if (e->type == EV_PSTATE && c->pstate) {
-        c->pstate(e->a, e->p, e->b);
-    }
-    return NULL;
-}
-
 static void deliver(struct event *e)
 {
     api_enter_nohandle();
-    struct call c = { e, g_cb_devinfo, g_cb_alarm, g_cb_preview_state };
+    DeviceInfo_cb devinfo = g_cb_devinfo;
+    Alarm_cb alarm = g_cb_alarm;
+    State_cb pstate = g_cb_preview_state;
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
         if (d) device_set_online(d, 1);
     }
     api_leave();
     /* No lock is held from here on: the client's handlers Invoke onto its UI thread, which may
-     * be waiting for the store lock in another call. Each callback runs on a thread of its own
-     * that ends with it: a thread the runtime attached to call into the client would otherwise
-     * stay a foreground thread and keep the client's process from exiting. */
-    pthread_t t;
-    if (pthread_create(&t, NULL, call_client, &c) == 0) pthread_join(t, NULL);
-    else call_client(&c);
+     * be waiting for the store lock in another call. */
+    if (e->type == EV_DEVINFO && devinfo) {
+        devinfo(e->a, e->s1, e->b, e->s2 ? e->s2 : "");
+    } else if (e->type == EV_ALARM && alarm) {
+        char *p = strdup(e->s1);          /* the handler frees it with Altato_ReleaseXML */
+        if (p) alarm(&p);
+    } else if (e->type == EV_PSTATE && pstate) {
+        pstate(e->a, e->p, e->b);
+    }
+}
+
+/* A thread that has run the client's (managed) code keeps Mono from exiting while it lives, so
+ * each event is handed over by a thread of its own that ends with it. */
+static void *deliver_thread(void *arg)
+{
+    deliver(arg);
+    return NULL;
 }
 
 static void *worker(void *arg)
@@ -520,7 +511,9 @@ static void *worker(void *arg)
             }
             pthread_mutex_unlock(&g_evlock);
             if (!e) break;
-            deliver(e);
+            pthread_t t;
+            if (pthread_create(&t, NULL, deliver_thread, e) == 0) pthread_join(t, NULL);
+            else deliver(e);
             free(e->s1);
             free(e->s2);
             free(e);
