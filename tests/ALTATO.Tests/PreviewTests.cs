@@ -448,6 +448,7 @@ namespace ALTATO.Tests
         [Fact]
         public void AGroupDroppedOnATileCyclesThroughItsChannels()
         {
+            TestEnv.LogIn();
             // A camera group as the client settings save it: one second on each channel.
             string groups = Path.Combine(InitializaClientPara.ConfigFilePath, "XML", "GroupTree.xml");
             string saved = File.ReadAllText(groups);

@@ -56,8 +56,9 @@ namespace ALTATO.PlatformClient.Preview
         {
             HandlePreviewXml.InitiaCbbVIEWPORTComboBox(CbbVIEWPORT,dgvPreSet1);
             HandlePreviewXml.InnitiacbbPATROSpeedComboBox(cbbSpeed);
-            // The default dwell time is 10 seconds.
-            dptStart.Text="00:00:10";
+            // The default dwell time is 10 seconds, written in the picker's custom format (its
+            // leading space included), which Mono's picker requires of the text.
+            dptStart.Text=" 00:00:10";
             // These column names must match the grid columns' DataPropertyName. Adding them again
             // on the same table would throw, so this runs once per form.
             dt.Columns.Add("Point", Type.GetType("System.String"));
