@@ -466,7 +466,8 @@ static void deliver(struct event *e)
     api_enter_nohandle();
     DeviceInfo_cb devinfo = g_cb_devinfo;
     Alarm_cb alarm = g_cb_alarm;
-    State_cb pstate = g_cb_preview_state;
+    /* A preview stopped meanwhile has no link left to report on. */
+    State_cb pstate = e->type == EV_PSTATE && media_preview_live(e->a) ? g_cb_preview_state : NULL;
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
         if (d) device_set_online(d, 1);

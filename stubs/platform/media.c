@@ -82,6 +82,12 @@ static struct session *sess_get(int64_t id, int type)
 
 static void sess_free(struct session *s) { memset(s, 0, sizeof *s); }
 
+/* Is preview id still open? (lock held) */
+int media_preview_live(int id)
+{
+    return sess_get(id, S_PREVIEW) != NULL;
+}
+
 void media_stop_all(void)
 {
     memset(g_sess, 0, sizeof g_sess);

@@ -147,6 +147,7 @@ int  sts_recording_now(xmlNodePtr sts, const char *channel);
 
 /* ---- media.c --------------------------------------------------------------------------- */
 void media_stop_all(void);
+int  media_preview_live(int id);                  /* lock held */
 
 /* ---- events.c -------------------------------------------------------------------------- */
 void events_start(void);
