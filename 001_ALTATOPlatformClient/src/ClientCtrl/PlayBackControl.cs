@@ -2374,6 +2374,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             this.PanelBack.Name = "PanelBack";
             this.PanelBack.Size = new System.Drawing.Size(1022, 376);
             this.PanelBack.TabIndex = 12;
+            this.PanelBack.SizeChanged += new System.EventHandler(this.PanelBack_SizeChanged);
             // 
             // plBorder
             // 
@@ -2724,6 +2725,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             // 
             // dtPbSelct
             // 
+            this.dtPbSelct.CustomFormat = "yyyy-MM-dd";
             this.dtPbSelct.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtPbSelct.Location = new System.Drawing.Point(17, 106);
             this.dtPbSelct.MaxDate = new System.DateTime(9998, 12, 10, 0, 0, 0, 0);
