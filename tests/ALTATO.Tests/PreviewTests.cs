@@ -28,7 +28,7 @@ namespace ALTATO.Tests
         private const string OfficeDvr = "\\area=1\\dvr=2";
         private const string Corridor = "\\area=1\\dvr=2\\enc=1";
         private const string Office1 = "\\area=1\\dvr=2\\enc=2";
-        private const string Wall = "\\area=1\\DS=1\\wall=1";
+        private const string Wall = "\\area=1\\matrix=1\\wall=1";
 
         // ---- helpers ---------------------------------------------------------------------------
 
@@ -510,7 +510,7 @@ namespace ALTATO.Tests
             Assert.Equal(new List<string> { Eng.Ini.IniReadvalue("SendToWallFrm", "show1") }, shown);
             XmlDocument wall = TestEnv.Run(() => HandleMatrixXml.GetQueryAreaOfWall(Wall, false));
             XmlElement area = (XmlElement)wall.SelectSingleNode("//AreaInMatrix[@rid='4']");
-            XmlElement ch = (XmlElement)area.SelectSingleNode("Ch[@oid='" + Office1.Replace("\\", "\\") + "']");
+            XmlElement ch = (XmlElement)area.SelectSingleNode("Ch[@oid='" + Office1 + "']");
             Assert.Equal("3", ch.GetAttribute("status"));
             TestEnv.Run(() => HandleMatrixPanel.Altato_StopPlay(Wall, 4));
         }
