@@ -56,8 +56,9 @@ namespace ALTATO.PlatformClient.Preview
         {
             HandlePreviewXml.InitiaCbbVIEWPORTComboBox(CbbVIEWPORT,dgvPreSet1);
             HandlePreviewXml.InnitiacbbPATROSpeedComboBox(cbbSpeed);
-            // The default dwell time is 10 seconds.
-            dptStart.Text="00:00:10";
+            // The default dwell time is 10 seconds, written in the picker's custom format (its
+            // leading space included), which Mono's picker requires of the text.
+            dptStart.Text=" 00:00:10";
             // These column names must match the grid columns' DataPropertyName. Adding them again
             // on the same table would throw, so this runs once per form.
             dt.Columns.Add("Point", Type.GetType("System.String"));
@@ -75,7 +76,7 @@ namespace ALTATO.PlatformClient.Preview
         private void btnReset_Click(object sender, System.EventArgs e)
         {
             // The grid is cleared only if the camera accepts the delete. Otherwise the rows stay.
-            if (HandlePreviewPanel.Altato_PTZPStartPATROLControl(_playListItems, pl, Cammer.PRESETDEL, 2))
+            if (HandlePreviewPanel.Altato_PTZPStartPATROLControl(_playListItems, pl, Cammer.PRESETDEL, PATRO))
             {
                 // Clone copies the columns but no rows, so the grid binding still finds Point,
                 // PointName, Speed and StatyTime.
