@@ -6,8 +6,16 @@ cd "$(dirname "$0")"
 dotnet build ALTATO.slnx -nologo -v q
 export MONO_IOMAP=all
 cd tests/ALTATO.Tests/bin
-if [ -n "${DISPLAY:-}" ]; then
-    mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none "$@"
-else
-    xvfb-run -a -s "-screen 0 1600x1000x24" mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none "$@"
+rm -f results.xml
+run=(mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none -xml results.xml "$@")
+[ -z "${DISPLAY:-}" ] && run=(xvfb-run -a -s "-screen 0 1600x1000x24" "${run[@]}")
+rc=0
+"${run[@]}" || rc=$?
+# libgdiplus now and then aborts in a font's finalizer while Mono shuts down, after every result
+# is written: the results decide then.
+summary=$(grep '<assembly ' results.xml 2>/dev/null || true)
+if [ "$rc" -ne 0 ] && [[ "$summary" == *' failed="0"'* && "$summary" == *' errors="0"'* ]]; then
+    echo "test.sh: the runner ended with $rc after all tests passed"
+    rc=0
 fi
+exit "$rc"

@@ -512,7 +512,9 @@ namespace ALTATO.Tests
             XmlElement area = (XmlElement)wall.SelectSingleNode("//AreaInMatrix[@rid='4']");
             XmlElement ch = (XmlElement)area.SelectSingleNode("Ch[@oid='" + Office1 + "']");
             Assert.Equal("3", ch.GetAttribute("status"));
-            TestEnv.Run(() => HandleMatrixPanel.Altato_StopPlay(Wall, 4));
+            // The matrix tests find the area empty, as the shipped data has it.
+            string item = "<MatrixChannel><ChannelItem channeloids=\"" + Office1 + "\" chnstates=\"0\"/></MatrixChannel>";
+            Assert.True(TestEnv.Run(() => HandleMatrixPanel.Altato_RemoveChannelInArea(Wall, 4, System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(item))));
         }
 
         [Fact]
