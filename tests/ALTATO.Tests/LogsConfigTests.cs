@@ -54,8 +54,12 @@ namespace ALTATO.Tests
         /// <summary>Hands a line to the stand-in's trigger file and gives it time to act.</summary>
         private static void Trigger(string line)
         {
-            File.AppendAllText(Path.Combine(TestEnv.DataDir, "platform_trigger.txt"), line + "\n");
-            TestEnv.Pump(1500);
+            string file = Path.Combine(TestEnv.DataDir, "platform_trigger.txt");
+            File.AppendAllText(file, line + "\n");
+            // The stand-in empties the file as it takes the lines; its callbacks follow.
+            for (int i = 0; i < 100 && new FileInfo(file).Length > 0; i++)
+                TestEnv.Pump(100);
+            TestEnv.Pump(1000);
         }
 
         [Fact]
