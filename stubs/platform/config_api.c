@@ -225,10 +225,7 @@ static void user_set(xmlNodePtr u, const char *pwd, const char *area, int type, 
     set_attr(u, "phone", phone);
     set_attr(u, "email", email);
     set_attr(u, "depict", depict);
-    for (xmlNodePtr r = first_child(u, "right"); r; r = first_child(u, "right")) {
-        xmlUnlinkNode(r);
-        xmlFreeNode(r);
-    }
+    for (xmlNodePtr r = first_child(u, "right"); r; r = first_child(u, "right")) remove_node(r);
     for (uint32_t i = 0; rights && i < n; i++) {
         xmlNodePtr r = xmlNewChild(u, NULL, BAD_CAST "right", NULL);
         set_attr(r, "oid", rights[i].oid);
@@ -282,8 +279,7 @@ API int32_t Altato_DelUserInfo(void *h, const char *name)
     if (!u) rc = ERR_NOT_EXIST;
     else if (strcmp(name, session_user(h)) == 0 || (is_super(u) && supers == 1)) rc = ERR_ACCESS;
     else {
-        xmlUnlinkNode(u);
-        xmlFreeNode(u);
+        remove_node(u);
         store_commit(h, "DelUser", "user %s", name);
     }
     api_leave();
@@ -392,8 +388,9 @@ API int32_t Altato_AddAreaToTree(void *h, const char *parentoid, const char *nam
     return rc;
 }
 
-/* Renames any tree node and tells the client through the device-info callback. */
-static int rename_node(void *h, const char *oid, const char *name, const char *op)
+/* Renames any tree node and tells the client through the device-info callback (also for
+ * matrix_api.c's Altato_ModMatrixName / Altato_ModWallName). */
+int config_rename(void *h, const char *oid, const char *name, const char *op)
 {
     xmlNodePtr n = tree_find(oid);
     if (!n) return ERR_NOT_EXIST;
@@ -407,7 +404,7 @@ static int rename_node(void *h, const char *oid, const char *name, const char *o
 API int32_t Altato_ModifyAreaFromTree(void *h, const char *oid, const char *name)
 {
     if (!api_enter(h)) return ERR_ACCESS;
-    int rc = is_area(tree_find(oid)) ? rename_node(h, oid, name, "ModifyArea") : ERR_NOT_EXIST;
+    int rc = is_area(tree_find(oid)) ? config_rename(h, oid, name, "ModifyArea") : ERR_NOT_EXIST;
     api_leave();
     return rc;
 }
@@ -415,13 +412,10 @@ API int32_t Altato_ModifyAreaFromTree(void *h, const char *oid, const char *name
 API int32_t Altato_ModifyChannelName(void *h, const char *oid, const char *name)
 {
     if (!api_enter(h)) return ERR_ACCESS;
-    int rc = rename_node(h, oid, name, "ModifyChannelName");
+    int rc = config_rename(h, oid, name, "ModifyChannelName");
     api_leave();
     return rc;
 }
-
-/* Used by matrix_api.c for Altato_ModMatrixName / Altato_ModWallName. */
-int config_rename(void *h, const char *oid, const char *name, const char *op) { return rename_node(h, oid, name, op); }
 
 /* An area can only be deleted when nothing is left in it: no child node, user or map. */
 API int32_t Altato_DelAreaFromTree(void *h, const char *oid)
@@ -438,8 +432,7 @@ API int32_t Altato_DelAreaFromTree(void *h, const char *oid)
     else {
         char name[512];
         snprintf(name, sizeof name, "%s", attr(a, "name"));
-        xmlUnlinkNode(a);
-        xmlFreeNode(a);
+        remove_node(a);
         ev_devinfo(CB_TREE, oid, KIND_AREA, name);
         store_commit(h, "DelArea", "area %s (%s)", name, oid);
     }
@@ -525,12 +518,6 @@ API int32_t Altato_ModifyDeviceInfoFromTree(void *h, const char *oid, const char
     }
     api_leave();
     return rc;
-}
-
-static void remove_node(xmlNodePtr n)
-{
-    xmlUnlinkNode(n);
-    xmlFreeNode(n);
 }
 
 /* Walks every element below n and removes the children of tag whose attribute name holds an

@@ -53,7 +53,7 @@ static struct event *g_events;
 static pthread_t g_worker;
 static int g_running, g_stop;
 
-static void enqueue(int type, double delay_s, int a, int b, const char *s1, const char *s2)
+static void enqueue(int type, double delay_s, int a, int b, const char *s1, const char *s2, void *ptr)
 {
     struct event *e = calloc(1, sizeof *e);
     if (!e) return;
@@ -63,6 +63,7 @@ static void enqueue(int type, double delay_s, int a, int b, const char *s1, cons
     e->b = b;
     e->s1 = s1 ? strdup(s1) : NULL;
     e->s2 = s2 ? strdup(s2) : NULL;
+    e->p = ptr;
     pthread_mutex_lock(&g_evlock);
     struct event **p = &g_events;
     while (*p) p = &(*p)->next;
@@ -73,43 +74,30 @@ static void enqueue(int type, double delay_s, int a, int b, const char *s1, cons
 
 void ev_devinfo(int eventtype, const char *oid, int type, const char *name)
 {
-    enqueue(EV_DEVINFO, 0, eventtype, type, oid, name);
+    enqueue(EV_DEVINFO, 0, eventtype, type, oid, name, NULL);
 }
 
 void ev_schedule_online(const char *oid, int delay_ms)
 {
-    enqueue(EV_ONLINE, delay_ms / 1000.0, 0, 0, oid, NULL);
+    enqueue(EV_ONLINE, delay_ms / 1000.0, 0, 0, oid, NULL, NULL);
 }
 
 void ev_preview_state(int id, void *hwnd, int state, int delay_ms)
 {
-    struct event *e = calloc(1, sizeof *e);
-    if (!e) return;
-    e->type = EV_PSTATE;
-    e->due = mono_seconds() + delay_ms / 1000.0;
-    e->a = id;
-    e->b = state;
-    e->p = hwnd;
-    pthread_mutex_lock(&g_evlock);
-    struct event **p = &g_events;
-    while (*p) p = &(*p)->next;
-    *p = e;
-    pthread_cond_signal(&g_evcond);
-    pthread_mutex_unlock(&g_evlock);
+    enqueue(EV_PSTATE, delay_ms / 1000.0, id, state, NULL, NULL, hwnd);
 }
 
 int device_set_online(xmlNodePtr dev, int online)
 {
     const char *status = online ? "1" : "0";
-    if (strcmp(attr(dev, "status"), status) == 0) return ERR_NONE;
+    if (strcmp(attr(dev, "status"), status) == 0) return 0;
     set_attr(dev, "status", status);
     for (xmlNodePtr c = dev->children; c; c = c->next)       /* its channels and I/O follow it */
         if (is_tree_node(c) && has_attr(c, "status")) set_attr(c, "status", status);
     if (online) set_attr_ll(dev, "lasttime", client_now_ms());
     stub_log("%s %s is %s", attr(dev, "oid"), attr(dev, "name"), online ? "on-line" : "off-line");
     ev_devinfo(CB_ONLINE, attr(dev, "oid"), online, attr(dev, "name"));
-    store_save();
-    return ERR_NONE;
+    return 1;
 }
 
 /* ---- alarms ---------------------------------------------------------------------------------- */
@@ -180,7 +168,7 @@ static void send_alarm(xmlNodePtr alarm, int on)
     FOR_CHILDREN(l, alarm, "link") out_attr(out_child(root, "link"), "oid", attr(l, "oid"));
     char *xml = NULL;
     if (out_finish(doc, &xml) == ERR_NONE) {
-        enqueue(EV_ALARM, 0, 0, 0, xml, NULL);
+        enqueue(EV_ALARM, 0, 0, 0, xml, NULL, NULL);
         free(xml);
     }
 }
@@ -202,7 +190,7 @@ static int armed(xmlNodePtr n)
 
 int alarm_raise(const char *source, int on, int type, const char *text)
 {
-    xmlNodePtr src = tree_find(source), log = store_section("alarmlog");
+    xmlNodePtr src = tree_find(source);
     if (!src) return ERR_NOT_EXIST;
     xmlNodePtr active = active_alarm(source);
     if (!on) {
@@ -218,32 +206,18 @@ int alarm_raise(const char *source, int on, int type, const char *text)
     }
     if (type < 0) type = node_kind(src) == KIND_ALMIN ? 1 : node_kind(src) == KIND_ENC ? 2 : 0;
 
-    long long index = attr_ll(log, "next", 1);
-    xmlNodePtr a = xmlNewChild(log, NULL, BAD_CAST "alarm", NULL);
-    set_attr_ll(a, "index", index);
+    xmlNodePtr a = log_append("alarmlog", "alarm", ALARMLOG_MAX, 1);   /* drops the oldest ended */
     set_attr(a, "source", source);
     set_attr_ll(a, "type", type);
     set_attr_ll(a, "start", client_now_ms());
     set_attr(a, "end", "0");
-    set_attr_ll(log, "next", index + 1);
     const char *des = apply_linkage(a, source, type);
     char fallback[600];
     snprintf(fallback, sizeof fallback, "Alarm on %s", attr(src, "name"));
     set_attr(a, "des", text && *text ? text : des ? des : fallback);
     if (!first_child(a, "link")) add_unique(a, "link", source);   /* the client reads child 0 */
     set_outputs(a, 1);
-
-    int count = 0;                                  /* drop the oldest ended alarms */
-    FOR_CHILDREN(x, log, "alarm") count++;
-    for (xmlNodePtr x = first_child(log, "alarm"), nx; x && count > ALARMLOG_MAX; x = nx) {
-        nx = next_sibling(x, "alarm");
-        if (attr_ll(x, "end", 0) != 0) {
-            xmlUnlinkNode(x);
-            xmlFreeNode(x);
-            count--;
-        }
-    }
-    stub_log("alarm %lld on %s: %s", index, source, attr(a, "des"));
+    stub_log("alarm %lld on %s: %s", attr_ll(a, "index", 0), source, attr(a, "des"));
     send_alarm(a, 1);
     store_save();
     return ERR_NONE;
@@ -257,7 +231,6 @@ int alarm_clear(const char *oid)
             end_alarm(a);
             n++;
         }
-    if (n) store_save();
     return n;
 }
 
@@ -420,8 +393,8 @@ static void trigger_line(char *line)
     }
     if (strcmp(cmd, "online") == 0 || strcmp(cmd, "offline") == 0) {
         xmlNodePtr d = tree_find(oid);
-        if (d && node_kind(d) > KIND_CS) device_set_online(d, cmd[1] == 'n');
-        else stub_log("trigger: no device %s", oid);
+        if (!d || node_kind(d) <= KIND_CS) stub_log("trigger: no device %s", oid);
+        else if (device_set_online(d, cmd[1] == 'n')) store_save();
     } else if (strcmp(cmd, "alarm") == 0) {
         char *on = strtok_r(NULL, " \t\r\n", &save), *rest = strtok_r(NULL, "\r\n", &save);
         int type = -1;
@@ -470,7 +443,7 @@ static void deliver(struct event *e)
     State_cb pstate = e->type == EV_PSTATE && media_preview_live(e->a) ? g_cb_preview_state : NULL;
     if (e->type == EV_ONLINE) {
         xmlNodePtr d = tree_find(e->s1);
-        if (d) device_set_online(d, 1);
+        if (d && device_set_online(d, 1)) store_save();
     }
     api_leave();
     /* No lock is held from here on: the client's handlers Invoke onto its UI thread, which may

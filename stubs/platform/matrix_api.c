@@ -193,19 +193,13 @@ static int pane_for(const char *walloid, int rid, xmlNodePtr *pane)
     return *pane ? ERR_NONE : ERR_BAD_ARG;
 }
 
-static int is_channel(const char *oid)
-{
-    xmlNodePtr c = tree_find(oid);
-    return c && node_kind(c) == KIND_ENC;
-}
-
 API int32_t Altato_AddChannelInArea(void *h, const char *root_unused, const char *walloid, uint16_t rid,
                                     const char *choid)
 {
     xmlNodePtr p;
     if (!api_enter(h)) return ERR_ACCESS;
     int rc = pane_for(walloid, rid, &p);
-    if (rc == ERR_NONE && !is_channel(choid)) rc = ERR_NOT_EXIST;
+    if (rc == ERR_NONE && !channel_find(choid)) rc = ERR_NOT_EXIST;
     else if (rc == ERR_NONE && pane_src(p, choid)) rc = ERR_EXISTED;
     else if (rc == ERR_NONE) {
         xmlNodePtr s = xmlNewChild(p, NULL, BAD_CAST "src", NULL);
@@ -234,8 +228,7 @@ API int32_t Altato_RemoveChannelInArea(void *h, const char *root_unused, const c
         for (char *oid = strtok_r(list, ",;", &save); oid; oid = strtok_r(NULL, ",;", &save)) {
             xmlNodePtr s = pane_src(p, oid);
             if (!s) continue;
-            xmlUnlinkNode(s);
-            xmlFreeNode(s);
+            remove_node(s);
             removed++;
         }
     }
@@ -252,7 +245,7 @@ API int32_t Altato_StartPlay(void *h, const char *root_unused, const char *choid
     xmlNodePtr p;
     if (!api_enter(h)) return ERR_ACCESS;
     int rc = pane_for(walloid, rid, &p);
-    if (rc == ERR_NONE && !is_channel(choid)) rc = ERR_NOT_EXIST;
+    if (rc == ERR_NONE && !channel_find(choid)) rc = ERR_NOT_EXIST;
     else if (rc == ERR_NONE) {
         if (!pane_src(p, choid)) {
             xmlNodePtr s = xmlNewChild(p, NULL, BAD_CAST "src", NULL);

@@ -118,12 +118,6 @@ static void clk_start(struct vclock *c, double lo, double hi, double pos)
     c->paused = 0;
 }
 
-static xmlNodePtr channel_find(const char *oid)
-{
-    xmlNodePtr c = tree_find(oid);
-    return (c && node_kind(c) == KIND_ENC) ? c : NULL;
-}
-
 /* A file name of the form <channel sn>_<YYYYmmddHHMMSSmmm>.<ext> in the client's folder. */
 static int media_file(const char *folder, const char *channel, const char *ext, char *path, size_t n)
 {
@@ -714,12 +708,19 @@ API BOOL32 Altato_StartFileEx(void *h, const char *oid, const int32_t *channels,
     return all;
 }
 
-static void stop_playback(struct session *s)
+/* Ends the clip being cut, if any, noting where it ended. */
+static void clip_close(struct session *s)
 {
     if (s->clip[0]) {
         FILE *f = fopen(s->clip, "ab");
         if (f) { fprintf(f, "clip ended at %.0f s\n", clk_now(&s->clk)); fclose(f); }
+        s->clip[0] = '\0';
     }
+}
+
+static void stop_playback(struct session *s)
+{
+    clip_close(s);
     sess_free(s);
 }
 
@@ -847,12 +848,7 @@ API int32_t Altato_StartEditVideo(void *h, int32_t id, const char *path)
 
 API int32_t Altato_StopEditVideo(void *h, int32_t id)
 {
-    WITH_PLAYBACK(h, id,
-                  if (s->clip[0]) {
-                      FILE *f = fopen(s->clip, "ab");
-                      if (f) { fprintf(f, "clip ended at %.0f s\n", clk_now(&s->clk)); fclose(f); }
-                      s->clip[0] = '\0';
-                  });
+    WITH_PLAYBACK(h, id, clip_close(s));
 }
 
 API BOOL32 Altato_SetPlayBackRegion(void *h, int32_t id, void *src, uint32_t n, tagRECT *rect, void *dest,

@@ -75,7 +75,7 @@ typedef void (*ChidUsb_cb)(void *info, int32_t len, uint32_t user);
 
 /* Every exported call that touches the store runs between api_enter() and api_leave().
  * api_enter() loads the store on first use, takes the store lock and checks the login handle
- * (h may be NULL when check_handle is 0); on failure it returns 0 with the lock released. */
+ * (api_enter_nohandle() does not); on failure it returns 0 with the lock released. */
 int  api_enter(void *h);
 int  api_enter_nohandle(void);
 void api_leave(void);
@@ -94,12 +94,17 @@ xmlNodePtr first_child(xmlNodePtr n, const char *tag);     /* tag NULL = any ele
 xmlNodePtr next_sibling(xmlNodePtr n, const char *tag);
 #define FOR_CHILDREN(c, parent, tag) \
     for (xmlNodePtr c = first_child((parent), (tag)); c; c = next_sibling(c, (tag)))
+void remove_node(xmlNodePtr n);                            /* unlinks and frees n */
+/* Appends a <tag> numbered by the section's "next" to a log section, then drops its oldest
+ * entries beyond max (with only_ended, only those whose "end" is set). Lock held. */
+xmlNodePtr log_append(const char *section, const char *tag, int max, int only_ended);
 
 /* Device tree. Tree nodes are the elements that carry a "kind" attribute; other children of
  * a node (routes, plans, wall panes, PTZ names, ...) are private data of that node. */
 int  is_tree_node(xmlNodePtr n);
 xmlNodePtr tree_root(void);
 xmlNodePtr tree_find(const char *oid);
+xmlNodePtr channel_find(const char *oid);          /* NULL unless oid is a channel */
 xmlNodePtr tree_find_sn(const char *sn);
 int  node_kind(xmlNodePtr n);
 xmlNodePtr tree_parent(xmlNodePtr n);
@@ -162,7 +167,8 @@ extern SearchHi_cb   g_cb_search_hi;
 extern uint32_t      g_cb_alarm_user, g_cb_matrix_user;
 /* Queue a device-info callback (lock held); it is delivered by the worker thread. */
 void ev_devinfo(int eventtype, const char *oid, int type, const char *name);
-/* Device status change (lock held): updates the tree, saves, queues the callback. */
+/* Device status change (lock held): updates the tree and queues the callback; returns 1 when
+ * the status changed, and the caller saves. */
 int  device_set_online(xmlNodePtr dev, int online);
 /* Online again after delay_ms (device reboot). */
 void ev_schedule_online(const char *oid, int delay_ms);

@@ -198,6 +198,12 @@ xmlNodePtr next_sibling(xmlNodePtr n, const char *tag)
     return NULL;
 }
 
+void remove_node(xmlNodePtr n)
+{
+    xmlUnlinkNode(n);
+    xmlFreeNode(n);
+}
+
 /* ---- device tree -------------------------------------------------------------------------- */
 
 int is_tree_node(xmlNodePtr n) { return n && n->type == XML_ELEMENT_NODE && has_attr(n, "kind"); }
@@ -236,6 +242,12 @@ xmlNodePtr tree_find_sn(const char *sn)
 }
 
 int node_kind(xmlNodePtr n) { return (int)attr_ll(n, "kind", -1); }
+
+xmlNodePtr channel_find(const char *oid)
+{
+    xmlNodePtr c = tree_find(oid);
+    return (c && node_kind(c) == KIND_ENC) ? c : NULL;
+}
 
 xmlNodePtr tree_parent(xmlNodePtr n)
 {
@@ -446,29 +458,36 @@ xmlDocPtr parse_xml(const char *text)
 
 void store_commit(void *h, const char *op, const char *fmt, ...)
 {
-    xmlNodePtr log = store_section("oplog");
-    long long index = attr_ll(log, "next", 1);
     char info[1024];
     va_list ap;
     va_start(ap, fmt);
     vsnprintf(info, sizeof info, fmt, ap);
     va_end(ap);
 
-    xmlNodePtr e = xmlNewChild(log, NULL, BAD_CAST "op", NULL);
-    set_attr_ll(e, "index", index);
+    xmlNodePtr e = log_append("oplog", "op", OPLOG_MAX, 0);
     set_attr(e, "user", session_user(h) ? session_user(h) : "");
     set_attr(e, "host", "127.0.0.1");
     set_attr_ll(e, "time", client_now_ms());
     set_attr(e, "name", op);
     set_attr(e, "info", info);
-    set_attr_ll(log, "next", index + 1);
-
-    int count = 0;
-    FOR_CHILDREN(c, log, "op") count++;
-    while (count-- > OPLOG_MAX) {
-        xmlNodePtr oldest = first_child(log, "op");
-        xmlUnlinkNode(oldest);
-        xmlFreeNode(oldest);
-    }
     store_save();
+}
+
+xmlNodePtr log_append(const char *section, const char *tag, int max, int only_ended)
+{
+    xmlNodePtr log = store_section(section);
+    long long index = attr_ll(log, "next", 1);
+    xmlNodePtr e = xmlNewChild(log, NULL, BAD_CAST tag, NULL);
+    set_attr_ll(e, "index", index);
+    set_attr_ll(log, "next", index + 1);
+    int count = 0;
+    FOR_CHILDREN(x, log, tag) count++;
+    for (xmlNodePtr x = first_child(log, tag), nx; x && count > max; x = nx) {
+        nx = next_sibling(x, tag);
+        if (!only_ended || attr_ll(x, "end", 0) != 0) {
+            remove_node(x);
+            count--;
+        }
+    }
+    return e;
 }

@@ -63,44 +63,56 @@ static char *trim_dup(const char *s, size_t n)
     return r;
 }
 
+/* The section name of a "[name]" line (new string), or NULL for other lines. */
+static char *section_of(const char *line)
+{
+    char *l = trim_dup(line, strlen(line));
+    char *close = strchr(l, ']');
+    char *name = (l[0] == '[' && close) ? trim_dup(l + 1, (size_t)(close - l - 1)) : NULL;
+    free(l);
+    return name;
+}
+
+/* Whether the line is "key=..." for this key. */
+static int is_key_line(const char *line, const char *key)
+{
+    char *l = trim_dup(line, strlen(line));
+    char *eq = strchr(l, '=');
+    int match = 0;
+    if (eq && l[0] != ';' && l[0] != '[') {
+        char *k = trim_dup(l, (size_t)(eq - l));
+        match = strcasecmp(k, key) == 0;
+        free(k);
+    }
+    free(l);
+    return match;
+}
+
 /* Finds the value of [section] key=... ; returns a new string or NULL. */
 static char *ini_lookup(const char *text, const char *section, const char *key)
 {
     int in_section = 0;
-    const char *line = text;
-    while (line && *line) {
+    char *v = NULL;
+    for (const char *line = text; line && *line && !v;) {
         const char *end = strchr(line, '\n');
-        size_t len = end ? (size_t)(end - line) : strlen(line);
-        char *l = trim_dup(line, len);
-        if (l[0] == '[') {
-            char *close = strchr(l, ']');
-            if (close) {
-                char *name = trim_dup(l + 1, (size_t)(close - l - 1));
-                in_section = strcasecmp(name, section) == 0;
-                free(name);
-            }
-        } else if (in_section && l[0] != ';') {
+        char *l = trim_dup(line, end ? (size_t)(end - line) : strlen(line));
+        char *name = section_of(l);
+        if (name) {
+            in_section = strcasecmp(name, section) == 0;
+        } else if (in_section && is_key_line(l, key)) {
             char *eq = strchr(l, '=');
-            if (eq) {
-                char *k = trim_dup(l, (size_t)(eq - l));
-                int match = strcasecmp(k, key) == 0;
-                free(k);
-                if (match) {
-                    char *v = trim_dup(eq + 1, strlen(eq + 1));
-                    size_t vl = strlen(v);
-                    if (vl >= 2 && ((v[0] == '"' && v[vl - 1] == '"') || (v[0] == '\'' && v[vl - 1] == '\''))) {
-                        memmove(v, v + 1, vl - 2);
-                        v[vl - 2] = 0;
-                    }
-                    free(l);
-                    return v;
-                }
+            v = trim_dup(eq + 1, strlen(eq + 1));
+            size_t vl = strlen(v);
+            if (vl >= 2 && ((v[0] == '"' && v[vl - 1] == '"') || (v[0] == '\'' && v[vl - 1] == '\''))) {
+                memmove(v, v + 1, vl - 2);
+                v[vl - 2] = 0;
             }
         }
+        free(name);
         free(l);
         line = end ? end + 1 : NULL;
     }
-    return NULL;
+    return v;
 }
 
 int32_t GetPrivateProfileString(const char *section, const char *key, const char *def,
@@ -145,31 +157,6 @@ static char **split_lines(const char *text, int *count)
     }
     *count = n;
     return lines;
-}
-
-/* The section name of a "[name]" line (new string), or NULL for other lines. */
-static char *section_of(const char *line)
-{
-    char *l = trim_dup(line, strlen(line));
-    char *close = strchr(l, ']');
-    char *name = (l[0] == '[' && close) ? trim_dup(l + 1, (size_t)(close - l - 1)) : NULL;
-    free(l);
-    return name;
-}
-
-/* Whether the line is "key=..." for this key. */
-static int is_key_line(const char *line, const char *key)
-{
-    char *l = trim_dup(line, strlen(line));
-    char *eq = strchr(l, '=');
-    int match = 0;
-    if (eq && l[0] != ';' && l[0] != '[') {
-        char *k = trim_dup(l, (size_t)(eq - l));
-        match = strcasecmp(k, key) == 0;
-        free(k);
-    }
-    free(l);
-    return match;
 }
 
 /* Writes key=value into [section]; value NULL removes the key, key NULL the whole section. */
