@@ -17,11 +17,6 @@ namespace ALTATO.Tests
         private const string Lobby = "\\area=1\\dvr=1\\enc=2";
         private const string CarPark = "\\area=1\\dvr=1\\enc=3";
 
-        private static string NewName(string what)
-        {
-            return what + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         /// <summary>The linkage window's list, loaded as the host window shows it.</summary>
         private static AlertUserControl NewList()
         {
@@ -67,7 +62,7 @@ namespace ALTATO.Tests
         public void RuleAddedInAlertAddIsInTheReloadedList()
         {
             TestEnv.LogIn();
-            string name = NewName("Gate motion");
+            string name = TestEnv.NewName("Gate motion");
             TestEnv.Run(delegate
             {
                 AlertUserControl list = NewList();
@@ -90,7 +85,7 @@ namespace ALTATO.Tests
         public void EditedRuleKeepsItsSourceAndShowsItsNewAction()
         {
             TestEnv.LogIn();
-            string name = NewName("Gate preset");
+            string name = TestEnv.NewName("Gate preset");
             TestEnv.Run(delegate
             {
                 AddLookRule(name);
@@ -125,7 +120,7 @@ namespace ALTATO.Tests
         public void DeletedRuleLeavesTheList()
         {
             TestEnv.LogIn();
-            string name = NewName("Gate gone");
+            string name = TestEnv.NewName("Gate gone");
             AlertUserControl list = null;
             TestEnv.Run(delegate
             {
@@ -155,7 +150,7 @@ namespace ALTATO.Tests
         public void MistakesGetTheirMessagesAndSaveNothing()
         {
             TestEnv.LogIn();
-            string name = NewName("Mistake");
+            string name = TestEnv.NewName("Mistake");
             AlertAdd add = null;
             var shown = TestEnv.MessagesDuring(delegate
             {

@@ -22,7 +22,6 @@ namespace ALTATO.Tests
     /// </summary>
     public class EquipTests : IDisposable
     {
-        private static int seq = Environment.TickCount % 100000;
         private static string testArea;
 
         /// <summary>
@@ -46,21 +45,11 @@ namespace ALTATO.Tests
             testArea = null;
         }
 
-        private static string Fresh(string name)
-        {
-            return name + " " + (++seq);
-        }
-
         /// <summary>The window as the main window's launcher opens it, and its control.</summary>
         private static EquipManageControl Control()
         {
-            Form main = TestEnv.LogIn();
-            return TestEnv.Run(delegate
-            {
-                ((Mainfrm)main).OpenModule(OpenForm.EquipManageForm);
-                Form frm = TestEnv.Get<Form[]>(main, "modules")[(int)OpenForm.EquipManageForm];
-                return TestEnv.Get<EquipManageControl>(frm, "deviceManageControl1");
-            });
+            Form frm = TestEnv.OpenModule(OpenForm.EquipManageForm);
+            return TestEnv.Run(() => TestEnv.Get<EquipManageControl>(frm, "deviceManageControl1"));
         }
 
         private static TreeView Tree(EquipManageControl ctrl) { return TestEnv.Get<TreeView>(ctrl, "tvEquip"); }
@@ -147,7 +136,7 @@ namespace ALTATO.Tests
             if (testArea == null)
                 TestEnv.Run(delegate
                 {
-                    string name = Fresh("Equip tests");
+                    string name = TestEnv.NewName("Equip tests");
                     Assert.Equal(DataDefine.Success, Altato_Config_Para.Altato_AddAreaToTree(InitializaClientPara.IntpLogin, "\\", name));
                     XmlToTree.OPERAT_SUCESS_LOAD_INFO();
                     XmlToTree.XmltoTree(Tree(ctrl), Grid(ctrl));
@@ -189,7 +178,7 @@ namespace ALTATO.Tests
         {
             EquipManageControl ctrl = Control();
             int[] reloads = CountReloads();
-            string name = Fresh("Porch camera");
+            string name = TestEnv.NewName("Porch camera");
             TreeNode node = AddDevice(ctrl, name, "7101");
             Assert.NotNull(node);
             TestEnv.Run(delegate
@@ -209,7 +198,7 @@ namespace ALTATO.Tests
         {
             EquipManageControl ctrl = Control();
             int[] reloads = CountReloads();
-            string name = Fresh("Annex"), renamed = Fresh("Annex renamed");
+            string name = TestEnv.NewName("Annex"), renamed = TestEnv.NewName("Annex renamed");
             TestEnv.Run(delegate
             {
                 RightClick(ctrl, Tree(ctrl).Nodes[0]);
@@ -243,7 +232,7 @@ namespace ALTATO.Tests
         public void EditedDeviceShowsItsNewNameAndKeepsTheNewLogin()
         {
             EquipManageControl ctrl = Control();
-            string name = Fresh("Yard camera"), renamed = Fresh("Yard camera east");
+            string name = TestEnv.NewName("Yard camera"), renamed = TestEnv.NewName("Yard camera east");
             TreeNode node = AddDevice(ctrl, name, "7102");
             string oid = ((TreeStruct)node.Tag).oid;
             TestEnv.Run(delegate
@@ -275,7 +264,7 @@ namespace ALTATO.Tests
         public void RenamedChannelIsInTheTreesBuiltAfterwards()
         {
             EquipManageControl ctrl = Control();
-            string name = Fresh("Hall recorder"), channel = Fresh("Hall door");
+            string name = TestEnv.NewName("Hall recorder"), channel = TestEnv.NewName("Hall door");
             TreeNode node = AddDevice(ctrl, name, "7103");
             TestEnv.Run(delegate
             {
@@ -297,7 +286,7 @@ namespace ALTATO.Tests
         public void DeletedDeviceLeavesTheTreeAndGrid()
         {
             EquipManageControl ctrl = Control();
-            string name = Fresh("Old recorder");
+            string name = TestEnv.NewName("Old recorder");
             TreeNode node = AddDevice(ctrl, name, "7104");
             TestEnv.Run(delegate
             {
@@ -368,7 +357,7 @@ namespace ALTATO.Tests
         public void StorageServerPlanRoutesAndDisksAreSeenAgainOnReopening()
         {
             EquipManageControl ctrl = Control();
-            string name = Fresh("Dock recorder");
+            string name = TestEnv.NewName("Dock recorder");
             TreeNode device = AddDevice(ctrl, name, "7105");
             TreeStruct dev = (TreeStruct)device.Tag;
             string channel = dev.oid + "\\enc=1";
@@ -435,8 +424,8 @@ namespace ALTATO.Tests
         public void ForwardingServerDialogShowsItsAddressAndAddsRoutes()
         {
             EquipManageControl ctrl = Control();
-            string area = TestArea(ctrl), name = Fresh("Relay");
-            TreeNode source = AddDevice(ctrl, Fresh("Relay source"), "7106");
+            string area = TestArea(ctrl), name = TestEnv.NewName("Relay");
+            TreeNode source = AddDevice(ctrl, TestEnv.NewName("Relay source"), "7106");
             TestEnv.Run(delegate
             {
                 DeviceInfo ts = new DeviceInfo();
@@ -512,7 +501,7 @@ namespace ALTATO.Tests
         public void NewDialogsRefuseEmptyNamesAndMissingChoices()
         {
             EquipManageControl ctrl = Control();
-            TreeNode device = AddDevice(ctrl, Fresh("Gate recorder"), "7107");
+            TreeNode device = AddDevice(ctrl, TestEnv.NewName("Gate recorder"), "7107");
             var shown = TestEnv.MessagesDuring(delegate
             {
                 AreaAdd area = new AreaAdd();

@@ -8,6 +8,7 @@ using ALTATO.BLL;
 using ALTATO.BrowseClient.ClientCtrl;
 using ALTATO.BrowseClient.UserControlMng;
 using ALTATO.PlatformClient.Config;
+using ALTATO.PlatformClient.MatrixMng.Document;
 using ALTATO.Tools;
 using ALTATO.Utility;
 using Xunit;
@@ -20,22 +21,6 @@ namespace ALTATO.Tests
     /// </summary>
     public class LogsConfigTests
     {
-        private static string Fresh(string prefix)
-        {
-            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        /// <summary>Opens a module window through its launcher button on the main window.</summary>
-        private static Form OpenModule(int slot)
-        {
-            Form main = TestEnv.LogIn();
-            return TestEnv.Run(delegate
-            {
-                TestEnv.Call(main, "ImgBtnModule_Click", TestEnv.Get<ImageButton>(main, "ImgBtnModule" + (slot + 1)), EventArgs.Empty);
-                return TestEnv.Get<Form[]>(main, "modules")[slot];
-            });
-        }
-
         private static void CloseModule(Form frm)
         {
             TestEnv.Run(delegate { TestEnv.Call(frm, "ImgBtnClose_Click", frm, EventArgs.Empty); });
@@ -51,24 +36,13 @@ namespace ALTATO.Tests
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
         }
 
-        /// <summary>Hands a line to the stand-in's trigger file and gives it time to act.</summary>
-        private static void Trigger(string line)
-        {
-            string file = Path.Combine(TestEnv.DataDir, "platform_trigger.txt");
-            File.AppendAllText(file, line + "\n");
-            // The stand-in empties the file as it takes the lines; its callbacks follow.
-            for (int i = 0; i < 100 && new FileInfo(file).Length > 0; i++)
-                TestEnv.Pump(100);
-            TestEnv.Pump(1000);
-        }
-
         [Fact]
         public void OperatorLogOfTodayShowsTheLoginAndAChange()
         {
             TestEnv.LogIn();
-            string area = Fresh("Log area ");
+            string area = TestEnv.NewName("Log area");
             Assert.Equal(DataDefine.Success, Altato_Config_Para.Altato_AddAreaToTree(InitializaClientPara.IntpLogin, "\\area=1", area));
-            Form frm = OpenModule(4);
+            Form frm = TestEnv.OpenModule(OpenForm.NoteForm);
             TestEnv.Run(delegate
             {
                 Assert.IsType<PlatformClient.Client.NoteFrm>(frm);
@@ -89,10 +63,10 @@ namespace ALTATO.Tests
         {
             TestEnv.LogIn();
             string active = "\\area=1\\dvr=1\\almin=1", ended = "\\area=1\\dvr=1\\enc=3";
-            Trigger("alarm " + active + " 1");
-            Trigger("alarm " + ended + " 1");
-            Trigger("alarm " + ended + " 0");
-            Form frm = OpenModule(4);
+            TestEnv.Trigger("alarm " + active + " 1");
+            TestEnv.Trigger("alarm " + ended + " 1");
+            TestEnv.Trigger("alarm " + ended + " 0");
+            Form frm = TestEnv.OpenModule(OpenForm.NoteForm);
             TestEnv.Run(delegate
             {
                 NotesAlertControl view = View<NotesAlertControl>(frm, "NotesAlertControl");
@@ -113,13 +87,13 @@ namespace ALTATO.Tests
                 Assert.All(Column(dgv, "endtime"), e => Assert.Equal("", e));
             });
             CloseModule(frm);
-            Trigger("alarm " + active + " 0");
+            TestEnv.Trigger("alarm " + active + " 0");
         }
 
         [Fact]
         public void LogQueriesRefuseAReversedRangeAndShowNothingForAnEmptyOne()
         {
-            Form frm = OpenModule(4);
+            Form frm = TestEnv.OpenModule(OpenForm.NoteForm);
             NotesAlertControl alarms = TestEnv.Run(() => View<NotesAlertControl>(frm, "NotesAlertControl"));
             NotesOperatorControl ops = TestEnv.Run(() => View<NotesOperatorControl>(frm, "NotesOperatorControl"));
             string reversed = Eng.Ini.IniReadvalue("NotesAlertControl", "show1");
@@ -149,8 +123,8 @@ namespace ALTATO.Tests
         public void SavedSettingsAreReadBackByTheLoaderAndUsedBySnapshots()
         {
             TestEnv.LogIn();
-            string snaps = Path.Combine(TestEnv.DataDir, Fresh("snaps"));
-            Form frm = OpenModule(5);
+            string snaps = Path.Combine(TestEnv.DataDir, TestEnv.NewName("snaps"));
+            Form frm = TestEnv.OpenModule(OpenForm.ClientConfigForm);
             ClientConfigControl ctl = TestEnv.Get<ClientConfigControl>(frm, "clientConfigControl");
             var shown = TestEnv.MessagesDuring(delegate
             {
@@ -238,7 +212,7 @@ namespace ALTATO.Tests
         public void CameraGroupIsCreatedFilledRenamedAndDeleted()
         {
             TestEnv.LogIn();
-            string name = Fresh("Group ");
+            string name = TestEnv.NewName("Group");
             string unit = Eng.Ini.IniReadvalue("AlertLookSelect", "label1");
             TestEnv.Run(delegate
             {
@@ -319,7 +293,7 @@ namespace ALTATO.Tests
         public void SettingsMistakesGetTheirMessages()
         {
             TestEnv.LogIn();
-            string name = Fresh("Twice ");
+            string name = TestEnv.NewName("Twice");
             var shown = TestEnv.MessagesDuring(delegate
             {
                 frmCameraGroup groups = new frmCameraGroup();

@@ -29,70 +29,7 @@ namespace ALTATO.Tests
         private const string Office2 = "\\area=1\\dvr=2\\enc=3";
         private const string DoorContact = "\\area=1\\dvr=1\\almin=1";
 
-        private static string NewName(string prefix)
-        {
-            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         // ---- helpers ---------------------------------------------------------------------------
-
-        /// <summary>Opens a module window through the main window, as its launcher button does.</summary>
-        private static Form OpenModule(OpenForm slot)
-        {
-            Form main = TestEnv.LogIn();
-            return TestEnv.Run(delegate
-            {
-                Form old = TestEnv.Get<Form[]>(main, "modules")[(int)slot];
-                if (old != null && !old.IsDisposed)
-                    TestEnv.Call(old, "ImgBtnClose_Click", old, EventArgs.Empty);
-                ((PlatformClient.Main.Mainfrm)main).OpenModule(slot);
-                return TestEnv.Get<Form[]>(main, "modules")[(int)slot];
-            });
-        }
-
-        /// <summary>
-        /// Runs open (which shows a T modally) on the UI thread; inside runs on the shown T, also
-        /// on the UI thread, and must close it.
-        /// </summary>
-        private static void WithDialog<T>(Action open, Action<T> inside) where T : Form
-        {
-            Exception error = null;
-            T shown = null;
-            Thread helper = new Thread(delegate ()
-            {
-                try
-                {
-                    for (int i = 0; i < 200 && shown == null; i++)
-                    {
-                        Thread.Sleep(50);
-                        shown = TestEnv.Run(delegate
-                        {
-                            foreach (Form f in Application.OpenForms)
-                                if (f is T && f.Visible)
-                                    return (T)f;
-                            return null;
-                        });
-                    }
-                    if (shown == null)
-                        throw new Exception(typeof(T).Name + " was not shown");
-                    TestEnv.Run(delegate { inside(shown); });
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                    if (shown != null)
-                        TestEnv.Run(delegate { if (!shown.IsDisposed) shown.Close(); });
-                }
-            });
-            helper.Start();
-            TestEnv.Run(open);
-            helper.Join();
-            // The program leaves its dialogs to the finalizer, which Mono runs after the display
-            // is gone.
-            TestEnv.Run(delegate { if (shown != null) shown.Dispose(); });
-            if (error != null)
-                throw new Exception(error.Message, error);
-        }
 
         private static TreeNode FindNode(TreeNodeCollection nodes, Predicate<TreeStruct> match)
         {
@@ -141,7 +78,7 @@ namespace ALTATO.Tests
 
         private static string ImageFile()
         {
-            string file = Path.Combine(TestEnv.DataDir, NewName("floor").Replace(' ', '_') + ".png");
+            string file = Path.Combine(TestEnv.DataDir, TestEnv.NewName("floor").Replace(' ', '_') + ".png");
             File.Copy(Path.Combine(TestEnv.DataDir, "map1.png"), file);
             return file;
         }
@@ -167,22 +104,6 @@ namespace ALTATO.Tests
                 return TestEnv.Messages.Count;
         }
 
-        private static void Trigger(string line)
-        {
-            File.AppendAllText(Path.Combine(TestEnv.DataDir, "platform_trigger.txt"), line + "\n");
-        }
-
-        private static bool WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 40; i++)
-            {
-                TestEnv.Pump(100);
-                if (TestEnv.Run(done))
-                    return true;
-            }
-            return false;
-        }
-
         private static List<Label> Icons(Panel map)
         {
             List<Label> icons = new List<Label>();
@@ -200,7 +121,7 @@ namespace ALTATO.Tests
         /// <summary>Opens the e-map window and in it the shipped map, by a double-click on its node.</summary>
         private static MapControl OpenShippedMap()
         {
-            Form frm = OpenModule(OpenForm.MapForm);
+            Form frm = TestEnv.OpenModule(OpenForm.MapForm, true);
             MapControl map = TestEnv.Get<MapControl>(frm, "mapControl1");
             TestEnv.Run(delegate
             {
@@ -216,15 +137,15 @@ namespace ALTATO.Tests
         [Fact]
         public void MapIsCreatedRenamedGivenACameraAndDeletedAndTheTreeFollows()
         {
-            Form frm = OpenModule(OpenForm.MapManageForm);
+            Form frm = TestEnv.OpenModule(OpenForm.MapManageForm, true);
             Assert.True(InitializaClientPara.isOpen[(int)OpenForm.MapManageForm]);
             MapManageControl ctrl = TestEnv.Get<MapManageControl>(frm, "mapManageControl1");
             TreeView tvMap = TestEnv.Get<TreeView>(ctrl, "tvMap");
-            string name = NewName("Floor");
+            string name = TestEnv.NewName("Floor");
             string file = ImageFile();
 
             // create, from the area's menu
-            WithDialog<MapAdd>(delegate
+            TestEnv.WithDialog<MapAdd>(delegate
             {
                 RightClick(tvMap, FindNode(tvMap.Nodes, ts => ts.oid == Area), ctrl);
                 TestEnv.Call(ctrl, "TsmiCreatMap_Click", ctrl, EventArgs.Empty);
@@ -236,8 +157,8 @@ namespace ALTATO.Tests
             Assert.Equal(new FileInfo(file).Length.ToString(), ((TreeStruct)node.Tag).sn);
 
             // rename
-            string renamed = NewName("Renamed");
-            WithDialog<MapAdd>(delegate
+            string renamed = TestEnv.NewName("Renamed");
+            TestEnv.WithDialog<MapAdd>(delegate
             {
                 RightClick(tvMap, node, ctrl);
                 TestEnv.Call(ctrl, "TsmiUpdateMap_Click", ctrl, EventArgs.Empty);
@@ -300,20 +221,20 @@ namespace ALTATO.Tests
         [Fact]
         public void MapWithoutNameOrImageGetsItsMessageAndIsNotMade()
         {
-            Form frm = OpenModule(OpenForm.MapManageForm);
+            Form frm = TestEnv.OpenModule(OpenForm.MapManageForm, true);
             MapManageControl ctrl = TestEnv.Get<MapManageControl>(frm, "mapManageControl1");
             TreeView tvMap = TestEnv.Get<TreeView>(ctrl, "tvMap");
             int maps = MapsInBll().Count;
             int start = MessageCount();
-            WithDialog<MapAdd>(delegate
+            TestEnv.WithDialog<MapAdd>(delegate
             {
                 RightClick(tvMap, FindNode(tvMap.Nodes, ts => ts.oid == Area), ctrl);
                 TestEnv.Call(ctrl, "TsmiCreatMap_Click", ctrl, EventArgs.Empty);
             }, delegate (MapAdd dlg)
             {
                 FillMapAdd(dlg, "  ", ImageFile());
-                FillMapAdd(dlg, NewName("No image"), "");
-                FillMapAdd(dlg, NewName("No image"), Path.Combine(TestEnv.DataDir, "missing.png"));
+                FillMapAdd(dlg, TestEnv.NewName("No image"), "");
+                FillMapAdd(dlg, TestEnv.NewName("No image"), Path.Combine(TestEnv.DataDir, "missing.png"));
                 Assert.True(dlg.Visible);
                 TestEnv.Call(dlg, "btncancel_Click", dlg, EventArgs.Empty);
             });
@@ -325,16 +246,16 @@ namespace ALTATO.Tests
         [Fact]
         public void SubMapGoesUnderItsMapWhichThenCannotBeDeleted()
         {
-            Form frm = OpenModule(OpenForm.MapManageForm);
+            Form frm = TestEnv.OpenModule(OpenForm.MapManageForm, true);
             MapManageControl ctrl = TestEnv.Get<MapManageControl>(frm, "mapManageControl1");
             TreeView tvMap = TestEnv.Get<TreeView>(ctrl, "tvMap");
-            string parent = NewName("Wing"), child = NewName("Room");
-            WithDialog<MapAdd>(delegate
+            string parent = TestEnv.NewName("Wing"), child = TestEnv.NewName("Room");
+            TestEnv.WithDialog<MapAdd>(delegate
             {
                 RightClick(tvMap, FindNode(tvMap.Nodes, ts => ts.oid == Area), ctrl);
                 TestEnv.Call(ctrl, "TsmiCreatMap_Click", ctrl, EventArgs.Empty);
             }, dlg => FillMapAdd(dlg, parent, ImageFile()));
-            WithDialog<MapAdd>(delegate
+            TestEnv.WithDialog<MapAdd>(delegate
             {
                 RightClick(tvMap, FindNode(tvMap.Nodes, ts => ts.name == parent), ctrl);
                 TestEnv.Call(ctrl, "TsmiCreatMap_Click", ctrl, EventArgs.Empty);
@@ -381,17 +302,17 @@ namespace ALTATO.Tests
                 Assert.Equal("Monitor", Icon(plMap, Corridor).Image.Tag);
             });
 
-            Trigger("offline \\area=1\\dvr=2");
+            TestEnv.Trigger("offline \\area=1\\dvr=2");
             try
             {
-                Assert.True(WaitFor(() => (string)Icon(plMap, Corridor).Image.Tag == "MonitorOffLine"));
+                Assert.True(TestEnv.WaitFor(() => (string)Icon(plMap, Corridor).Image.Tag == "MonitorOffLine"));
                 Assert.Equal("Monitor", TestEnv.Run(() => Icon(plMap, Gate).Image.Tag));
             }
             finally
             {
-                Trigger("online \\area=1\\dvr=2");
+                TestEnv.Trigger("online \\area=1\\dvr=2");
             }
-            Assert.True(WaitFor(() => (string)Icon(plMap, Corridor).Image.Tag == "Monitor"));
+            Assert.True(TestEnv.WaitFor(() => (string)Icon(plMap, Corridor).Image.Tag == "Monitor"));
 
             // the work-state refresh reads recording and signal of both recorders without a fault
             int start = MessageCount();
@@ -416,21 +337,21 @@ namespace ALTATO.Tests
                 Assert.Same(gate.ContextMenuStrip, TestEnv.Get<ContextMenuStrip>(map, "TsmiChannel"));
             });
 
-            WithDialog<ChannelPreview>(() => TestEnv.Call(map, "TsmiPreviewChanel_Click", map, EventArgs.Empty), delegate (ChannelPreview p)
+            TestEnv.WithDialog<ChannelPreview>(() => TestEnv.Call(map, "TsmiPreviewChanel_Click", map, EventArgs.Empty), delegate (ChannelPreview p)
             {
                 Assert.Equal(Gate, p.PreviewSrc);
                 Assert.True(TestEnv.Get<bool>(p, "isPlay"));
                 TestEnv.Call(p, "ImgBtnClose_Click", p, EventArgs.Empty);
             });
 
-            WithDialog<ChannelHeadControlFrm>(() => TestEnv.Call(map, "TsmiHeadControl_Click", map, EventArgs.Empty), delegate (ChannelHeadControlFrm h)
+            TestEnv.WithDialog<ChannelHeadControlFrm>(() => TestEnv.Call(map, "TsmiHeadControl_Click", map, EventArgs.Empty), delegate (ChannelHeadControlFrm h)
             {
                 Assert.NotEqual(-1, TestEnv.Get<int>(h, "returnId"));
                 Assert.True(TestEnv.Get<ImageButton>(h, "ImgBtnUp").Enabled);
                 TestEnv.Call(h, "ImgBtnClose_Click", h, EventArgs.Empty);
             });
 
-            WithDialog<ChannelPlayBackFrm>(() => TestEnv.Call(map, "TsmiPlayBack_Click", map, EventArgs.Empty), delegate (ChannelPlayBackFrm pb)
+            TestEnv.WithDialog<ChannelPlayBackFrm>(() => TestEnv.Call(map, "TsmiPlayBack_Click", map, EventArgs.Empty), delegate (ChannelPlayBackFrm pb)
             {
                 int start = MessageCount();
                 TestEnv.Call(pb, "ImgBtnQuery_Click", pb, EventArgs.Empty);
@@ -441,7 +362,7 @@ namespace ALTATO.Tests
                 TestEnv.Call(pb, "ImgBtnClose_Click", pb, EventArgs.Empty);
             });
 
-            WithDialog<ChannelsPreviewByGroup>(() => TestEnv.Call(map, "ImgBtnOpen_Click", map, EventArgs.Empty), delegate (ChannelsPreviewByGroup g)
+            TestEnv.WithDialog<ChannelsPreviewByGroup>(() => TestEnv.Call(map, "ImgBtnOpen_Click", map, EventArgs.Empty), delegate (ChannelsPreviewByGroup g)
             {
                 DataTable dt = TestEnv.Get<DataTable>(g, "dt");
                 Assert.Equal(2, dt.Rows.Count);
@@ -460,11 +381,11 @@ namespace ALTATO.Tests
             // the map is closed first: the alarm opens it
             TestEnv.Run(() => TestEnv.Call(map, "TsmiCloseMap_Click", map, EventArgs.Empty));
 
-            Trigger("alarm " + DoorContact + " 1");
+            TestEnv.Trigger("alarm " + DoorContact + " 1");
             try
             {
                 // the door's linkage rule shows the gate and the lobby
-                Assert.True(WaitFor(() => open.Count == 2));
+                Assert.True(TestEnv.WaitFor(() => open.Count == 2));
                 TestEnv.Run(delegate
                 {
                     Assert.Equal("insert", plMap.Tag);
@@ -485,9 +406,9 @@ namespace ALTATO.Tests
             }
             finally
             {
-                Trigger("alarm " + DoorContact + " 0");
+                TestEnv.Trigger("alarm " + DoorContact + " 0");
             }
-            Assert.True(WaitFor(() => open.Count == 0));
+            Assert.True(TestEnv.WaitFor(() => open.Count == 0));
             TestEnv.Run(delegate
             {
                 Assert.Equal("Monitor", Icon(plMap, Gate).Image.Tag);

@@ -22,15 +22,10 @@ namespace ALTATO.Tests
         /// <summary>The TV wall window's control, the window opened as the launcher opens it.</summary>
         private static MatrixUserControl OpenWall()
         {
-            Form main = TestEnv.LogIn();
+            Form frm = TestEnv.OpenModule(OpenForm.MatrixForm);
             return TestEnv.Run(delegate
             {
-                ((PlatformClient.Main.Mainfrm)main).OpenModule(OpenForm.MatrixForm);
                 Application.DoEvents();
-                Form frm = null;
-                foreach (Form f in Application.OpenForms)
-                    if (f is PlatformClient.Client.MatrixFrm && !f.IsDisposed)
-                        frm = f;
                 return TestEnv.Get<MatrixUserControl>(frm, "MatrixUserControl");
             });
         }

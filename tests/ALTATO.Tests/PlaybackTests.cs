@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ALTATO.BLL;
 using ALTATO.PlatformClient.ClientCtrl;
+using ALTATO.PlatformClient.MatrixMng.Document;
 using ALTATO.PlatformClient.Playback;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.Tools;
@@ -26,13 +27,8 @@ namespace ALTATO.Tests
         /// <summary>The playback window's control, opened through the main window's Playback button.</summary>
         private static PlayBackControl Open()
         {
-            Form main = TestEnv.LogIn();
-            return TestEnv.Run(delegate
-            {
-                TestEnv.Call(main, "ImgBtnModule_Click", TestEnv.Get<ImageButton>(main, "ImgBtnModule2"), EventArgs.Empty);
-                Form frm = Application.OpenForms.OfType<PlatformClient.Client.PlayBackFrm>().First();
-                return TestEnv.Get<PlayBackControl>(frm, "PlayBackControl");
-            });
+            Form frm = TestEnv.OpenModule(OpenForm.PlayBackForm);
+            return TestEnv.Run(() => TestEnv.Get<PlayBackControl>(frm, "PlayBackControl"));
         }
 
         /// <summary>
@@ -71,7 +67,7 @@ namespace ALTATO.Tests
             dialog.IsBackground = true;
             dialog.Start();
             DownLoadFrm dlf = null;
-            Assert.True(WaitFor(() => (dlf = Application.OpenForms.OfType<DownLoadFrm>().FirstOrDefault()) != null, 5000));
+            Assert.True(TestEnv.WaitFor(() => (dlf = Application.OpenForms.OfType<DownLoadFrm>().FirstOrDefault()) != null, 5000));
             return dlf;
         }
 
@@ -83,18 +79,6 @@ namespace ALTATO.Tests
         private static int Cursor(PlayBackControl pb)
         {
             return TestEnv.Run(() => TestEnv.Get<int>(pb, "PLaySeconds"));
-        }
-
-        private static bool WaitFor(Func<bool> done, int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (!TestEnv.Run(done))
-            {
-                if (DateTime.Now > end)
-                    return false;
-                Thread.Sleep(100);
-            }
-            return true;
         }
 
         private static string Tag(PlayBackControl pb)
@@ -126,7 +110,7 @@ namespace ALTATO.Tests
             });
             Assert.Equal("pause", Tag(pb));
             // 00:00 lies in Gate's and Car park's first recordings: windows 1 and 3 play them
-            Assert.True(WaitFor(() => Playing("pvb1") && Playing("pvb3") && TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
+            Assert.True(TestEnv.WaitFor(() => Playing("pvb1") && Playing("pvb3") && TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
             Assert.False(TestEnv.Run(() => Playing("pvb2")));
             Click(pb, "btnStop_Click");
             Assert.Equal("on", Tag(pb));
@@ -139,7 +123,7 @@ namespace ALTATO.Tests
             PlayBackControl pb = Open();
             TestEnv.Run(delegate { Choose(pb, 0, DateTime.Today.AddDays(-1), true, Gate); });
             Click(pb, "btnPlay_Click");
-            Assert.True(WaitFor(() => TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
+            Assert.True(TestEnv.WaitFor(() => TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
             Click(pb, "btnPlay_Click");
             Assert.Equal("Resume", Tag(pb));
             int paused = Cursor(pb);
@@ -147,7 +131,7 @@ namespace ALTATO.Tests
             Assert.Equal(paused, Cursor(pb));
             Click(pb, "btnPlay_Click");
             Assert.Equal("pause", Tag(pb));
-            Assert.True(WaitFor(() => TestEnv.Get<int>(pb, "PLaySeconds") > paused, 4000));
+            Assert.True(TestEnv.WaitFor(() => TestEnv.Get<int>(pb, "PLaySeconds") > paused, 4000));
             Click(pb, "btnStop_Click");
         }
 
@@ -157,11 +141,11 @@ namespace ALTATO.Tests
             PlayBackControl pb = Open();
             TestEnv.Run(delegate { Choose(pb, 0, DateTime.Today.AddDays(-1), true, Gate, Lobby); });
             Click(pb, "btnPlay_Click");
-            Assert.True(WaitFor(() => Playing("pvb1"), 4000));
+            Assert.True(TestEnv.WaitFor(() => Playing("pvb1"), 4000));
             TestEnv.Run(delegate { TestEnv.Get<ColorSlider>(pb, "tbSpeed").Value = 3; });
             // a double click on the ruler at 08:00 restarts both windows there, at x8
             TestEnv.Run(delegate { TestEnv.Call(pb, "Ruler_TimePointClicked", new TimePointArgs(28800)); });
-            Assert.True(WaitFor(() => Playing("pvb1") && Playing("pvb2"), 4000));
+            Assert.True(TestEnv.WaitFor(() => Playing("pvb1") && Playing("pvb2"), 4000));
             int from = Cursor(pb);
             Assert.InRange(from, 28800, 28810);
             Thread.Sleep(3000);
@@ -189,7 +173,7 @@ namespace ALTATO.Tests
                 Assert.Equal(2u, TestEnv.Get<uint>(pb, "iPlaybCount"));
                 Assert.All(TestEnv.Get<int[]>(pb, "playbackId").Take(2), id => Assert.True(id > 0));
             });
-            Assert.True(WaitFor(() => Playing("pvb1") && Playing("pvb2") && TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
+            Assert.True(TestEnv.WaitFor(() => Playing("pvb1") && Playing("pvb2") && TestEnv.Get<int>(pb, "PLaySeconds") >= 1, 5000));
             Click(pb, "btnStop_Click");
             Assert.False(TestEnv.Run(() => Playing("pvb1")));
         }
@@ -200,7 +184,7 @@ namespace ALTATO.Tests
             PlayBackControl pb = Open();
             TestEnv.Run(delegate { Choose(pb, 0, DateTime.Today.AddDays(-1), true, Gate); });
             Click(pb, "btnPlay_Click");
-            Assert.True(WaitFor(() => Playing("pvb1"), 4000));
+            Assert.True(TestEnv.WaitFor(() => Playing("pvb1"), 4000));
             string dir = Path.Combine(InitializaClientPara.SnapPath.Replace('\\', '/'), "Playback",
                 InitializaClientData.GetNameByOid(Gate).Replace('>', ' '));
             int before = Directory.Exists(dir) ? Directory.GetFiles(dir, "*.bmp").Length : 0;
@@ -230,7 +214,7 @@ namespace ALTATO.Tests
                     row.Cells["chk"].Value = row.Index == 1 || row.Index == 7;
                 TestEnv.Call(dlf, "ImgBtnDownLoad_Click", dlf, EventArgs.Empty);
             });
-            Assert.True(WaitFor(() => TestEnv.Get<ProgressBar>(dlf, "pbDownLoad").Value == 100, 8000));
+            Assert.True(TestEnv.WaitFor(() => TestEnv.Get<ProgressBar>(dlf, "pbDownLoad").Value == 100, 8000));
             TestEnv.Run(delegate
             {
                 Assert.Equal(Eng.Ini.IniReadvalue("DownLoadFrm", "Show3"), TestEnv.Get<Label>(dlf, "lblState").Text);

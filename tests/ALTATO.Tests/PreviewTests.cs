@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using ALTATO.BLL;
 using ALTATO.PlatformClient.Client;
+using ALTATO.PlatformClient.MatrixMng.Document;
 using ALTATO.PlatformClient.UControls;
 using ALTATO.Tools;
 using ALTATO.Tools.HandleEventArgs;
@@ -35,16 +36,7 @@ namespace ALTATO.Tests
         /// <summary>Opens a fresh preview window with the main window's "Live Preview" button.</summary>
         private static PreviewFrm OpenPreview()
         {
-            Form main = TestEnv.LogIn();
-            return TestEnv.Run(delegate
-            {
-                Form old = TestEnv.Get<Form[]>(main, "modules")[0];
-                if (old != null && !old.IsDisposed)
-                    TestEnv.Call(old, "ImgBtnClose_Click", old, EventArgs.Empty);
-                ImageButton launcher = TestEnv.Get<ImageButton>(main, "ImgBtnModule1");
-                TestEnv.Call(main, "ImgBtnModule_Click", launcher, EventArgs.Empty);
-                return (PreviewFrm)TestEnv.Get<Form[]>(main, "modules")[0];
-            });
+            return (PreviewFrm)TestEnv.OpenModule(OpenForm.PreviewForm, true);
         }
 
         private static PlayList[] Items()
@@ -116,64 +108,6 @@ namespace ALTATO.Tests
             return long.Parse(((XmlElement)doc.GetElementsByTagName("oplog")[0]).GetAttribute("next")) - 1;
         }
 
-        private static void Trigger(string line)
-        {
-            File.AppendAllText(Path.Combine(TestEnv.DataDir, "platform_trigger.txt"), line + "\n");
-        }
-
-        /// <summary>Pumps the UI thread until the condition holds on it, or fails after a while.</summary>
-        private static void WaitFor(Func<bool> condition, string what)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                if (TestEnv.Run(condition))
-                    return;
-                TestEnv.Pump(100);
-            }
-            throw new Exception("timed out waiting for " + what);
-        }
-
-        /// <summary>
-        /// Runs open (which shows a T modally) on the UI thread; inside runs on the shown T, also
-        /// on the UI thread, and must close it.
-        /// </summary>
-        private static void WithDialog<T>(Action open, Action<T> inside) where T : Form
-        {
-            Exception error = null;
-            Thread helper = new Thread(delegate ()
-            {
-                T shown = null;
-                try
-                {
-                    for (int i = 0; i < 200 && shown == null; i++)
-                    {
-                        Thread.Sleep(50);
-                        shown = TestEnv.Run(delegate
-                        {
-                            foreach (Form f in Application.OpenForms)
-                                if (f is T && f.Visible)
-                                    return (T)f;
-                            return null;
-                        });
-                    }
-                    if (shown == null)
-                        throw new Exception(typeof(T).Name + " was not shown");
-                    TestEnv.Run(delegate { inside(shown); });
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                    if (shown != null)
-                        TestEnv.Run(delegate { if (!shown.IsDisposed) shown.Close(); });
-                }
-            });
-            helper.Start();
-            TestEnv.Run(open);
-            helper.Join();
-            if (error != null)
-                throw new Exception(error.Message, error);
-        }
-
         /// <summary>The messages shown while the action ran on the test thread.</summary>
         private static List<string> Shown(Action action)
         {
@@ -218,17 +152,17 @@ namespace ALTATO.Tests
                 Assert.Equal(InitializaClientData.GetDevNameByChOid(Gate), Part<Label>(frm, "Pv1", "lblChName").Text);
             });
             // The platform reports the link as connecting, then connected, and the tile follows.
-            WaitFor(() => Part<Label>(frm, "Pv1", "LabStatus").Text == "Connecting", "the connected state");
+            Assert.True(TestEnv.WaitFor(() => Part<Label>(frm, "Pv1", "LabStatus").Text == "Connecting", 10000), "timed out waiting for the connected state");
         }
 
         [Fact]
         public void TheDeviceListFollowsADeviceGoingOffAndOnLine()
         {
             PreviewFrm frm = OpenPreview();
-            Trigger("offline " + OfficeDvr);
-            WaitFor(() => ((TreeStruct)Node(frm, "TVList", OfficeDvr).Tag).status == "0", "the device off-line");
-            Trigger("online " + OfficeDvr);
-            WaitFor(() => ((TreeStruct)Node(frm, "TVList", OfficeDvr).Tag).status == "1", "the device on-line");
+            TestEnv.Trigger("offline " + OfficeDvr);
+            Assert.True(TestEnv.WaitFor(() => ((TreeStruct)Node(frm, "TVList", OfficeDvr).Tag).status == "0", 10000), "timed out waiting for the device off-line");
+            TestEnv.Trigger("online " + OfficeDvr);
+            Assert.True(TestEnv.WaitFor(() => ((TreeStruct)Node(frm, "TVList", OfficeDvr).Tag).status == "1", 10000), "timed out waiting for the device on-line");
         }
 
         [Fact]
@@ -331,7 +265,7 @@ namespace ALTATO.Tests
                 presets.ClearSelection();
                 presets.Rows[2].Selected = true;
             });
-            WithDialog<PlatformClient.Preview.AddPresetFrm>(
+            TestEnv.WithDialog<PlatformClient.Preview.AddPresetFrm>(
                 () => TestEnv.Call(frm, "btnViewPortSet_Click", null, EventArgs.Empty),
                 dlg =>
                 {
@@ -364,7 +298,7 @@ namespace ALTATO.Tests
                     TestEnv.Call(frm, "btnViewPortSet_Click", null, EventArgs.Empty);
                     presets.Rows[4].Selected = true;
                 });
-                WithDialog<PlatformClient.Preview.AddPresetFrm>(
+                TestEnv.WithDialog<PlatformClient.Preview.AddPresetFrm>(
                     () => TestEnv.Call(frm, "btnViewPortSet_Click", null, EventArgs.Empty),
                     dlg =>
                     {
@@ -470,8 +404,8 @@ namespace ALTATO.Tests
                     Assert.Equal(2, Tile(frm, "Pv1").CycleGroupList.Count);
                     Assert.Equal(Gate, ((TreeStruct)Tile(frm, "Pv1").Tag).oid);
                 });
-                WaitFor(() => ((TreeStruct)Tile(frm, "Pv1").Tag).oid == Lobby, "the second channel of the group");
-                WaitFor(() => ((TreeStruct)Tile(frm, "Pv1").Tag).oid == Gate, "the first channel again");
+                Assert.True(TestEnv.WaitFor(() => ((TreeStruct)Tile(frm, "Pv1").Tag).oid == Lobby, 10000), "timed out waiting for the second channel of the group");
+                Assert.True(TestEnv.WaitFor(() => ((TreeStruct)Tile(frm, "Pv1").Tag).oid == Gate, 10000), "timed out waiting for the first channel again");
                 TestEnv.Run(delegate
                 {
                     Assert.True(int.Parse(Items()[0].Previewid) > 0);
@@ -494,7 +428,7 @@ namespace ALTATO.Tests
             PreviewFrm frm = PreviewOf(Office1);
             var shown = Shown(delegate
             {
-                WithDialog<SendToWallFrm>(
+                TestEnv.WithDialog<SendToWallFrm>(
                     () => TestEnv.Call(frm, "TsmiSendToWall_Click", null, EventArgs.Empty),
                     dlg =>
                     {
@@ -525,7 +459,7 @@ namespace ALTATO.Tests
             Func<string> siren = () => HandlePreviewXml.GetAlarmOutPutStatus(Node(frm, "TVList", EntranceDvr)).Rows[0]["OutState"].ToString();
             var shown = Shown(delegate
             {
-                WithDialog<AlertOutPutControlFrm>(
+                TestEnv.WithDialog<AlertOutPutControlFrm>(
                     () => TestEnv.Call(frm, "TsmiAlarmOutState_Click", null, EventArgs.Empty),
                     dlg =>
                     {
@@ -550,11 +484,11 @@ namespace ALTATO.Tests
         {
             PreviewFrm frm = OpenPreview();
             TestEnv.Run(() => Assert.True(TestEnv.Get<CheckBox>(frm, "checkAlert").Checked));
-            Trigger("alarm " + CarPark + " 1");
-            WaitFor(() => Items()[0].AlertSrc == CarPark && Part<Control>(frm, "Pv1", "Alert").Visible, "the alarm tile");
+            TestEnv.Trigger("alarm " + CarPark + " 1");
+            Assert.True(TestEnv.WaitFor(() => Items()[0].AlertSrc == CarPark && Part<Control>(frm, "Pv1", "Alert").Visible, 10000), "timed out waiting for the alarm tile");
             TestEnv.Run(() => Assert.True(int.Parse(Items()[0].Previewid) > 0));
-            Trigger("alarm " + CarPark + " 0");
-            WaitFor(() => (Items()[0].Previewid ?? "") == "" && !Part<Control>(frm, "Pv1", "Alert").Visible, "the alarm's end");
+            TestEnv.Trigger("alarm " + CarPark + " 0");
+            Assert.True(TestEnv.WaitFor(() => (Items()[0].Previewid ?? "") == "" && !Part<Control>(frm, "Pv1", "Alert").Visible, 10000), "timed out waiting for the alarm's end");
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ALTATO.BLL;
+using ALTATO.PlatformClient.MatrixMng.Document;
 
 namespace ALTATO.Tests
 {
@@ -167,6 +168,96 @@ namespace ALTATO.Tests
                     return (T)p.GetValue(obj, null);
             }
             throw new MissingMemberException(t.Name, name);
+        }
+
+        /// <summary>A name no earlier test has used: the prefix, a space and six hex digits.</summary>
+        public static string NewName(string prefix)
+        {
+            return prefix + " " + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        /// <summary>Hands a line to the stand-in's trigger file and waits until it has taken it.</summary>
+        public static void Trigger(string line)
+        {
+            string file = Path.Combine(DataDir, "platform_trigger.txt");
+            File.AppendAllText(file, line + "\n");
+            // The stand-in empties the file as it takes the lines.
+            for (int i = 0; i < 100 && new FileInfo(file).Length > 0; i++)
+                Pump(100);
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds on it; false after ms.</summary>
+        public static bool WaitFor(Func<bool> done, int ms = 4000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!Run(done))
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Pump(100);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Runs open (which shows a T modally) on the UI thread; inside runs on the shown T, also
+        /// on the UI thread, and must close it.
+        /// </summary>
+        public static void WithDialog<T>(Action open, Action<T> inside) where T : Form
+        {
+            Exception error = null;
+            T shown = null;
+            Thread helper = new Thread(delegate ()
+            {
+                try
+                {
+                    for (int i = 0; i < 200 && shown == null; i++)
+                    {
+                        Thread.Sleep(50);
+                        shown = Run(delegate
+                        {
+                            foreach (Form f in Application.OpenForms)
+                                if (f is T && f.Visible)
+                                    return (T)f;
+                            return null;
+                        });
+                    }
+                    if (shown == null)
+                        throw new Exception(typeof(T).Name + " was not shown");
+                    Run(delegate { inside(shown); });
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                    if (shown != null)
+                        Run(delegate { if (!shown.IsDisposed) shown.Close(); });
+                }
+            });
+            helper.Start();
+            Run(open);
+            helper.Join();
+            // The program leaves its dialogs to the finalizer, which Mono runs after the display
+            // is gone.
+            Run(delegate { if (shown != null) shown.Dispose(); });
+            if (error != null)
+                throw new Exception(error.Message, error);
+        }
+
+        /// <summary>
+        /// Opens a module window through its launcher button on the main window, after closing
+        /// the one open in that slot when fresh is set; returns the window.
+        /// </summary>
+        public static Form OpenModule(OpenForm slot, bool fresh = false)
+        {
+            Form main = LogIn();
+            return Run(delegate
+            {
+                Form old = Get<Form[]>(main, "modules")[(int)slot];
+                if (fresh && old != null && !old.IsDisposed)
+                    Call(old, "ImgBtnClose_Click", old, EventArgs.Empty);
+                Call(main, "ImgBtnModule_Click", Get<ImageButton>(main, "ImgBtnModule" + ((int)slot + 1)), EventArgs.Empty);
+                return Get<Form[]>(main, "modules")[(int)slot];
+            });
         }
 
         /// <summary>

@@ -4,8 +4,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using ALTATO.BLL;
-using ALTATO.PlatformClient.Client;
 using ALTATO.PlatformClient.ClientCtrl;
+using ALTATO.PlatformClient.MatrixMng.Document;
 using ALTATO.PlatformClient.User;
 using ALTATO.Tools;
 using ALTATO.Utility;
@@ -31,16 +31,9 @@ namespace ALTATO.Tests
         /// <summary>Opens the user window from the main window's launcher; returns its user control.</summary>
         private static AdminUserControl OpenUserWindow()
         {
-            Form main = TestEnv.LogIn();
-            AdminUserControl ctl = null;
-            TestEnv.Run(delegate
-            {
-                TestEnv.Call(main, "ImgBtnModule_Click", TestEnv.Get<ImageButton>(main, "ImgBtnModule8"), EventArgs.Empty);
-                foreach (Form f in Application.OpenForms)
-                    if (f is AdminManageFrm)
-                        ctl = TestEnv.Get<AdminUserControl>(f, "adminUserControl1");
-                ctl.InitiaLizeFormComponent();
-            });
+            Form frm = TestEnv.OpenModule(OpenForm.AdminManageForm);
+            AdminUserControl ctl = TestEnv.Get<AdminUserControl>(frm, "adminUserControl1");
+            TestEnv.Run(ctl.InitiaLizeFormComponent);
             TestEnv.Pump(200);
             return ctl;
         }
