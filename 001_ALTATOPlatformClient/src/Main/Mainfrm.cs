@@ -46,10 +46,11 @@ namespace ALTATO.PlatformClient.Main
             }
             Language();
 
-            InitializaClientData.SucessLoadInfo();
+            // Login has loaded the device tree and the user's rights already.
             InitializaClientData.CheckGroupXml();
+            Image icon = Properties.Resources._1;
             for (int i = 0; i < 35; i++)
-                InitializaClientPara.Img.Images.Add(Properties.Resources._1);
+                InitializaClientPara.Img.Images.Add(icon);
 
             deviceInfoCallback = new DeviceInfoCallback(DeviceInfoCallbackFun);
             HandleClientPublic.Altato_RegisterDeviceTreeInfoCB(deviceInfoCallback);
