@@ -144,6 +144,11 @@ namespace ALTATO.PlatformClient.Main
             HandleEquipEventArgs args = new HandleEquipEventArgs(eventtype, oid, type, name);
             foreach (EquipCallBackEventHander handler in handlers.GetInvocationList())
             {
+                // A window closed since the list was taken has unsubscribed: its handler would
+                // only fail to Invoke and show that failure from this thread.
+                Control window = handler.Target as Control;
+                if (window != null && window.IsDisposed)
+                    continue;
                 try
                 {
                     handler(args);
