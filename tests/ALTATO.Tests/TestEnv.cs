@@ -186,7 +186,7 @@ namespace ALTATO.Tests
                 Pump(100);
         }
 
-        /// <summary>Pumps the UI thread until the condition holds on it; false after ms.</summary>
+        /// <summary>Checks on the UI thread until the condition holds there; false after ms.</summary>
         public static bool WaitFor(Func<bool> done, int ms = 4000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -194,7 +194,7 @@ namespace ALTATO.Tests
             {
                 if (DateTime.Now > end)
                     return false;
-                Pump(100);
+                Thread.Sleep(100);
             }
             return true;
         }
