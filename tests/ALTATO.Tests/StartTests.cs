@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using ALTATO.BLL;
+using ALTATO.Tools;
 using Xunit;
 
 namespace ALTATO.Tests
@@ -26,6 +29,30 @@ namespace ALTATO.Tests
                 for (int i = 1; i <= 10; i++)
                     Assert.Equal(Eng.Ini.IniReadvalue("MainCaption", "Caption" + i), TestEnv.Get<ImageButton>(main, "ImgBtnModule" + i).Text);
             });
+        }
+
+        [Fact]
+        public void AutoLoginWithTheSavedPasswordOpensTheMainWindowAtStart()
+        {
+            // The client started as a user starts it, from a copy of this folder with its own data;
+            // its main window saves XML\GroupTree.xml as it opens.
+            string dir = Path.Combine(TestEnv.DataDir, "autologin");
+            TestEnv.CopyDir(TestEnv.BinDir, dir);
+            string groups = Path.Combine(dir, "XML", "GroupTree.xml");
+            File.Delete(groups);
+            IniFiles ini = new IniFiles(Path.Combine(dir, "XML", "config.ini"));
+            ini.IniWritevalue("strconnClient", "sqlconnstring", "IP=127.0.0.1;Port=8000;UserName=admin;Password=" + InitializaClientData.Encode("admin"));
+            ini.IniWritevalue("SettingDialog", "IsAutoLogin", "0");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "ALTATO.PlatformClient.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            start.EnvironmentVariables["ALTATO_STUB_DATA"] = Path.Combine(dir, "platform_data.xml");
+            using (Process client = Process.Start(start))
+            {
+                for (int i = 0; i < 600 && !File.Exists(groups); i++)
+                    client.WaitForExit(100);
+                client.Kill();
+            }
+            Assert.True(File.Exists(groups), "no main window");
+            Assert.Contains("name=\"Login\"", File.ReadAllText(Path.Combine(dir, "platform_data.xml")));
         }
 
         [Fact]

@@ -64,7 +64,7 @@ namespace ALTATO.Tests
             invoker = uiInvoker;
         }
 
-        private static void CopyDir(string from, string to)
+        public static void CopyDir(string from, string to)
         {
             Directory.CreateDirectory(to);
             foreach (string f in Directory.GetFiles(from))

@@ -25,7 +25,12 @@ namespace ALTATO.PlatformClient.Pub
         {
             frmLoading = new LoadingFrm();
             frmLoading.Shown += delegate { evShown.Set(); };
-            Application.Run(frmLoading);
+            // Under Mono's X11 driver this loop also handles the resizes of the login form's
+            // windows, which the cross-thread check refuses while an auto login holds the UI
+            // thread in Login_Load: the loop goes on after each.
+            while (!frmLoading.IsDisposed)
+                try { Application.Run(frmLoading); }
+                catch (InvalidOperationException) { }
             frmLoading = null;
             evShown.Reset();
         }
