@@ -10,7 +10,8 @@
  * Alarms go into the alarm log and reach the client's alarm callback as <xmlLink> XML, with the
  * channels of the enabled linkage rules on that source as children; device status changes reach
  * the device-info callback; a live preview reports its link state (connecting, then connected)
- * to the preview-state callback. Callbacks are queued while the store lock is held and delivered
+ * to the preview-state callback; the worker also turns the TV-wall areas whose rotation is on
+ * and tells the turn callback. Callbacks are queued while the store lock is held and delivered
  * with no lock held, each by a short thread the worker starts and waits for. This file also has
  * the client's alarm calls (arm / disarm, clear, alarm outputs) and the callback registrations.
  */
@@ -36,14 +37,14 @@ MatrixTurn_cb g_cb_matrix_turn;
 SearchHi_cb g_cb_search_hi;
 uint32_t g_cb_alarm_user, g_cb_matrix_user;
 
-enum { EV_DEVINFO, EV_ALARM, EV_ONLINE, EV_PSTATE };
+enum { EV_DEVINFO, EV_ALARM, EV_ONLINE, EV_PSTATE, EV_TURN };
 
 struct event {
     struct event *next;
     int type;
     double due;                  /* monotonic seconds */
-    int a, b;                    /* device info: event type, status / kind; preview: id, state */
-    char *s1, *s2;               /* oid and name, or the alarm XML */
+    int a, b;                    /* device info: event type, status / kind; preview: id, state; turn: rid */
+    char *s1, *s2;               /* oid and name, or the alarm XML, or wall and source */
     void *p;                     /* preview: the window handle */
 };
 
@@ -80,6 +81,11 @@ void ev_devinfo(int eventtype, const char *oid, int type, const char *name)
 void ev_schedule_online(const char *oid, int delay_ms)
 {
     enqueue(EV_ONLINE, delay_ms / 1000.0, 0, 0, oid, NULL, NULL);
+}
+
+void ev_matrix_turn(const char *walloid, int rid, const char *src)
+{
+    enqueue(EV_TURN, 0, rid, 0, walloid, src, NULL);
 }
 
 void ev_preview_state(int id, void *hwnd, int state, int delay_ms)
@@ -439,6 +445,7 @@ static void deliver(struct event *e)
     api_enter_nohandle();
     DeviceInfo_cb devinfo = g_cb_devinfo;
     Alarm_cb alarm = g_cb_alarm;
+    MatrixTurn_cb turn = g_cb_matrix_turn;
     /* A preview stopped meanwhile has no link left to report on. */
     State_cb pstate = e->type == EV_PSTATE && media_preview_live(e->a) ? g_cb_preview_state : NULL;
     if (e->type == EV_ONLINE) {
@@ -455,6 +462,8 @@ static void deliver(struct event *e)
         if (p) alarm(&p);
     } else if (e->type == EV_PSTATE && pstate) {
         pstate(e->a, e->p, e->b);
+    } else if (e->type == EV_TURN && turn) {
+        turn(e->s1, (uint32_t)e->a, e->s2);
     }
 }
 
@@ -473,6 +482,7 @@ static void *worker(void *arg)
         pthread_mutex_unlock(&g_evlock);
         api_enter_nohandle();
         check_trigger();
+        matrix_turn();
         api_leave();
         for (;;) {                        /* deliver every due event, oldest first */
             double now = mono_seconds();

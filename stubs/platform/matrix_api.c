@@ -5,7 +5,9 @@
  * its split (layout 1 = 1x1, 2 = 2x2, 3 = 3x3, 4 = 4x4, 0 = not split), the focused area and
  * one <pane rid=".."> per area with the channels switched to it (status 3 = on screen, period
  * = seconds in the rotation), the rotation (cycle) flag, brightness, contrast and audio output.
- * Turning an area's rotation on puts its first channel on screen when none is. Areas beyond the
+ * Turning an area's rotation on puts its first channel on screen when none is; from then on, as a
+ * decoder does, the next channel of the area goes on screen when the one shown has stayed its
+ * period, and the turn callback is told (matrix_turn, from the event worker). Areas beyond the
  * current split keep their channels and come back when the wall is split again.
  * A decoder keeps the split its walls use for recorded playback (playlayout), set by splitting the
  * decoder itself; the walls' own splits stay as they are. Recorded playback on a wall is a virtual
@@ -253,6 +255,7 @@ API int32_t Altato_StartPlay(void *h, const char *root_unused, const char *choid
             set_attr(s, "period", "10");
         }
         FOR_CHILDREN(s, p, "src") set_attr(s, "status", strcmp(attr(s, "oid"), choid) == 0 ? "3" : "0");
+        set_attr_ll(p, "since", client_now_ms());
         store_commit(h, "StartPlay", "%s area %u shows %s", walloid, rid, choid);
     }
     api_leave();
@@ -282,10 +285,43 @@ API int32_t Altato_SetAreaTurn(void *h, const char *root_unused, const char *wal
         FOR_CHILDREN(s, p, "src") if (attr_ll(s, "status", 0) == 3) shown = s;
         if (run && !shown && first_child(p, "src")) set_attr(first_child(p, "src"), "status", "3");
         set_attr(p, "cycle", run ? "1" : "0");
+        set_attr_ll(p, "since", client_now_ms());
         store_commit(h, "SetAreaTurn", "%s area %u rotation %s", walloid, rid, run ? "on" : "off");
     }
     api_leave();
     return rc;
+}
+
+/* The areas below n whose rotation is on: the channel on screen since "since" (client ms) gives
+ * way to the next one of the area, or the first, once its period has passed. */
+static void turn_walls(xmlNodePtr n, int64_t now)
+{
+    for (xmlNodePtr w = n->children; w; w = w->next) {
+        if (!is_tree_node(w)) continue;
+        if (node_kind(w) != KIND_WALL) {
+            turn_walls(w, now);
+            continue;
+        }
+        for (int rid = 1; rid <= pane_count(w); rid++) {
+            xmlNodePtr p = pane_get(w, rid, 0), shown = NULL, next = NULL;
+            if (!p || attr_ll(p, "cycle", 0) != 1 || !first_child(p, "src")) continue;
+            FOR_CHILDREN(s, p, "src") if (attr_ll(s, "status", 0) == 3) shown = s;
+            if (!has_attr(p, "since")) set_attr_ll(p, "since", now);
+            if (shown && now - attr_ll(p, "since", now) < attr_ll(shown, "period", 10) * 1000) continue;
+            if (shown) next = next_sibling(shown, "src");
+            if (!next) next = first_child(p, "src");
+            FOR_CHILDREN(s, p, "src") set_attr(s, "status", s == next ? "3" : "0");
+            set_attr_ll(p, "since", now);
+            stub_log("%s area %d turns to %s", attr(w, "oid"), rid, attr(next, "oid"));
+            store_save();
+            ev_matrix_turn(attr(w, "oid"), rid, attr(next, "oid"));
+        }
+    }
+}
+
+void matrix_turn(void)
+{
+    turn_walls(tree_root(), client_now_ms());
 }
 
 API int32_t Altato_SetChannelPlayTime(void *h, const char *root_unused, const char *walloid, uint16_t rid,

@@ -150,6 +150,10 @@ void sessions_drop_all(void);
 int  config_rename(void *h, const char *oid, const char *name, const char *op);
 int  sts_recording_now(xmlNodePtr sts, const char *channel);
 
+/* ---- matrix_api.c ---------------------------------------------------------------------- */
+/* Turns the areas whose rotation is on (lock held); called by the worker thread. */
+void matrix_turn(void);
+
 /* ---- media.c --------------------------------------------------------------------------- */
 void media_stop_all(void);
 int  media_preview_live(int id);                  /* lock held */
@@ -172,6 +176,8 @@ void ev_devinfo(int eventtype, const char *oid, int type, const char *name);
 int  device_set_online(xmlNodePtr dev, int online);
 /* Online again after delay_ms (device reboot). */
 void ev_schedule_online(const char *oid, int delay_ms);
+/* Tell the turn callback which source went on the wall's area rid. */
+void ev_matrix_turn(const char *walloid, int rid, const char *src);
 /* Report preview id's link state to the preview-state callback after delay_ms. */
 void ev_preview_state(int id, void *hwnd, int state, int delay_ms);
 /* Start (on=1) or end (on=0) an alarm on source (lock held). type < 0 = from the source kind. */

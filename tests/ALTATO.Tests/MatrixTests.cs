@@ -20,9 +20,9 @@ namespace ALTATO.Tests
         private const string WallOid = "\\area=1\\matrix=1\\wall=1";
 
         /// <summary>The TV wall window's control, the window opened as the launcher opens it.</summary>
-        private static MatrixUserControl OpenWall()
+        private static MatrixUserControl OpenWall(bool fresh = false)
         {
-            Form frm = TestEnv.OpenModule(OpenForm.MatrixForm);
+            Form frm = TestEnv.OpenModule(OpenForm.MatrixForm, fresh);
             return TestEnv.Run(delegate
             {
                 Application.DoEvents();
@@ -113,6 +113,59 @@ namespace ALTATO.Tests
                 Assert.Equal(4, HandleMatrixXml.GetQueryAreaOfWall(WallOid).GetElementsByTagName("AreaInMatrix").Count);
                 Assert.False(TestEnv.Get<WallUserControl>(muc, "pw9").Visible);
             });
+        }
+
+        [Fact]
+        public void PalWallPlacedOnTheOverviewSplitsIntoNineAndFour()
+        {
+            MatrixUserControl muc = OpenWall(true);
+            var shown = TestEnv.MessagesDuring(delegate
+            {
+                NoWall overview = TestEnv.Get<NoWall>(muc, "noWall1");
+                Assert.True(overview.Visible);
+                TestEnv.Call(overview, "panel1_DragDrop", overview, new DragEventArgs(new DataObject(DataFormats.Text, WallOid), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                TestEnv.Call(overview, "ctrl_TVWallCtrlSingleClick", new TVWallCtrl.TVWallCtrlSingleClickArgs(WallOid));
+                Assert.Equal(Utility.DataDefine.ENEVideoStandard.PAL.ToString("d"), ((Utility.ListItem)TestEnv.Get<ComboBox>(muc, "cbbVideoStandard").SelectedItem).ID);
+                TestEnv.Call(muc, "btnNine_Click", muc, EventArgs.Empty);
+                Assert.Equal(9, HandleMatrixXml.GetQueryAreaOfWall(WallOid).GetElementsByTagName("AreaInMatrix").Count);
+                TestEnv.Call(muc, "btnFour_Click", muc, EventArgs.Empty);
+                Assert.Equal(4, HandleMatrixXml.GetQueryAreaOfWall(WallOid).GetElementsByTagName("AreaInMatrix").Count);
+            });
+            Assert.DoesNotContain(Eng.Ini.IniReadvalue("MatrixUserControl", "show4"), shown);
+        }
+
+        [Fact]
+        public void RotatingAreaTurnsToItsNextChannelAndMarksItInTheList()
+        {
+            MatrixUserControl muc = OpenWall();
+            const string gate = "\\area=1\\dvr=1\\enc=1", lobby = "\\area=1\\dvr=1\\enc=2";
+            WallUserControl wc = null;
+            Func<string, DataGridViewCell> picture = oid =>
+            {
+                foreach (DataGridViewRow row in TestEnv.Get<DataGridView>(wc, "dgvSource").Rows)
+                    if (row.Cells["Oid"].Value.ToString() == oid)
+                        return row.Cells["Picture"];
+                return null;
+            };
+            TestEnv.Run(delegate
+            {
+                ShowWall(muc);
+                Drop(muc, "pw1", lobby);
+                wc = TestEnv.Get<WallUserControl>(muc, "pw1");
+                Assert.Null(picture(lobby).Value);
+                Assert.True(HandleMatrixPanel.Altato_SetChannelPlayTime(WallOid, 1, gate, 1));
+                TestEnv.Call(wc, "ImgBtnCycle_Click", wc, EventArgs.Empty);
+            });
+            try
+            {
+                Assert.True(TestEnv.WaitFor(() => picture(lobby).Value != null), "no turn reached the area's list");
+                Assert.Equal("3", TestEnv.Run(() => Area("1")).SelectSingleNode("Ch[@oid='" + lobby + "']").Attributes["status"].Value);
+            }
+            finally
+            {
+                TestEnv.Run(delegate { TestEnv.Call(wc, "ImgBtnCycle_Click", wc, EventArgs.Empty); });
+            }
+            Assert.Equal("0", TestEnv.Run(() => Area("1")).Attributes["cycle"].Value);
         }
 
         [Fact]

@@ -597,9 +597,9 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show7"));
                 return;
             }
-            // While the wall map is shown, the first video standard entry blocks switching to one
+            // While the wall map is shown, a wall with no video standard set cannot switch to one
             // area.
-            if (noWall1.Visible && cbbVideoStandard.SelectedIndex == 0)
+            if (noWall1.Visible && ((Utility.ListItem)cbbVideoStandard.SelectedItem).ID == ENEVideoStandard.ENEVideoStandard_none.ToString("d"))
             {
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show4"));
                 return;

@@ -33,9 +33,9 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show7"));
                 return;
             }
-            // While the overview is showing, a video standard at index 0 blocks splitting. It
-            // shows the same message as a wall whose stored standard is 0.
-            if (noWall1.Visible&&cbbVideoStandard.SelectedIndex==0)
+            // While the overview is showing, no video standard set blocks splitting. It shows the
+            // same message as a wall whose stored standard is 0.
+            if (noWall1.Visible && ((Utility.ListItem)cbbVideoStandard.SelectedItem).ID == ENEVideoStandard.ENEVideoStandard_none.ToString("d"))
             {
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show4"));
                 return;
@@ -68,7 +68,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show7"));
                 return;
             }
-            if (noWall1.Visible && cbbVideoStandard.SelectedIndex == 0)
+            if (noWall1.Visible && ((Utility.ListItem)cbbVideoStandard.SelectedItem).ID == ENEVideoStandard.ENEVideoStandard_none.ToString("d"))
             {
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show4"));
                 return;
@@ -97,7 +97,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show7"));
                 return;
             }
-            if (noWall1.Visible && cbbVideoStandard.SelectedIndex == 0)
+            if (noWall1.Visible && ((Utility.ListItem)cbbVideoStandard.SelectedItem).ID == ENEVideoStandard.ENEVideoStandard_none.ToString("d"))
             {
                 MessageBox.Show(Ini.IniReadvalue("MatrixUserControl", "show4"));
                 return;
