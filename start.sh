@@ -5,6 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build ALTATO.slnx -nologo -v q
 export MONO_IOMAP=all
+export ALSA_CONFIG_PATH="$PWD/stubs/alsa.conf"
 cd bin
 exe="ALTATO.PlatformClient.exe"
 [ "${1:-}" = "player" ] && exe="Universal  Video  Decoding.exe"

@@ -5,6 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build ALTATO.slnx -nologo -v q
 export MONO_IOMAP=all
+export ALSA_CONFIG_PATH="$PWD/stubs/alsa.conf"
 cd tests/ALTATO.Tests/bin
 rm -f results.xml
 run=(mono xunit.console.exe ALTATO.Tests.dll -noappdomain -parallel none -xml results.xml "$@")

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -72,6 +73,21 @@ namespace ALTATO.Tests
         private static T Part<T>(PreviewFrm frm, string tile, string part)
         {
             return TestEnv.Get<T>(Tile(frm, tile), part);
+        }
+
+        /// <summary>Whether the grid draws dark (text) pixels inside the cell, its borders left out.</summary>
+        private static bool DrawsText(DataGridView grid, int row, int column)
+        {
+            using (Bitmap shot = new Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(shot, new Rectangle(0, 0, grid.Width, grid.Height));
+                Rectangle cell = grid.GetCellDisplayRectangle(column, row, true);
+                for (int x = cell.Left + 2; x < cell.Right - 2; x++)
+                    for (int y = cell.Top + 2; y < cell.Bottom - 2; y++)
+                        if (shot.GetPixel(x, y).GetBrightness() < 0.3f)
+                            return true;
+            }
+            return false;
         }
 
         /// <summary>A right click on a node of the device list, which picks it for the node menu.</summary>
@@ -279,6 +295,8 @@ namespace ALTATO.Tests
                 presets.Rows[2].Cells[1].Value = "";
                 TestEnv.Call(frm, "ImgBtnHead_Click", TestEnv.Get<ImageButton>(frm, "ImgBtnColor"), EventArgs.Empty);
                 Assert.Equal("Gate door", presets.Rows[2].Cells[1].Value);
+                presets.ClearSelection();
+                Assert.True(DrawsText(presets, 2, 1), "the preset's name is not drawn");
             });
             Assert.Equal(new List<string> { Gate + " set preset (40): 2 0 0 0", Gate + " call preset (42): 2 0 0 0" },
                 OpLog("PTZControl", before).ConvertAll(op => op.GetAttribute("info")));

@@ -1988,7 +1988,7 @@ namespace ALTATO.PlatformClient.Client
             this.dgvPatro.RowHeadersVisible = false;
             this.dgvPatro.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.dgvPatro.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
-            this.dgvPatro.RowTemplate.Height = 17;
+            this.dgvPatro.RowTemplate.Height = 19;
             this.dgvPatro.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvPatro.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPatro.Size = new System.Drawing.Size(145, 110);
@@ -2052,7 +2052,7 @@ namespace ALTATO.PlatformClient.Client
             this.dgvPreSet.RowHeadersVisible = false;
             this.dgvPreSet.RowHeadersWidth = 38;
             this.dgvPreSet.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
-            this.dgvPreSet.RowTemplate.Height = 17;
+            this.dgvPreSet.RowTemplate.Height = 19;
             this.dgvPreSet.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.dgvPreSet.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvPreSet.Size = new System.Drawing.Size(145, 110);
