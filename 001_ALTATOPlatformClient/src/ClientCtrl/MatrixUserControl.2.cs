@@ -358,8 +358,8 @@ namespace ALTATO.PlatformClient.ClientCtrl
             noWall1.label1.Text = Ini.IniReadvalue("NoWall", "label1");
 
             label1.Text = Ini.IniReadvalue("PreviewFrm", "label1");
-            label11.Text = Ini.IniReadvalue("PreviewFrm", "label5");
-            label5.Text = Ini.IniReadvalue("PreviewFrm", "label2");
+            label11.Text = Ini.IniReadvalue("PreviewFrm", "label2");
+            label5.Text = Ini.IniReadvalue("PreviewFrm", "label5");
             label8.Text = Ini.IniReadvalue("PreviewFrm", "label8");
 
             toolTip.SetToolTip(this.ImgBtnUp, Ini.IniReadvalue("PreviewFrm", "ImgBtnUp"));
