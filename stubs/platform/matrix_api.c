@@ -293,7 +293,8 @@ API int32_t Altato_SetAreaTurn(void *h, const char *root_unused, const char *wal
 }
 
 /* The areas below n whose rotation is on: the channel on screen since "since" (client ms) gives
- * way to the next one of the area, or the first, once its period has passed. */
+ * way to the next one of the area, or the first, once its period has passed; with none on
+ * screen, the first goes on. */
 static void turn_walls(xmlNodePtr n, int64_t now)
 {
     for (xmlNodePtr w = n->children; w; w = w->next) {
@@ -310,6 +311,7 @@ static void turn_walls(xmlNodePtr n, int64_t now)
             if (shown && now - attr_ll(p, "since", now) < attr_ll(shown, "period", 10) * 1000) continue;
             if (shown) next = next_sibling(shown, "src");
             if (!next) next = first_child(p, "src");
+            if (next == shown) continue;              /* one channel: nothing to turn to */
             FOR_CHILDREN(s, p, "src") set_attr(s, "status", s == next ? "3" : "0");
             set_attr_ll(p, "since", now);
             stub_log("%s area %d turns to %s", attr(w, "oid"), rid, attr(next, "oid"));

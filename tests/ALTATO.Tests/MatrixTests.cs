@@ -158,7 +158,8 @@ namespace ALTATO.Tests
             });
             try
             {
-                Assert.True(TestEnv.WaitFor(() => picture(lobby).Value != null), "no turn reached the area's list");
+                // The stand-in's worker may still be handing earlier events to slow handlers.
+                Assert.True(TestEnv.WaitFor(() => picture(lobby).Value != null, 15000), "no turn reached the area's list");
                 Assert.Equal("3", TestEnv.Run(() => Area("1")).SelectSingleNode("Ch[@oid='" + lobby + "']").Attributes["status"].Value);
             }
             finally
