@@ -62,6 +62,7 @@ namespace ALTATO.PlatformClient.Client
         {
             // Slot 7 of isOpen is cleared whenever this form is disposed, however it was closed.
             InitializaClientPara.isOpen[7] = false;
+            frm.MessageSendHandleClick -= new ALTATO.PlatformClient.Main.Mainfrm.EquipCallBackEventHander(frm_MessageSendHandleClick);
         }
         //窗体改变大小
         void PanelTitle_SizeChanged(object sender, EventArgs e)
