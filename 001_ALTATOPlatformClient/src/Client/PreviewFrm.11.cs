@@ -108,7 +108,7 @@ namespace ALTATO.PlatformClient.Client
                         else if ((dx == 0) && (dy > 0))
                             jd = Math.PI * 1.5;
                         else
-                            jd = Math.Atan2(dy, dx);    //如   Agnle = 1.10714872   
+                            jd = Math.Atan2(-dy, dx);    //如   Agnle = 1.10714872   
 
                         // Half is 22.5°. Each of the eight sectors is 45° wide and centred on a
                         // compass direction, so the sector boundaries fall at odd multiples of
@@ -194,7 +194,7 @@ namespace ALTATO.PlatformClient.Client
                                 iCurRegion = 3;
                                 iCurSpeed = (Y - nYRegion) / (_optionPl.Panel.Height / 10) + 1;
                                 if ((iCurRegion != iPreRegion) || (iCurRegion == iPreRegion && iCurSpeed != iPreSpeed))
-                                    Altato_Client_Para.Altato_PTZControl(InitializaClientPara.IntpLogin, PlayListItems[_optionIndex].PreviewSrc, Convert.ToUInt32(Cammer.AUTO), 1, iCurSpeed, 0, 0);
+                                    Altato_Client_Para.Altato_PTZControl(InitializaClientPara.IntpLogin, PlayListItems[_optionIndex].PreviewSrc, Convert.ToUInt32(Cammer.down), 1, iCurSpeed, 0, 0);
                             }
                             else
                             {
