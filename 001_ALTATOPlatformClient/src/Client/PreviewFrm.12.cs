@@ -263,15 +263,19 @@ namespace ALTATO.PlatformClient.Client
                     // number.
                     if ((data[2] == 0) && (data[3] == 241))
                     {
-                        _optionIndex = data[5];
-                        UcPreviewCtl uc = ReserchUcByOrder("Pv" + _optionIndex);
+                        UcPreviewCtl uc;
+                        lock (queCommand.SyncRoot)
+                        {
+                            _optionIndex = data[5];
+                            uc = ReserchUcByOrder("Pv" + _optionIndex);
 
-                        this.ChangeUcBorder(plBorderView, uc);
-                        uc.Panel.Focus();
-                        _optionPl = uc;//绑定键盘钩子事件需要PlayCtrlFrm.OptionPl
-                        _optionIndex--;
+                            this.ChangeUcBorder(plBorderView, uc);
+                            uc.Panel.Focus();
+                            _optionPl = uc;//绑定键盘钩子事件需要PlayCtrlFrm.OptionPl
+                            _optionIndex--;
 
-                        SetReturnIdByIndex(_optionIndex);
+                            SetReturnIdByIndex(_optionIndex);
+                        }
                         this.ShowPurviewPanel(_optionPl);
                         string colUrl = PlayListItems[_optionIndex].PreviewSrc;
                         if (returnId != -1)
@@ -644,11 +648,13 @@ namespace ALTATO.PlatformClient.Client
                             iBias1 = 8;
                             break;
                     }
-                    // Right clamps only at the high end. Example: 16-split, pane 14 gives 14 + 4 =
+                    // Right clamps at both ends. Example: 16-split, pane 14 gives 14 + 4 =
                     // 18, returned as 16, while pane 7 gives 11.
                     iRet = iCurIndex + iBias1;
                     if (iRet > iCurSplit)
                         iRet = iCurSplit;
+                    if (iRet < 1)
+                        iRet = 1;
                     break;
                 case 3://up
                     iRet = iCurIndex - 1;
@@ -688,10 +694,16 @@ namespace ALTATO.PlatformClient.Client
         private void DoPTZ(object obj)
         {
             byte[] data = (byte[])obj;
+            int id, index;
+            lock (queCommand.SyncRoot)
+            {
+                id = returnId;
+                index = _optionIndex;
+            }
             // With no preview on the selected pane, the queued report is dropped.
-            if (returnId == -1)
+            if (id == -1)
                 return;
-            string url = PlayListItems[_optionIndex].PreviewSrc;
+            string url = PlayListItems[index].PreviewSrc;
             if ((data[2] == 0) && (data[3] == 8))
             {
                 // Only the four direction keys recompute the speed. Focus, iris and zoom reuse the
