@@ -91,7 +91,7 @@ namespace ALTATO.PlatformClient.Client
         {
             if (_optionPl != null)
             {
-                if(returnId != -1)
+                if(returnId != -1 && dgvPreSet.SelectedRows.Count > 0)
                 {
                     int panel_sequence = HandlePreviewXml.GetPanelSequence(_optionPl.Name);
                     string previewsrc = PlayListItems[panel_sequence].PreviewSrc;
@@ -169,7 +169,7 @@ namespace ALTATO.PlatformClient.Client
         /// </summary>
         private void ImgBtnStartPatro_Click(object sender, EventArgs e)
         {
-            if (_optionPl != null)
+            if (_optionPl != null && dgvPatro.SelectedRows.Count > 0)
             {
                 int index = int.Parse(dgvPatro.SelectedRows[0].Cells[0].Value.ToString()) - 1;
                 HandlePreviewPanel.Altato_PTZPStartPATROLControl(PlayListItems, _optionPl.Panel, Cammer.ALTATO_CALL_PATTERN, index);
@@ -181,7 +181,7 @@ namespace ALTATO.PlatformClient.Client
         /// </summary>
         private void ImgBtnStopPatro_Click(object sender, EventArgs e)
         {
-            if (_optionPl != null)
+            if (_optionPl != null && dgvPatro.SelectedRows.Count > 0)
             {
                 int index = int.Parse(dgvPatro.SelectedRows[0].Cells[0].Value.ToString()) - 1;
                 HandlePreviewPanel.Altato_PTZPStartPATROLControl(PlayListItems, _optionPl.Panel, Cammer.ALTATO_STOP_PATTERN, index);
