@@ -494,6 +494,14 @@ namespace ALTATO.PlatformClient.Client
                         #region 语音对讲
                         this.TsmiMainSteam.Visible = false;
                         this.TsmiSubSteam.Visible = false;
+                        this.TsmiVoiceTalk.Visible = HandleCommonAttribute.IsExistPurview(ts.rightMask, int.Parse(AltatoPurview.DEVICE_CONTROL_VOICE_TALK.ToString("d"))) && InitializaClientPara.isDispPrevChFullname != "0";
+                        this.TsmiOpenDVRAll.Visible = Node.Nodes.Count > 0;
+                        this.TsmiDVRCloseAllPrev.Visible = Node.Nodes.Count > 0;
+                        this.TsmiAlarmDefend.Visible = true;
+                        this.AlarmDefendCancel.Visible = true;
+                        this.TsmiAlarmOutState.Visible = true;
+                        this.TsmiClearAlarm.Visible = true;
+                        this.TsmiReboot.Visible = true;
                         if (VoiceTalkStr == ts.oid)
                             this.TsmiVoiceTalk.Checked = true;
                         else
