@@ -101,9 +101,9 @@ namespace ALTATO.PlatformClient.Client
                         string sConID = pInfo.PreviewSrc;
                         if (null == sConID || sConID == "") continue;
                         // A preview belongs to this recorder when its source contains the recorder
-                        // oid followed by a backslash. The separator keeps recorder "1" from
-                        // matching a source such as "12\5".
-                        if (sConID.IndexOf(serID + "\\") == -1) continue;
+                        // oid as a whole segment followed by a backslash. The separators keep
+                        // recorder "1" from matching a source such as "12\5" or "21\5".
+                        if (!sConID.StartsWith(serID + "\\") && sConID.IndexOf("\\" + serID + "\\") == -1) continue;
                         {
                             // nums counts the handles stored so far and is passed as the count, so
                             // only the filled part of pLogID is used. The array holds 64 entries.
@@ -122,7 +122,7 @@ namespace ALTATO.PlatformClient.Client
                         if (pInfo.Status == 0) continue;
                         string sConID = pInfo.PreviewSrc;
                         if (null == sConID || sConID == "") continue;
-                        if (sConID.IndexOf(serID + "\\") == -1) continue;
+                        if (!sConID.StartsWith(serID + "\\") && sConID.IndexOf("\\" + serID + "\\") == -1) continue;
                         {
                             UcPreviewCtl usc = ReserchUcByOrder("Pv" + (i + 1).ToString());
                             usc.lblChName.Text = "";
