@@ -384,6 +384,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                 cbSpeaker.CheckState = CheckState.Checked;
                                 cbAlertConfirm.CheckState = CheckState.Checked;
                                 cbNote.CheckState = CheckState.Checked;
+                                cbTV.CheckState = CheckState.Checked;
 
                             }
                             else
