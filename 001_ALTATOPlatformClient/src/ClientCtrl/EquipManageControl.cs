@@ -256,6 +256,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                         if (Altato_Config_Para.Altato_GetRouteInfo(InitializaClientPara.IntpLogin, p_Tag.sn, ref routeXmlStr) != DataDefine.Success)
                         {
                             MessageBox.Show(this, Ini.IniReadvalue("EquipParaMng", "show11"), Ini.IniReadvalue("Common", "Prompt"));
+                            return;
                         }
                         // Copy the native string into managed memory before Altato_ReleaseXML frees
                         // the buffer; if the two lines swap places, the copy reads memory that has
@@ -281,6 +282,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                             if (Altato_Config_Para.Altato_GetRouteInfo(InitializaClientPara.IntpLogin, p_Tag.sn, ref routeInfoXmlStr) != DataDefine.Success)
                             {
                                 MessageBox.Show(this, Ini.IniReadvalue("EquipParaMng", "show11"), Ini.IniReadvalue("Common", "Prompt"));
+                                return;
                             }
                             string routeInfoStr = Marshal.PtrToStringAnsi(routeInfoXmlStr);
                             //释放内存
@@ -755,6 +757,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                             if (Altato_Config_Para.Altato_GetRouteInfo(InitializaClientPara.IntpLogin, p_Tag.sn, ref routeXmlStr) != DataDefine.Success)
                                             {
                                                 MessageBox.Show(this, Ini.IniReadvalue("EquipParaMng", "show11"), Ini.IniReadvalue("Common", "Prompt"));
+                                                return;
                                             }
                                             string routeStr = Marshal.PtrToStringAnsi(routeXmlStr);
                                             //释放内存
@@ -778,6 +781,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                                                 if (Altato_Config_Para.Altato_GetRouteInfo(InitializaClientPara.IntpLogin, p_Tag.sn, ref routeInfoXmlStr) != DataDefine.Success)
                                                 {
                                                     MessageBox.Show(this, Ini.IniReadvalue("EquipParaMng", "show11"), Ini.IniReadvalue("Common", "Prompt"));
+                                                    return;
                                                 }
                                                 string routeInfoStr = Marshal.PtrToStringAnsi(routeInfoXmlStr);
                                                 //释放内存
