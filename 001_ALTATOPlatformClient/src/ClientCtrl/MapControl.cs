@@ -296,6 +296,10 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 this.HandleButtonEnable(true);
                 this.PlMap.Focus();
             }
+            else
+            {
+                this.MapOid = "";
+            }
         }
 
         private void pMap_MouseMove(object sender, MouseEventArgs e)
@@ -1212,12 +1216,12 @@ namespace ALTATO.PlatformClient.ClientCtrl
 
         /// <summary>
         /// The map is located by the first linked channel. If that fails, it is located by the
-        /// alarm source. Index 0 requires the alarm to list at least one linked channel.
+        /// alarm source. With no linked channel, the alarm source is used from the start.
         /// </summary>
         private void OpenLinkMap(ArrayList arrLinkChOid,string strLinkAlarmSrcOid)
         {
             //查找地图内的通道节点oid与arrOtherChOid相等的地图
-            string strMapChOid = arrLinkChOid[0].ToString();
+            string strMapChOid = arrLinkChOid.Count > 0 ? arrLinkChOid[0].ToString() : strLinkAlarmSrcOid;
             // This is cleared before searching. If nothing matches, MapNode becomes null and the
             // open call below only clears the view.
             this.linkMapNode = null;
