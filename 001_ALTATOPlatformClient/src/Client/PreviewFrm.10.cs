@@ -935,6 +935,7 @@ namespace ALTATO.PlatformClient.Client
                 iScaleCount = 0;
             }
 
+            X1 = x1; Y1 = y1; X2 = x2; Y2 = y2;
             // The fractional edges are truncated when cast to int.
             sctRECT.left = (int)x1;
             sctRECT.top = (int)y1;

@@ -1369,13 +1369,13 @@ namespace ALTATO.PlatformClient.ClientCtrl
             {
                 HandlePlayBackPanel.Altato_StopAllFile(PanelBack);
                 PlayBackAudioOrder = -1;
-                // In the other mode, item i is matched to window pvb(i+1) to end its clip.
+                // In the other mode, each item is matched to its window by PvID to end its clip.
                 for (int i = 0; i < InitializaClientPara.PlayBackItem.Length; i++)
                 {
                     VideoPlayBackItem item = InitializaClientPara.PlayBackItem[i];
                     if (item.IsCutVideo)
                     {
-                        UcPreviewCtl uc = ReserchUcByOrder("pvb" + (i + 1));
+                        UcPreviewCtl uc = ReserchUcByOrder(item.PvID);
                         HandlePlayBackPanel.Altato_StopEditVideo(uc.Panel);
                         item.IsCutVideo = false;
                     }
@@ -2160,6 +2160,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
                 x1 = 0; y1 = 0; x2 = optionUc.Panel.Width; y2 = optionUc.Panel.Height;
                 iScaleCount = 0;
             }
+            X1 = x1; Y1 = y1; X2 = x2; Y2 = y2;
             sctRECT.left = (int)x1;
             sctRECT.top = (int)y1;
             sctRECT.right = (int)x2;
