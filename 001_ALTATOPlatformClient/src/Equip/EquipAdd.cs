@@ -162,7 +162,7 @@ namespace ALTATO.PlatformClient.Equip
             ListItem SelKindItem = (ListItem)cbbKindID.SelectedItem;
             int GetKindID = int.Parse(SelKindItem.ID);
 
-            ListItem IteTypeID = (ListItem)cbbKindID.SelectedItem;
+            ListItem IteTypeID = (ListItem)cbbTypeID.SelectedItem;
             if (GetKindID==int.Parse(DataDefine.AltatoKindType.ALTATO_SERVER_TYPE.ToString("d"))|| GetKindID == int.Parse(DataDefine.AltatoKindType.ALTATO_STORAGE_TYPE.ToString("d")))
             {
                 if (IteTypeID.ID.ToString() == "")
@@ -239,7 +239,9 @@ namespace ALTATO.PlatformClient.Equip
             {
                 DeviceInfo stuDev = new DeviceInfo();
                 stuDev.ipAddr = txtIP.Text.Trim();
-                stuDev.port = Convert.ToUInt16(txtport.Text.Trim());
+                ushort _port;
+                UInt16.TryParse(txtport.Text.Trim(), out _port);
+                stuDev.port = _port;
                 stuDev.logName = txtUserName.Text.Trim();
                 stuDev.pssword = txtPSW.Text.Trim();
                 stuDev.devname = txtName.Text.Trim();
