@@ -85,6 +85,8 @@ namespace ALTATO.PlatformClient.Equip
      
         private void EquipRoutAdd_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Mainfrm m = (Mainfrm)InitializaClientPara.MsgFrm;
+            m.MessageSendHandleClick -= new Mainfrm.EquipCallBackEventHander(frm_MessageSendHandleClick);
         }
         private void btncancel_Click(object sender, EventArgs e)
         {
