@@ -147,6 +147,7 @@ namespace ALTATO.PlatformClient.Equip
                 {
                     MessageBox.Show(this, "获得设备网络参数失败！", Ini.IniReadvalue("Common", "Prompt"));
                     rst = false;
+                    return rst;
                 }
 
 
