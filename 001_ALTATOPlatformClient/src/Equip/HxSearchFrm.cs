@@ -155,11 +155,13 @@ namespace ALTATO.PlatformClient.Equip
         #region 关闭窗口
         private void HxSearchFrm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Altato_Client_Para.Altato_StopSearchHIDeviceOnLAN(InitializaClientPara.IntpLogin);
         }
         #endregion
 
         private void ImgBtnMultiAdd_Click(object sender, EventArgs e)
         {
+            dgvHXList.EndEdit();
             for (int i = 0; i < dgvHXList.Rows.Count; i++)
             {
                 string aa;
