@@ -68,6 +68,7 @@ namespace ALTATO.PlatformClient.Equip
             // Clearing first lets UpdateUI count rows from index 0.
             dgvOnvifList.Rows.Clear();
             LabStatus.Visible = true;
+            ImgBtnSearch.Enabled = false;
             Thread th = new Thread(HandleSearch);
             th.Start();
         }
@@ -90,6 +91,7 @@ namespace ALTATO.PlatformClient.Equip
             else
             {
                 LabStatus.Visible = false;
+                ImgBtnSearch.Enabled = true;
                 // Copy the native string before releasing it, because the pointer must not be read
                 // after Altato_ReleaseXML.
                 String strXml = Marshal.PtrToStringAnsi(intPtrString);
@@ -146,6 +148,7 @@ namespace ALTATO.PlatformClient.Equip
         /// <param name="e"></param>
         private void ImgBtnMultiAdd_Click(object sender, EventArgs e)
         {
+            dgvOnvifList.EndEdit();
             for (int i = 0; i < dgvOnvifList.Rows.Count; i++)
             {
                 string chk;
