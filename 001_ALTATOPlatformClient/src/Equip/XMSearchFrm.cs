@@ -128,6 +128,7 @@ namespace ALTATO.PlatformClient.Equip
         //批量添加设备
         private void ImgBtnMultiAdd_Click(object sender, EventArgs e)
         {
+            dgvOnvifList.EndEdit();
             for (int i = 0; i < dgvOnvifList.Rows.Count; i++)
             {
                 string state;
