@@ -148,9 +148,8 @@ namespace ALTATO.PlatformClient.Inhot
             {
                 _screenNum = 1;
                 // The pane count is sent first, then the current speed as the split speed.
-                ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW;
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, ACTIONTYPE, _screenNum);
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW, _screenNum);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
             }
            
         }
@@ -160,9 +159,8 @@ namespace ALTATO.PlatformClient.Inhot
             if (_screenNum != 2)
             {
                 _screenNum = 2;
-                ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW;
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, ACTIONTYPE, _screenNum);
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW, _screenNum);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
             }
           
         }
@@ -172,9 +170,8 @@ namespace ALTATO.PlatformClient.Inhot
             if (_screenNum != 4)
             {
                 _screenNum = 4;
-                ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW;
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, ACTIONTYPE, _screenNum);
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW, _screenNum);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
             }
          
         }
@@ -184,9 +181,8 @@ namespace ALTATO.PlatformClient.Inhot
             if (_screenNum != 9)
             {
                 _screenNum = 9;
-                ACTIONTYPE = INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW;
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, ACTIONTYPE, _screenNum);
-                HandlePreviewPanel.Altato_SetInhotAction(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SPLITVIEW, _screenNum);
+                HandlePlayBackPanel.Altato_SetInhotActionPlay(PlayBackId, INHOT_ACTIONTYPE.INHOT_ACTION_SET_SPLITSPEED, Speed);
             }
            
         }
