@@ -6,6 +6,8 @@ namespace ALTATO.PlatformClient.Login
 {
     public partial class HookLock : Form
     {
+        private bool passwordAccepted = false;
+
         /// <summary>
         /// 窗体构造
         /// </summary>
@@ -31,7 +33,12 @@ namespace ALTATO.PlatformClient.Login
         /// </summary>
         private void HookLock_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // DialogResult is OK however the form closes, so ShowDialog callers always see OK.
+            // A user close is only allowed once the password has been accepted.
+            if (!passwordAccepted && e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                return;
+            }
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             InitializaClientPara.IsScreenProtected = true;
         }
@@ -44,6 +51,7 @@ namespace ALTATO.PlatformClient.Login
             // Only the typed text is trimmed, and the comparison is case-sensitive.
             if (InitializaClientPara.Password == this.txtPSD.Text.Trim())
             {
+                passwordAccepted = true;
                 this.Close();
             }
             else
