@@ -162,7 +162,7 @@ namespace ALTATO.PlatformClient.Login
 
                 LoginClientInfo loginInfo = new LoginClientInfo();
                 loginInfo.ipAddr = TxtServer.Text.Trim();
-                loginInfo.port = Convert.ToInt16(Txtport.Text.Trim());
+                loginInfo.port = unchecked((short)Convert.ToUInt16(Txtport.Text.Trim()));
                 loginInfo.logName = TxtAdmin.Text.Trim();
                 loginInfo.pssword = TxtPassword.Text.Trim();
                 handle = Altato_Client_Para.Altato_Login(ref loginInfo);
@@ -272,9 +272,14 @@ namespace ALTATO.PlatformClient.Login
             if (this.chbAutoLogin.Checked)
             {
                 InitializaClientPara.IsAutoLogin = true;
-                // In this file "0" is written for a checked box. IsUseDomain gets "1" when
-                // unchecked, while IsAutoLogin is written only when checked.
+                // In this file "0" is written for a checked box. IsUseDomain and IsAutoLogin
+                // get "1" when unchecked.
                 inf.IniWritevalue("SettingDialog", "IsAutoLogin", "0");
+            }
+            else
+            {
+                InitializaClientPara.IsAutoLogin = false;
+                inf.IniWritevalue("SettingDialog", "IsAutoLogin", "1");
             }
             if (this.CbbDomain.Checked)
                 inf.IniWritevalue("SettingDialog", "IsUseDomain", "0");
