@@ -26,6 +26,7 @@ namespace ALTATO.PlatformClient.MapMng
         /// </summary>
         int ReturnId = 0;
         bool isHaveVideo = false;
+        private bool isCanDownLoad = true;
         System.Collections.ArrayList List = new System.Collections.ArrayList();
         public PlayBack[] PlayVideo;
         public int PLaySeconds;
@@ -132,6 +133,7 @@ namespace ALTATO.PlatformClient.MapMng
                 else
                 {
                     this.ImgBtnDownLoad.Enabled = false;
+                    isCanDownLoad = false;
                     this.ImgBtnCutVideo.Enabled = false;
                 }
             }
@@ -321,6 +323,13 @@ namespace ALTATO.PlatformClient.MapMng
                             timeRulerVideo.itme =PlayVideo;                           
                             timeRulerVideo.ScheduleBar_Resize(sender, e);
                         }
+                        else
+                        {
+                            PlayVideo = new PlayBack[0];
+                            timeRulerVideo.dtSelected = QueryTime;
+                            timeRulerVideo.itme = PlayVideo;
+                            timeRulerVideo.ScheduleBar_Resize(sender, e);
+                        }
                         break;
                     //设备位置
                     case DataDefine.ERecordPlace.Device:
@@ -349,7 +358,7 @@ namespace ALTATO.PlatformClient.MapMng
             this.ImgBtnContrastDown.Enabled = bl;
             this.ImgBtnBrightUp.Enabled = bl;
             this.ImgBtnContrastUp.Enabled = bl;
-            this.ImgBtnDownLoad.Enabled = bl;
+            this.ImgBtnDownLoad.Enabled = bl && isCanDownLoad;
             this.ImgBtnPlay.Enabled = bl;
         }
 
