@@ -132,6 +132,11 @@ namespace ALTATO.PlatformClient.MapMng
             {
                 HandlePreviewPanel.Altato_StopPreview(id);
             }
+            if (pv1.isVoice)
+            {
+                Altato_Client_Para.Altato_StopVoiceTalk(InitializaClientPara.IntpLogin);
+                pv1.isVoice = false;
+            }
         }
         //语音对讲
         private void btnVoice_Click(object sender, EventArgs e)
