@@ -91,6 +91,23 @@ namespace ALTATO.PlatformClient.MapMng
             {
                 this.ImgBtnRightShow.Click += new EventHandler(ImgBtnRightShow_Click);
                 this.PanelTitle.SizeChanged += new EventHandler(PanelTitle_SizeChanged);
+                this.FormClosed += new FormClosedEventHandler(ChannelsPreviewByGroup_FormClosed);
+            }
+
+            private void ChannelsPreviewByGroup_FormClosed(object sender, FormClosedEventArgs e)
+            {
+                // The status timer still running means the previews have not been stopped yet.
+                if (timerPrevStatus.Enabled)
+                {
+                    timerPrevStatus.Stop();
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        if (dt.Rows[i]["isPlay"].ToString() == "1")
+                        {
+                            HandleMapPanel.Altato_StopPreview(Convert.ToInt32(dt.Rows[i]["ReturnId"]));
+                        }
+                    }
+                }
             }
 
             private void ChannelsPreviewByGroup_Load(object sender, EventArgs e)
@@ -387,7 +404,15 @@ namespace ALTATO.PlatformClient.MapMng
 
             private void panelAll_DragEnter(object sender, DragEventArgs e)
             {
-                e.Effect = DragDropEffects.Move;
+                TreeNode node = e.Data.GetData("System.Windows.Forms.TreeNode") as TreeNode;
+                if (node != null && node == DragNote && node.Tag is TreeStruct && ((TreeStruct)node.Tag).kind == DataDefine.AltatoKindType.AMCU_CAMERA.ToString("d"))
+                {
+                    e.Effect = DragDropEffects.Move;
+                }
+                else
+                {
+                    e.Effect = DragDropEffects.None;
+                }
             }
 
             /// <summary>
@@ -614,9 +639,12 @@ namespace ALTATO.PlatformClient.MapMng
                             dt.Rows[i]["isPlay"] = "0";
                             dt.Rows[i]["ReturnId"] = "0";
                             UcPreviewCtl pt = GetPictureBoxOnPlay(dr["Channel"].ToString());
-                            pt.Tag = "";
-                            pt.Refresh();
-                            pt.InitiaUc();
+                            if (pt != null)
+                            {
+                                pt.Tag = "";
+                                pt.Refresh();
+                                pt.InitiaUc();
+                            }
                         }
                     }
                 }
