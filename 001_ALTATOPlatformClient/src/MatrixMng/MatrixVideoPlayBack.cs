@@ -390,6 +390,7 @@ namespace ALTATO.PlatformClient.MatrixMng
         /// </summary>
         private void MatrixVideoPlayBack_FormClosing(object sender, FormClosingEventArgs e)
         {
+            timerPlayBack.Stop();
             if (PlaWalloid != "")
             {
                 ALTATO.BLL.HandleMatrixPanel.Altato_StopPlayback(PlaWalloid);
@@ -553,6 +554,7 @@ namespace ALTATO.PlatformClient.MatrixMng
         {
             Mainfrm frm = (Mainfrm)ALTATO.BLL.InitializaClientPara.MsgFrm;
             frm.MessageSendHandleClick -= new Mainfrm.EquipCallBackEventHander(frm_MessageSendHandleClick);
+            timerPlayBack.Dispose();
         }
 
     }
