@@ -781,7 +781,10 @@ namespace ALTATO.PlatformClient.MatrixMng
             // The dropped text is forwarded unchanged, so a drag from another tile's label arrives
             // with its "#Change" suffix still attached. The sender is this tile, which tells the
             // subscriber the drop target.
-            TVWallCtrlDragDropArgs eArgs = new TVWallCtrlDragDropArgs(e.Data.GetData(DataFormats.Text).ToString());
+            object objData = e.Data.GetData(DataFormats.Text);
+            if (objData == null)
+                return;
+            TVWallCtrlDragDropArgs eArgs = new TVWallCtrlDragDropArgs(objData.ToString());
             OnTVWallCtrlDragDrop(this, eArgs);
         }
         #endregion
