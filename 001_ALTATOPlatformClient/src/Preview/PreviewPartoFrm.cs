@@ -152,6 +152,7 @@ namespace ALTATO.PlatformClient.Preview
                     DataRow row = dt.Rows[i];
                     if (!HandlePreviewPanel.Altato_PTZPAddPATROLControl(_playListItems, pl, Cammer.PATROLOP, PATRO,int.Parse(row["Point"].ToString()),int.Parse(row["StatyTime"].ToString()),int.Parse(row["Speed"].ToString())))
                     {
+                        return;
                     }
                 } 
             }
