@@ -46,7 +46,10 @@ namespace ALTATO.PlatformClient.UControls
         {
             // Payloads containing "#Change" come from a tile's title bar and are handled by
             // ctrl_TVWallCtrlDragDrop, so the panel ignores them.
-            string strOid = e.Data.GetData(DataFormats.Text).ToString();
+            object data = e.Data.GetData(DataFormats.Text);
+            if (data == null)
+                return;
+            string strOid = data.ToString();
             if (!(strOid.IndexOf("#Change") == -1))
                 return;
             ALTATO.PlatformClient.MatrixMng.TVWallCtrl ctrl;
