@@ -182,7 +182,7 @@ namespace ALTATO.PlatformClient.UControls
         {
             record_begin = TimePoint;
             iPlayX = TimeToX(TimePoint);
-            Record_begion_time = ALTATO.Utility.FormatString.ConvertSecondsToDataTime((float)(this.iPlayX), dtSelected);
+            Record_begion_time = ALTATO.Utility.FormatString.ConvertSecondsToDataTime(TimePoint, dtSelected);
             lab.Location = new Point(this.iPlayX, 30);
             lab.BringToFront();
 
