@@ -198,7 +198,7 @@ namespace ALTATO.PlatformClient.UControls
                     ((DataGridViewImageCell)dgvSource.Rows[curPlayIndex].Cells["Picture"]).Value = Properties.Resources._155;
                 // Only "1" means rotation is on; any other value, or a missing value, clears
                 // Isrun.
-                if (AreaInMatrixDetail.Attributes["cycle"].Value == "1")
+                if (AreaInMatrixDetail.Attributes["cycle"] != null && AreaInMatrixDetail.Attributes["cycle"].Value == "1")
                 {
                     Isrun = true;
                     toolTip.SetToolTip(ImgBtnCycle, Ini.IniReadvalue("WallUserControl", "Show2"));
