@@ -412,7 +412,7 @@ namespace ALTATO.PlatformClient.User
        {
          i2[4] = 1;
        }
-       else if (cbEquipPara.CheckState == CheckState.Indeterminate)
+       else if (cbEquipPara.CheckState == CheckState.Indeterminate || cbEquipPara.CheckState == CheckState.Checked)
        {
          i2[4] = 0;
        }
@@ -514,7 +514,7 @@ namespace ALTATO.PlatformClient.User
          // 区域级别设备参数配置
          if (i2[4].ToString() == "0" && cbEquipPara.Tag.ToString() != "")
          {
-           if (cbEquipPara.CheckState == CheckState.Indeterminate)
+           if (cbEquipPara.CheckState == CheckState.Indeterminate || cbEquipPara.CheckState == CheckState.Checked)
            {
              string[] vals = ((string)cbEquipPara.Tag).Split(',');
              foreach (string val in vals)
@@ -846,7 +846,6 @@ namespace ALTATO.PlatformClient.User
        }
        if (!HandleConfigUserXml.SearchOpenWinTree(DataDefine.UserWinTreeType.LookVideo, selectedItem.ID, ref temp))
        {
-         cbSpeaker.CheckState = CheckState.Unchecked;
          cbLookVideo.CheckState = CheckState.Unchecked;
          cbVideoRollBack.CheckState = CheckState.Unchecked;
          cbVideoDownLoad.CheckState = CheckState.Unchecked;
