@@ -24,9 +24,12 @@ namespace ALTATO.BLL.Config
            {
                return false;
            }
-           // Returns null if no userinfo entry matches the login name; the next access then
-           // throws.
+           // Returns null if no userinfo entry matches the login name; that case returns false.
            XmlNode node =  getAreaXmlNote(UserXml);
+           if (node == null)
+           {
+               return false;
+           }
            System.Data.DataTable dt =new System.Data.DataTable();
            dt.Columns.Add("oid", System.Type.GetType("System.String"));
            dt.Columns.Add("rightMask", System.Type.GetType("System.String"));
