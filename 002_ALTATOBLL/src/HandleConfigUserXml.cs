@@ -939,7 +939,11 @@ namespace ALTATO.BLL
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
                     if (dgv.Rows[i].Cells["areaName"].Value.ToString() == area) dgv.Rows[i].Visible = true;
-                    else dgv.Rows[i].Visible = false;
+                    else
+                    {
+                        if (dgv.Rows[i] == dgv.CurrentRow) dgv.CurrentCell = null;
+                        dgv.Rows[i].Visible = false;
+                    }
                 }
             }
         }
