@@ -400,9 +400,8 @@ namespace ALTATO.BLL
                                             // the "dvr" elements' oid to take the parent device's
                                             // status. For "root\dev1\enc=3" the prefix is
                                             // "root\dev1". If neither segment is present,
-                                            // lastIndex stays -1 and Substring throws
-                                            // ArgumentOutOfRangeException.
-                                            string dvrOid = noteOid.Substring(0, lastIndex);
+                                            // the whole oid is matched as the device oid.
+                                            string dvrOid = lastIndex == -1 ? noteOid : noteOid.Substring(0, lastIndex);
                                             XmlNodeList dvrNodes = InitializaClientPara.TreeXml.GetElementsByTagName("dvr");
                                             foreach (XmlNode xnTmp in dvrNodes)
                                             {
