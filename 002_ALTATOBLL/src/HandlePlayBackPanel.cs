@@ -66,7 +66,7 @@ namespace ALTATO.BLL
             {
                 // The && short-circuits, so entries for other panels never reach int.Parse or the
                 // SDK.
-                if ((item.PvID == pl.Name) &&
+                if ((item.PvID == pl.Name) && (item.Previewid != "") &&
                     (Altato_Client_Para.Altato_JumpTo(InitializaClientPara.IntpLogin, int.Parse(item.Previewid), nTm) == DataDefine.Success))
                 {
                     break;
@@ -373,9 +373,8 @@ namespace ALTATO.BLL
         {
             foreach (VideoPlayBackItem item in InitializaClientPara.PlayBackItem)
             {
-                // No idle check is made here. The panel must be playing, since an empty Previewid
-                // makes int.Parse throw.
-                if (item.PvID == pl.Name)
+                // Idle entries with an empty Previewid are skipped so int.Parse never sees them.
+                if (item.PvID == pl.Name && item.Previewid != "")
                 {
                     if (Altato_Client_Para.Altato_IncreaseContrast(InitializaClientPara.IntpLogin, int.Parse(item.Previewid)) != DataDefine.Success)
                     {
@@ -392,8 +391,8 @@ namespace ALTATO.BLL
         {
             foreach (VideoPlayBackItem item in InitializaClientPara.PlayBackItem)
             {
-                // The panel must be playing; an empty Previewid makes int.Parse throw.
-                if (item.PvID == pl.Name)
+                // Idle entries with an empty Previewid are skipped so int.Parse never sees them.
+                if (item.PvID == pl.Name && item.Previewid != "")
                 {
                     if (Altato_Client_Para.Altato_ReduceContrast(InitializaClientPara.IntpLogin, int.Parse(item.Previewid)) != DataDefine.Success)
                     {
@@ -410,8 +409,8 @@ namespace ALTATO.BLL
         {
             foreach (VideoPlayBackItem item in InitializaClientPara.PlayBackItem)
             {
-                // The panel must be playing; an empty Previewid makes int.Parse throw.
-                if (item.PvID == pl.Name)
+                // Idle entries with an empty Previewid are skipped so int.Parse never sees them.
+                if (item.PvID == pl.Name && item.Previewid != "")
                 {
                     if (Altato_Client_Para.Altato_IncreaseBright(InitializaClientPara.IntpLogin, int.Parse(item.Previewid)) != DataDefine.Success)
                     {
@@ -428,8 +427,8 @@ namespace ALTATO.BLL
         {
             foreach (VideoPlayBackItem item in InitializaClientPara.PlayBackItem)
             {
-                // The panel must be playing; an empty Previewid makes int.Parse throw.
-                if (item.PvID == pl.Name)
+                // Idle entries with an empty Previewid are skipped so int.Parse never sees them.
+                if (item.PvID == pl.Name && item.Previewid != "")
                 {
                     if (Altato_Client_Para.Altato_ReduceBright(InitializaClientPara.IntpLogin, int.Parse(item.Previewid)) != DataDefine.Success)
                     {
