@@ -455,8 +455,8 @@ namespace ALTATO.BLL
            XmlDocument vodVideoInfo = new XmlDocument();
 
 
-           // Only a non-null reply is parsed. An empty string would make LoadXml throw.
-           if (str != null)
+           // Only a non-null, non-empty reply is parsed. An empty string would make LoadXml throw.
+           if (str != null && str!="")
            {
                vodVideoInfo.LoadXml(FormatString.FormatGB2312ToUTF8(str));
            }
@@ -524,7 +524,7 @@ namespace ALTATO.BLL
                 Altato_Client_Para.Altato_ReleaseXML(InitializaClientPara.IntpLogin, ptrOrg);
                 XmlDocument vodVideoInfo = new XmlDocument();
 
-                if (str != null)
+                if (str != null && str!="")
                 {
                     vodVideoInfo.LoadXml(FormatString.FormatGB2312ToUTF8(str));
 
