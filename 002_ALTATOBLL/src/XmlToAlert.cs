@@ -531,12 +531,14 @@ namespace ALTATO.BLL
                             IntPtr pBuf = IntPtr.Zero;
                             XmlDocument document2 = new XmlDocument();
 
-                            // One native call per online camera. A failure shows a message, but
-                            // execution still reaches the string copy below.
+                            // One native call per online camera. A failure shows a message and
+                            // skips the string copy below.
                             if (Altato_Config_Para.Altato_GetSTDeviceRecordPlanInfo(InitializaClientPara.IntpLogin, node2.Attributes["oid"].Value, ref pBuf) != DataDefine.Success)
                             {
                                 MessageBox.Show("获得录像计划失败！", Eng.Ini.IniReadvalue("Common", "Prompt"));
                             }
+                            else
+                            {
                             // The string is copied before Altato_ReleaseXML frees the buffer, as in
                             // the alarm list.
                             string xml = Marshal.PtrToStringAnsi(pBuf);
@@ -545,6 +547,7 @@ namespace ALTATO.BLL
                             // The plan table loaded for a top-level camera is not added to the
                             // list. Only cameras found during recursion get plan child entries.
                             videoplan = HandleConfigEquipXml.LoadVideoPlan(document2);
+                            }
                         }
                     }
                     RecurVideoXML(node2, MenuCorporationList);
@@ -597,6 +600,8 @@ namespace ALTATO.BLL
                             {
                                 MessageBox.Show("获得录像计划失败！", Eng.Ini.IniReadvalue("Common", "Prompt"));
                             }
+                            else
+                            {
                             string xml = Marshal.PtrToStringAnsi(pBuf);
                             Altato_Client_Para.Altato_ReleaseXML(InitializaClientPara.IntpLogin, pBuf);
                             document2.LoadXml(FormatString.FormatGB2312ToUTF8(xml));
@@ -628,6 +633,7 @@ namespace ALTATO.BLL
                                 }
                             }
                             #endregion
+                            }
                         }
                     }
 
