@@ -118,8 +118,9 @@ namespace ALTATO.BLL
                     }
                 }
                 AdjustComboBoxDropDownListWidth(cbbArea);
-                // Throws if no area was added, because index 0 does not exist in an empty box.
-                cbbArea.SelectedIndex = 0;
+                // Selects the first area only when at least one area was added.
+                if (cbbArea.Items.Count > 0)
+                    cbbArea.SelectedIndex = 0;
                 
             }
 
@@ -201,8 +202,9 @@ namespace ALTATO.BLL
             }
 
             AdjustComboBoxDropDownListWidth(cbbType);
-            // Throws when the box is still empty, for example when the kind file is missing.
-            cbbType.SelectedIndex = 0;
+            // Selects the first kind only when the box is not empty, for example when the kind file is missing.
+            if (cbbType.Items.Count > 0)
+                cbbType.SelectedIndex = 0;
 
             return cbbType;
         }
