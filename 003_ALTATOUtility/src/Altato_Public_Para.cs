@@ -49,7 +49,7 @@ namespace ALTATO.Utility
 
             // Both values are tick counts in milliseconds. Example: TickCount 50000 and dwTime
             // 45000 give 5000 ms idle.
-            return Environment.TickCount - lastii.dwTime;
+            return unchecked((uint)Environment.TickCount - lastii.dwTime);
         }
 
         //优化内存使用
