@@ -24,7 +24,7 @@ namespace ALTATO.Utility
                     //从数据表对象里装载
                     stream = new MemoryStream();
                     //按Unicode编码把DataTable写到XmlTextWriter
-                    writer = new XmlTextWriter(stream, Encoding.Unicode);
+                    writer = new XmlTextWriter(stream, new UnicodeEncoding(false, false));
                     dt.WriteXml(writer);
                     // The whole buffer is read back, so its length bounds the array; a stream over
                     // 2 GB would overflow the int cast.
