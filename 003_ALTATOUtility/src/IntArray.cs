@@ -28,7 +28,7 @@ namespace ALTATO.Utility
             int MinValue = 0;
             if (array.Length > 0)
             {
-                MinValue = array[0];
+                MinValue = array[0] > 0 ? array[0] : 0;
                 for (int i = 0; i < array.Length; i++)
                 {
                     if (array[i] >0)
