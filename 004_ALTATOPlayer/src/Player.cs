@@ -850,6 +850,8 @@ namespace ALTATO.Player
         private void CloseTSMI_Click(object sender, EventArgs e)
         {
             HandlePlayBackPanel.Altato_LocalStopFile(PlayId);
+            timerPlayer.Enabled = false;
+            btnPlay.Tag = "on";
             uc1.Refresh();
             uc1.LabStatus.Visible = true;
             btnPlay.DownImage = Resources._203;
