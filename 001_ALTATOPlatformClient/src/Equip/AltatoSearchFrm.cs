@@ -137,6 +137,7 @@ namespace ALTATO.PlatformClient.Equip
 
         private void ImgBtnMultiAdd_Click(object sender, EventArgs e)     //多选时,执行IPC搜索后,批量添加设备
         {
+            dgvOnvifList.EndEdit();
             for (int i = 0; i < dgvOnvifList.Rows.Count; i++)
             {
                 string strA;
