@@ -55,6 +55,11 @@ namespace ALTATO.PlatformClient.MapMng
             {
                 HandleMapPanel.Altato_StopPreview(returnId);
             }
+            if (Pv1.isVoice)
+            {
+                Altato_Client_Para.Altato_StopVoiceTalk(InitializaClientPara.IntpLogin);
+                Pv1.isVoice = false;
+            }
             this.Close();
         }
 
