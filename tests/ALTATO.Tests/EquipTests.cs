@@ -494,6 +494,16 @@ namespace ALTATO.Tests
             Assert.Equal(new[] { Eng.Ini.IniReadvalue("EquipAdd", "Show5") }, Save("10.9.9.9", "8000", " "));
             Assert.Equal(new[] { Eng.Ini.IniReadvalue("EquipAdd", "Show9") }, Save("127.0.0.1", "8001", "Cam"));
             Assert.Equal(new[] { Eng.Ini.IniReadvalue("EquipAdd", "show11") }, Save("10.9.9.9", "8000", "Cam/1"));
+            // A device that registers itself needs no port.
+            TestEnv.Run(delegate
+            {
+                TestEnv.Get<CheckBox>(add, "chbAutoReg").Checked = true;
+                Text(add, "txtIP").Text = "10.9.9.8";
+                Text(add, "txtport").Text = "";
+                Text(add, "txtName").Text = TestEnv.NewName("Self-registering");
+                TestEnv.Call(add, "btnsave_Click", add, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            });
             TestEnv.Run(delegate { add.Dispose(); });
         }
 

@@ -53,6 +53,13 @@ namespace ALTATO.Tests
                     Assert.Equal("Resume", TestEnv.Get<ImageButton>(player, "btnPlay").Tag);
                     TestEnv.Call(player, "btnStop_Click", player, EventArgs.Empty);
                     Assert.Equal("on", TestEnv.Get<ImageButton>(player, "btnPlay").Tag);
+
+                    // the Close menu item stops it as well, so the next click plays it again
+                    TestEnv.Call(player, "btnPlay_Click", player, EventArgs.Empty);
+                    TestEnv.Call(player, "CloseTSMI_Click", player, EventArgs.Empty);
+                    Assert.False(TestEnv.Get<Timer>(player, "timerPlayer").Enabled);
+                    TestEnv.Call(player, "btnPlay_Click", player, EventArgs.Empty);
+                    Assert.Equal("pause", TestEnv.Get<ImageButton>(player, "btnPlay").Tag);
                     player.Dispose();
                 }
             });

@@ -56,6 +56,39 @@ namespace ALTATO.Tests
         }
 
         [Fact]
+        public void AutoLoginUntickedAtLoginIsSavedOff()
+        {
+            TestEnv.Run(delegate
+            {
+                Form login = NewLoginForm();
+                CheckBox auto = TestEnv.Get<CheckBox>(login, "chbAutoLogin");
+                auto.Checked = true;
+                TestEnv.Call(login, "SetIni");
+                auto.Checked = false;
+                TestEnv.Call(login, "SetIni");
+                login.Dispose();
+            });
+            Assert.False(InitializaClientPara.IsAutoLogin);
+            Assert.Equal("1", new IniFiles(InitializaClientPara.ConfigFilePath + "\\XML\\config.ini").IniReadvalue("SettingDialog", "IsAutoLogin"));
+        }
+
+        [Fact]
+        public void TheLockWindowClosesOnlyForTheLoginPassword()
+        {
+            Form main = TestEnv.LogIn();
+            bool heldOnClose = false;
+            TestEnv.WithDialog<PlatformClient.Login.HookLock>(() => new PlatformClient.Login.HookLock().ShowDialog(main), delegate (PlatformClient.Login.HookLock lockForm)
+            {
+                lockForm.Close();
+                heldOnClose = lockForm.Visible;
+                TestEnv.Get<TextBox>(lockForm, "txtPSD").Text = InitializaClientPara.Password;
+                TestEnv.Call(lockForm, "btnSubmit_Click", lockForm, EventArgs.Empty);
+            });
+            Assert.True(heldOnClose);
+            Assert.True(InitializaClientPara.IsScreenProtected);
+        }
+
+        [Fact]
         public void EmptyUserNameGetsTheFormsWarning()
         {
             var shown = TestEnv.MessagesDuring(delegate
