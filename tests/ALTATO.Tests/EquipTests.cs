@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -470,6 +471,7 @@ namespace ALTATO.Tests
         public void EquipAddRefusesAMissingOrBadAddressPortOrName()
         {
             EquipManageControl ctrl = Control();
+            string area = TestArea(ctrl);
             EquipAdd add = null;
             TestEnv.Run(delegate
             {
@@ -497,6 +499,8 @@ namespace ALTATO.Tests
             // A device that registers itself needs no port.
             TestEnv.Run(delegate
             {
+                ComboBox areas = TestEnv.Get<ComboBox>(add, "cbbAddressID");
+                areas.SelectedItem = areas.Items.Cast<ListItem>().First(item => item.ID == area);
                 TestEnv.Get<CheckBox>(add, "chbAutoReg").Checked = true;
                 Text(add, "txtIP").Text = "10.9.9.8";
                 Text(add, "txtport").Text = "";
