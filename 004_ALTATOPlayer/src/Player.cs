@@ -232,7 +232,7 @@ namespace ALTATO.Player
             // The form has no border (set in Player_Load), so the title panel is the drag handle.
             // Releasing mouse capture and sending system command 0x112 with 0xF012 lets Windows
             // move the window as if its caption were dragged.
-            Altato_Public_Para.SendMessage(Handle, 0x112, 0xF012, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         private void PanelTitle_SizeChanged(object sender, EventArgs e)

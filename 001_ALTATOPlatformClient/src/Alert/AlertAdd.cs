@@ -412,7 +412,7 @@ namespace ALTATO.PlatformClient.Alert
         private void PanelTitle_MouseDown(object sender, MouseEventArgs e)
         {
             Altato_Public_Para.ReleaseCapture();
-            Altato_Public_Para.SendMessage(this.Handle, 0x0112u, 0xF010 + 0x0002, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
     }
 }

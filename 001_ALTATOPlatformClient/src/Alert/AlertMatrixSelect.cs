@@ -362,7 +362,7 @@ namespace ALTATO.PlatformClient.Alert
             // WM_SYSCOMMAND (0x0112) with SC_MOVE plus HTCAPTION (0xF010 + 2) makes Windows drag
             // the window as if its caption were grabbed. Mouse capture is released first so the
             // system move loop can take over.
-            Altato_Public_Para.SendMessage(this.Handle, 0x0112u, 0xF010 + 0x0002, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
     }
 }

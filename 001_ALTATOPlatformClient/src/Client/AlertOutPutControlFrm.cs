@@ -96,7 +96,7 @@ namespace ALTATO.PlatformClient.Client
         private void PanelTitle_MouseDown(object sender, MouseEventArgs e)
         {
             Altato_Public_Para.ReleaseCapture();
-            Altato_Public_Para.SendMessage(this.Handle, 0x112, 0xF012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
     }
 }

@@ -184,7 +184,7 @@ namespace ALTATO.PlatformClient.Client
             // Hands the mouse to the system move loop so the borderless window can be dragged by
             // its title bar. 0x112 is WM_SYSCOMMAND and 0xF012 is SC_MOVE combined with the
             // caption hit code. ReleaseCapture must come first, or the panel keeps the mouse.
-            Altato_Public_Para.SendMessage(this.Handle, 0x112, 0xf012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         #endregion

@@ -803,7 +803,7 @@ namespace ALTATO.PlatformClient.Client
         {
             // This runs for any mouse button, since e.Button is not checked.
             Altato_Public_Para.ReleaseCapture();
-            Altato_Public_Para.SendMessage(Handle, 274, 61458, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         private void ImgBtnLefShow_Click(object sender, EventArgs e)

@@ -301,7 +301,7 @@ namespace ALTATO.PlatformClient.ClientCtrl
             // 0xF012 is SC_MOVE (0xF010) plus HTCAPTION (2). The label is treated as if dragged by
             // a caption, so Windows runs its own move loop, and this call returns only once the
             // button is released, with Location already updated.
-            Utility.Altato_Public_Para.SendMessage(((Label)sender).Handle, WM_SYSCOMMAND, 0xF012, 0);//让窗体消息开始出现消息
+            Utility.Altato_Public_Para.SendMessage(((Label)sender).Handle, WM_SYSCOMMAND, SC_MOVE + HTCAPTION, 0);//让窗体消息开始出现消息
             // Only a move that changes both X and Y is written back. A plain click, or a move
             // along one axis only, leaves the server record as it was.
             if (startX != pan.Location.X && startY != pan.Location.Y)

@@ -432,7 +432,7 @@ namespace ALTATO.PlatformClient.Config
             Altato_Public_Para.ReleaseCapture();
             // Sends WM_SYSCOMMAND with SC_MOVE and the caption hit code, so dragging the custom
             // title panel moves the form.
-            Altato_Public_Para.SendMessage(this.Handle, 0x112, 0xF012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         //修改轮转时间

@@ -483,7 +483,7 @@ namespace ALTATO.PlatformClient.Equip
             Altato_Public_Para.ReleaseCapture();
             // After mouse capture is released, this system command lets Windows move the
             // borderless form as if its title bar were dragged.
-            Altato_Public_Para.SendMessage(this.Handle, 0x112, 0xF012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
         #endregion
 

@@ -188,7 +188,7 @@ namespace ALTATO.PlatformClient.Equip
             // Capture is released before this form sends the message to its own handle, so the
             // title panel no longer holds the mouse.
             Altato_Public_Para.ReleaseCapture();
-            Altato_Public_Para.SendMessage(this.Handle, 274, 61458, 0);	
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);	
         }
 
         protected override void Dispose(bool disposing)

@@ -172,7 +172,7 @@ namespace ALTATO.PlatformClient.Inhot
             // 274 is WM_SYSCOMMAND and 0xF012 is SC_MOVE plus HTCAPTION, so the borderless form is
             // dragged by its title panel. ReleaseCapture must come first to free the mouse capture
             // the panel took on mouse down.
-            Altato_Public_Para.SendMessage(this.Handle, 274, 0xF012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
        

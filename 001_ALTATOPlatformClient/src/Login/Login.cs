@@ -291,7 +291,7 @@ namespace ALTATO.PlatformClient.Login
         {
             Altato_Public_Para.ReleaseCapture();
 
-            Altato_Public_Para.SendMessage(Handle, 274u, 61458, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         private void Login_Load(object sender, EventArgs e)

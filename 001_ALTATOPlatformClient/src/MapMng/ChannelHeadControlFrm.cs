@@ -575,7 +575,7 @@ namespace ALTATO.PlatformClient.MapMng
             Altato_Public_Para.ReleaseCapture();
             // The capture is released before the message is sent, so the press on the title panel
             // is no longer held by that panel when the form handles it.
-            Altato_Public_Para.SendMessage(Handle, 0x0112, 0xF010 + 0x0002, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
         private void PanelTitle_SizeChanged(object sender, EventArgs e)
         {

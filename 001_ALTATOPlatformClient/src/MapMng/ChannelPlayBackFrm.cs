@@ -160,7 +160,7 @@ namespace ALTATO.PlatformClient.MapMng
             Altato_Public_Para.ReleaseCapture();
             // 0x112 is WM_SYSCOMMAND. Sent after ReleaseCapture, it lets the user drag the window
             // by its title panel.
-            Altato_Public_Para.SendMessage(this.Handle, 0x112, 0xF012, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         private void ImgBtnClose_Click(object sender, EventArgs e)

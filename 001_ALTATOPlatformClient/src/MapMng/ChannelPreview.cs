@@ -69,7 +69,7 @@ namespace ALTATO.PlatformClient.MapMng
             // 274 is WM_SYSCOMMAND and 61458 (0xF012) is SC_MOVE plus HTCAPTION, so dragging the
             // title panel moves the window as if its caption were dragged. Mouse capture is
             // released first so the system move loop can take the mouse.
-            Altato_Public_Para.SendMessage(this.Handle, 274u, 61458, 0);
+            Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
         private void PanelTitle_SizeChanged(object sender, EventArgs e)
         {

@@ -333,7 +333,7 @@ namespace ALTATO.PlatformClient.MapMng
                 // 0x0112 is WM_SYSCOMMAND and 0xF010 + 2 is SC_MOVE combined with HTCAPTION. With
                 // mouse capture released first, this lets the user drag the window by its title
                 // panel.
-                Altato_Public_Para.SendMessage(this.Handle, 0x0112, (0xF010 + 0x0002), 0);
+                Altato_Public_Para.SendMessage(this.Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
             }
 
             /// <summary>

@@ -445,7 +445,7 @@ namespace ALTATO.PlatformClient.MatrixMng
             // first, then WM_SYSCOMMAND (0x112) with SC_MOVE combined with HTCAPTION (0xF012)
             // hands the drag to the Windows move loop.
             Altato_Public_Para.ReleaseCapture();
-            Altato_Public_Para.SendMessage(Handle, 0x112, 0xf012, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
 
         private long staPlaySeconds = 0;  //开始播放的时间位置

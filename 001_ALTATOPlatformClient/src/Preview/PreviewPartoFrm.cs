@@ -173,7 +173,7 @@ namespace ALTATO.PlatformClient.Preview
             Altato_Public_Para.ReleaseCapture();
             // 274 is WM_SYSCOMMAND and 61458 is SC_MOVE (0xF010) plus 2, so dragging the title
             // panel moves the form. The capture taken on mouse down has to be released first.
-            Altato_Public_Para.SendMessage(Handle, 274, 61458, 0);
+            Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
         }
     }
 }

@@ -966,7 +966,7 @@ namespace ALTATO.PlatformClient.User
      private void PanelTitle_MouseDown(object sender, MouseEventArgs e)
      {
        Altato_Public_Para.ReleaseCapture();
-       Altato_Public_Para.SendMessage(Handle, 274, 61458, 0);
+       Altato_Public_Para.SendMessage(Handle, Altato_Public_Para.WmSyscommand, Altato_Public_Para.ScMove + Altato_Public_Para.Htcaption, 0);
      }
 
    }
