@@ -895,7 +895,7 @@ namespace ALTATO.BLL
             if (tmpRatioVel != "")
             {
                 // int.Parse throws if the saved ratio is not numeric.
-                PreviewRatio = int.Parse(tmpRatioVel.ToString());
+                PreviewRatio = int.Parse(tmpRatioVel);
             }
             string strTemp = ini.IniReadvalue("AuxiliaryStream", "Content");
 

@@ -90,10 +90,10 @@ namespace ALTATO.PlatformClient.Client
                                     HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
                                     // The uint is converted to int through text. A value above
                                     // int.MaxValue would throw OverflowException here.
-                                    SliderBright.Value = int.Parse(uiLumValue.ToString());
-                                    SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                                    SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                                    SliderTone.Value = int.Parse(uiHueValue.ToString());
+                                    SliderBright.Value = (int)uiLumValue;
+                                    SliderContrast.Value = (int)uiCntValue;
+                                    SliderSaturation.Value = (int)uiStrValue;
+                                    SliderTone.Value = (int)uiHueValue;
                                     // The channel name labels are managed only when this setting
                                     // is "1". A pane without a preview hides them.
                                     if (InitializaClientPara.isDispPrevChFullname == "1")
@@ -134,10 +134,10 @@ namespace ALTATO.PlatformClient.Client
                                     uint uiLumValue = 0, uiCntValue = 0, uiStrValue = 0, uiHueValue = 0;
 
                                     HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
-                                    SliderBright.Value = int.Parse(uiLumValue.ToString());
-                                    SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                                    SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                                    SliderTone.Value = int.Parse(uiHueValue.ToString());
+                                    SliderBright.Value = (int)uiLumValue;
+                                    SliderContrast.Value = (int)uiCntValue;
+                                    SliderSaturation.Value = (int)uiStrValue;
+                                    SliderTone.Value = (int)uiHueValue;
                                     if (InitializaClientPara.isDispPrevChFullname == "1")
                                     {
                                         this.lblChName.Text = InitializaClientData.GetNameByOid(colUrl);
@@ -176,10 +176,10 @@ namespace ALTATO.PlatformClient.Client
                                     uint uiLumValue = 0, uiCntValue = 0, uiStrValue = 0, uiHueValue = 0;
 
                                     HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
-                                    SliderBright.Value = int.Parse(uiLumValue.ToString());
-                                    SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                                    SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                                    SliderTone.Value = int.Parse(uiHueValue.ToString());
+                                    SliderBright.Value = (int)uiLumValue;
+                                    SliderContrast.Value = (int)uiCntValue;
+                                    SliderSaturation.Value = (int)uiStrValue;
+                                    SliderTone.Value = (int)uiHueValue;
                                     if (InitializaClientPara.isDispPrevChFullname == "1")
                                     {
                                         this.lblChName.Text = InitializaClientData.GetNameByOid(colUrl);
@@ -218,10 +218,10 @@ namespace ALTATO.PlatformClient.Client
                                     uint uiLumValue = 0, uiCntValue = 0, uiStrValue = 0, uiHueValue = 0;
 
                                     HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
-                                    SliderBright.Value = int.Parse(uiLumValue.ToString());
-                                    SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                                    SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                                    SliderTone.Value = int.Parse(uiHueValue.ToString());
+                                    SliderBright.Value = (int)uiLumValue;
+                                    SliderContrast.Value = (int)uiCntValue;
+                                    SliderSaturation.Value = (int)uiStrValue;
+                                    SliderTone.Value = (int)uiHueValue;
                                     if (InitializaClientPara.isDispPrevChFullname == "1")
                                     {
                                         this.lblChName.Text = InitializaClientData.GetNameByOid(colUrl);
@@ -283,10 +283,10 @@ namespace ALTATO.PlatformClient.Client
                             uint uiLumValue = 0, uiCntValue = 0, uiStrValue = 0, uiHueValue = 0;
 
                             HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
-                            SliderBright.Value = int.Parse(uiLumValue.ToString());
-                            SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                            SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                            SliderTone.Value = int.Parse(uiHueValue.ToString());
+                            SliderBright.Value = (int)uiLumValue;
+                            SliderContrast.Value = (int)uiCntValue;
+                            SliderSaturation.Value = (int)uiStrValue;
+                            SliderTone.Value = (int)uiHueValue;
                         }
                     }
 
@@ -331,10 +331,10 @@ namespace ALTATO.PlatformClient.Client
                                     uint uiLumValue = 0, uiCntValue = 0, uiStrValue = 0, uiHueValue = 0;
 
                                     HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref uiLumValue, ref uiCntValue, ref uiStrValue, ref uiHueValue);
-                                    SliderBright.Value = int.Parse(uiLumValue.ToString());
-                                    SliderContrast.Value = int.Parse(uiCntValue.ToString());
-                                    SliderSaturation.Value = int.Parse(uiStrValue.ToString());
-                                    SliderTone.Value = int.Parse(uiHueValue.ToString());
+                                    SliderBright.Value = (int)uiLumValue;
+                                    SliderContrast.Value = (int)uiCntValue;
+                                    SliderSaturation.Value = (int)uiStrValue;
+                                    SliderTone.Value = (int)uiHueValue;
                                 }
                                 // The double-click path shows the chosen pane alone, matching the
                                 // region title. The border is redrawn afterwards because the

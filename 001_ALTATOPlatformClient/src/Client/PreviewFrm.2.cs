@@ -750,10 +750,10 @@ namespace ALTATO.PlatformClient.Client
             {
                 uint pColorBrightness = 0, pColorContrast = 0, pColorSaturation = 0, pColorHue = 0;
                 HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref pColorBrightness, ref pColorContrast, ref pColorSaturation, ref pColorHue);
-                SliderBright.Value = int.Parse(pColorBrightness.ToString());
-                SliderContrast.Value = int.Parse(pColorContrast.ToString());
-                SliderSaturation.Value = int.Parse(pColorSaturation.ToString());
-                SliderTone.Value = int.Parse(pColorHue.ToString());
+                SliderBright.Value = (int)pColorBrightness;
+                SliderContrast.Value = (int)pColorContrast;
+                SliderSaturation.Value = (int)pColorSaturation;
+                SliderTone.Value = (int)pColorHue;
                 //配置文件还原时,显示通道名称字段
                 if (InitializaClientPara.isDispPrevChFullname == "1")
                 {

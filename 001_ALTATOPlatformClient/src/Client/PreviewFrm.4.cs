@@ -206,10 +206,10 @@ namespace ALTATO.PlatformClient.Client
                         uint saturation = 0;
                         uint tone = 0;
                         HandlePreviewPanel.Altato_GetPreviewVideoParameter(returnId, ref bright, ref contrast, ref saturation, ref tone);
-                        SliderBright.Value = int.Parse(bright.ToString());
-                        SliderContrast.Value = int.Parse(contrast.ToString());
-                        SliderSaturation.Value = int.Parse(saturation.ToString());
-                        SliderTone.Value = int.Parse(tone.ToString());
+                        SliderBright.Value = (int)bright;
+                        SliderContrast.Value = (int)contrast;
+                        SliderSaturation.Value = (int)saturation;
+                        SliderTone.Value = (int)tone;
 
                         // The channel name is shown only when full names are enabled, and it is
                         // hidden for a tile without a preview.
