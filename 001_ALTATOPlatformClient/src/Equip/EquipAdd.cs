@@ -143,7 +143,7 @@ namespace ALTATO.PlatformClient.Equip
                 }
                 // The text box holds at most 5 characters, so "99999" can reach this test. The
                 // 0..65535 range is also what saveInfo needs when it converts the port to UInt16.
-                if (_port > Convert.ToInt32(65535))
+                if (_port > UInt16.MaxValue)
                 {
                     MessageBox.Show(ALTATO.BLL.Eng.Ini.IniReadvalue("Login", "Show3"), ALTATO.BLL.Eng.Ini.IniReadvalue("Common", "Prompt"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtport.Focus();

@@ -100,7 +100,7 @@ namespace ALTATO.PlatformClient.Login
                     Txtport.Focus();
                     return false;
                 }
-                if (Convert.ToInt32(Txtport.Text.Trim()) > Convert.ToInt32(65535))
+                if (Convert.ToInt32(Txtport.Text.Trim()) > UInt16.MaxValue)
                 {
                     MessageBox.Show(Eng.Ini.IniReadvalue("Login", "Show3"),
                          Eng.Ini.IniReadvalue("Login", "VerificationPrompt"),
