@@ -561,8 +561,8 @@ namespace ALTATO.Player
                         // The value passed is total time × slider position × 10. For example, a
                         // total of 120 with the slider at 50 gives 60000. The slider position is
                         // the 0–100 percentage that timerPlayer_Tick writes.
-                        Int64 shit = Convert.ToInt64((CurTimer * cSliderPLayTime.Value) * 10);
-                        HandlePlayBackPanel.Altato_LocalSetPlayedTimeEx(PlayId, shit);
+                        Int64 playedTime = Convert.ToInt64((CurTimer * cSliderPLayTime.Value) * 10);
+                        HandlePlayBackPanel.Altato_LocalSetPlayedTimeEx(PlayId, playedTime);
                     }
                 }
             }

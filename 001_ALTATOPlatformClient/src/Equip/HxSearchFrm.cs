@@ -164,17 +164,17 @@ namespace ALTATO.PlatformClient.Equip
             dgvHXList.EndEdit();
             for (int i = 0; i < dgvHXList.Rows.Count; i++)
             {
-                string aa;
+                string chk;
                 // A checkbox cell stays null until it is first set, and null counts as unchecked.
                 if (dgvHXList.Rows[i].Cells[0].Value == null)
                 {
-                    aa = "False";
+                    chk = "False";
                 }
                 else
                 {
-                    aa = dgvHXList.Rows[i].Cells[0].Value.ToString();
+                    chk = dgvHXList.Rows[i].Cells[0].Value.ToString();
                 }
-                if (aa == "True")
+                if (chk == "True")
                 {
                     DeviceInfo deviceparam = new DeviceInfo();
                     deviceparam.ipAddr = dgvHXList.Rows[i].Cells[1].Value.ToString().Trim();

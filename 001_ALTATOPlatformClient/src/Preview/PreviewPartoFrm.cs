@@ -89,16 +89,16 @@ namespace ALTATO.PlatformClient.Preview
         }
         private bool checkInput()
         {
-            ListItem s = (ListItem) CbbVIEWPORT.SelectedItem;
+            ListItem presetItem = (ListItem) CbbVIEWPORT.SelectedItem;
             // An item with an empty ID counts as no selection.
-            if (s.ID.Length == 0)
+            if (presetItem.ID.Length == 0)
             {
                 MessageBox.Show(this,Eng.Ini.IniReadvalue("PreviewPartoFrm","show1"),Eng.Ini.IniReadvalue("Common","Prompt"));
                 CbbVIEWPORT.Focus();
                 return false;
             }
-            ListItem ss = (ListItem)cbbSpeed.SelectedItem;
-            if (ss.ID.Length == 0)
+            ListItem speedItem = (ListItem)cbbSpeed.SelectedItem;
+            if (speedItem.ID.Length == 0)
             {
                 MessageBox.Show(this,Eng.Ini.IniReadvalue("PreviewPartoFrm","show2"),Eng.Ini.IniReadvalue("Common","Prompt"));
                 cbbSpeed.Focus();
@@ -110,20 +110,20 @@ namespace ALTATO.PlatformClient.Preview
         {
             if (!checkInput())
                 return;
-            ListItem ss = (ListItem)CbbVIEWPORT.SelectedItem;
+            ListItem presetItem = (ListItem)CbbVIEWPORT.SelectedItem;
             // The hidden Point column keeps the ID minus one, which is the value sent on save.
             // PointName shows the ID itself. For example, ID "3" is stored as Point "2" and shown
             // as "3".
-            int s = int.Parse(ss.ID);
-            s--;
-            ListItem sss = (ListItem)cbbSpeed.SelectedItem;
-            int speed = int.Parse(sss.ID);
+            int point = int.Parse(presetItem.ID);
+            point--;
+            ListItem speedItem = (ListItem)cbbSpeed.SelectedItem;
+            int speed = int.Parse(speedItem.ID);
             // The dwell time is converted to seconds and the date part is ignored. For example,
             // 00:01:30 gives 90.
             int StatyTime = dptStart.Value.Hour * 3600 + dptStart.Value.Minute * 60 + dptStart.Value.Second;
             DataRow newRow = dt.NewRow();
-            newRow["Point"] = s.ToString();
-            newRow["PointName"] = (s + 1).ToString();
+            newRow["Point"] = point.ToString();
+            newRow["PointName"] = (point + 1).ToString();
             newRow["StatyTime"] = StatyTime.ToString();
             // The int is stored as a string because the column type is String.
             newRow["Speed"] = speed;
