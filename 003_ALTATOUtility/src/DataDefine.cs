@@ -1257,8 +1257,8 @@ namespace ALTATO.Utility
             TimerMon = CyclePreview,
             PREVIEW_PATROL = CyclePreview,
             PLAY_STATUS_CYCLE = CyclePreview,
-            bInstantReplay = CyclePreview,//PreviewFrm.4 saves it with iCurCycIndex and PreviewFrm.2 restores it as a patrol
-            Alert = CyclePreview,//PreviewFrm.8 restarts a slot that is still cycling with it
+            bInstantReplay = CyclePreview,//PreviewFrm.PaneSelection saves it with iCurCycIndex and PreviewFrm.PresetsAndLoad restores it as a patrol
+            Alert = CyclePreview,//PreviewFrm.PtzButtons restarts a slot that is still cycling with it
             预览报警 = 5,//treated as a preview by HandlePreviewPanel.Altato_Preview, never set
             Exception = 6//excluded by HandlePreviewXml.CheckIsPlay, never set
         }

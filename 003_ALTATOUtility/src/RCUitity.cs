@@ -773,7 +773,7 @@ namespace ALTATO.Utility
         HOT = PTZ_HEATER_POWER,
 
         //停止
-        CmrMove = PTZ_STOP_ALL,//sent with 0 on mouse-up to stop the drag steering (PreviewFrm.4)
+        CmrMove = PTZ_STOP_ALL,//sent with 0 on mouse-up to stop the drag steering (PreviewFrm.PaneSelection)
         ZoomStop = PTZ_STOP_ALL,//sent when the patrol editor opens (PreviewPartoFrm)
 
         //拉远/变倍-
@@ -854,7 +854,7 @@ namespace ALTATO.Utility
         AutoScan = PTZ_AUTO_SCAN,
         CammerAuto = PTZ_AUTO_SCAN,
         AUTO = PTZ_AUTO_SCAN,
-        stopScan = PTZ_AUTO_SCAN,//PreviewFrm.12 toggles the scan with it, start and stop
+        stopScan = PTZ_AUTO_SCAN,//PreviewFrm.Keyboard toggles the scan with it, start and stop
         ALTATO_CAMERA_SPSCAN = PTZ_AUTO_SCAN,
 
         //预置点
