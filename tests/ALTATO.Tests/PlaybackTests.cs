@@ -81,6 +81,14 @@ namespace ALTATO.Tests
             return TestEnv.Run(() => TestEnv.Get<int>(pb, "PLaySeconds"));
         }
 
+        /// <summary>The cursor as the window's timer next moves it, so it is not a tick old.</summary>
+        private static int MovedCursor(PlayBackControl pb)
+        {
+            int before = Cursor(pb), now = before;
+            TestEnv.WaitFor(() => (now = TestEnv.Get<int>(pb, "PLaySeconds")) != before);
+            return now;
+        }
+
         private static string Tag(PlayBackControl pb)
         {
             return TestEnv.Run(() => (string)TestEnv.Get<ImageButton>(pb, "btnPlay").Tag);
@@ -148,13 +156,14 @@ namespace ALTATO.Tests
             Assert.True(TestEnv.WaitFor(() => Playing("pvb1") && Playing("pvb2"), 4000));
             int from = Cursor(pb);
             Assert.InRange(from, 28800, 28810);
+            from = MovedCursor(pb);
             Thread.Sleep(3000);
-            Assert.InRange(Cursor(pb) - from, 16, 40);
+            Assert.InRange(MovedCursor(pb) - from, 16, 40);
             // slower than normal: 1/2
             TestEnv.Run(delegate { TestEnv.Get<ColorSlider>(pb, "tbSpeed").Value = -1; });
-            from = Cursor(pb);
+            from = MovedCursor(pb);
             Thread.Sleep(4000);
-            Assert.InRange(Cursor(pb) - from, 1, 3);
+            Assert.InRange(MovedCursor(pb) - from, 1, 3);
             Click(pb, "btnStop_Click");
         }
 
