@@ -134,9 +134,12 @@ static int media_file(const char *folder, const char *channel, const char *ext, 
     if (len && dir[len - 1] == '/') dir[len - 1] = '\0';
     if (mkdirs(dir[0] ? dir : ".") != 0) return -1;
     safe_name(attr(tree_find(channel), "sn"), sn, sizeof sn);
-    client_fmt(now, when, sizeof when, "%Y%m%d%H%M%S");
-    snprintf(path, n, "%s/%s_%s%03d%s", dir[0] ? dir : ".", sn[0] ? sn : "channel", when, (int)(now % 1000), ext);
-    return 0;
+    /* Two pictures taken in the same millisecond each keep their own file. */
+    for (;; now++) {
+        client_fmt(now, when, sizeof when, "%Y%m%d%H%M%S");
+        snprintf(path, n, "%s/%s_%s%03d%s", dir[0] ? dir : ".", sn[0] ? sn : "channel", when, (int)(now % 1000), ext);
+        if (access(path, F_OK) != 0) return 0;
+    }
 }
 
 /* ---- recordings --------------------------------------------------------------------------------- */
