@@ -319,17 +319,14 @@ namespace ALTATO.PlatformClient.MapMng
                         if (dtSourceSearchReturn.Rows.Count > 0)
                         {
                             PlayVideo = HandlePlaybackXml.LoadServerFileVideo(dtSourceSearchReturn, 2, DataDefine.ERecordPlace.NRU.ToString("d"), ListType.ID, time1.ToString(), time2.ToString(), QueryTime);
-                            timeRulerVideo.dtSelected=QueryTime;
-                            timeRulerVideo.itme =PlayVideo;                           
-                            timeRulerVideo.ScheduleBar_Resize(sender, e);
                         }
                         else
                         {
                             PlayVideo = new PlayBack[0];
-                            timeRulerVideo.dtSelected = QueryTime;
-                            timeRulerVideo.itme = PlayVideo;
-                            timeRulerVideo.ScheduleBar_Resize(sender, e);
                         }
+                        timeRulerVideo.dtSelected=QueryTime;
+                        timeRulerVideo.itme =PlayVideo;
+                        timeRulerVideo.ScheduleBar_Resize(sender, e);
                         break;
                     //设备位置
                     case DataDefine.ERecordPlace.Device:
