@@ -94,20 +94,25 @@ namespace ALTATO.PlatformClient.MapMng
                 this.FormClosed += new FormClosedEventHandler(ChannelsPreviewByGroup_FormClosed);
             }
 
+            /// <summary>
+            /// However the window closes, all playing previews are stopped before the status timer
+            /// stops. Rows are left as they are because the form is going away.
+            /// </summary>
             private void ChannelsPreviewByGroup_FormClosed(object sender, FormClosedEventArgs e)
             {
-                // The status timer still running means the previews have not been stopped yet.
-                if (timerPrevStatus.Enabled)
+                if (dt.Rows.Count > 0)
                 {
-                    timerPrevStatus.Stop();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        if (dt.Rows[i]["isPlay"].ToString() == "1")
+                        DataRow dr = dt.Rows[i];
+                        if (dr["isPlay"].ToString() == "1")
                         {
-                            HandleMapPanel.Altato_StopPreview(Convert.ToInt32(dt.Rows[i]["ReturnId"]));
+                            Int32 returnId = Convert.ToInt32(dr["ReturnId"]);
+                            HandleMapPanel.Altato_StopPreview(returnId);
                         }
                     }
                 }
+                timerPrevStatus.Stop();
             }
 
             private void ChannelsPreviewByGroup_Load(object sender, EventArgs e)
@@ -197,25 +202,8 @@ namespace ALTATO.PlatformClient.MapMng
                 ImgBtnClose.Location = new Point(PanelTitle.Width - 33, 3);
             }
 
-            /// <summary>
-            /// All playing previews are stopped before the status timer stops and the window
-            /// closes. Rows are left as they are because the form is going away.
-            /// </summary>
             private void ImgBtnClose_Click(object sender, EventArgs e)
             {
-                if (dt.Rows.Count > 0)
-                {
-                    for (int i = 0; i < dt.Rows.Count; i++)
-                    {
-                        DataRow dr = dt.Rows[i];
-                        if (dr["isPlay"].ToString() == "1")
-                        {
-                            Int32 returnId = Convert.ToInt32(dr["ReturnId"]);
-                            HandleMapPanel.Altato_StopPreview(returnId);
-                        }
-                    }
-                }
-                timerPrevStatus.Stop();
                 this.Close();
             }
 
