@@ -100,10 +100,11 @@ namespace ALTATO.PlatformClient.Client
                         if (pInfo.Status == 0) continue;
                         string sConID = pInfo.PreviewSrc;
                         if (null == sConID || sConID == "") continue;
-                        // A preview belongs to this recorder when its source contains the recorder
-                        // oid as a whole segment followed by a backslash. The separators keep
-                        // recorder "1" from matching a source such as "12\5" or "21\5".
-                        if (!sConID.StartsWith(serID + "\\") && sConID.IndexOf("\\" + serID + "\\") == -1) continue;
+                        // A preview belongs to this recorder when its source starts with the recorder
+                        // oid, a path from the root, followed by a backslash. The separator keeps
+                        // recorder "\area=1\dvr=1" from matching "\area=1\dvr=12\enc=5", and starting
+                        // there keeps it from matching a longer path that ends the same way.
+                        if (!sConID.StartsWith(serID + "\\")) continue;
                         {
                             // nums counts the handles stored so far and is passed as the count, so
                             // only the filled part of pLogID is used. The array holds 64 entries.
@@ -122,7 +123,7 @@ namespace ALTATO.PlatformClient.Client
                         if (pInfo.Status == 0) continue;
                         string sConID = pInfo.PreviewSrc;
                         if (null == sConID || sConID == "") continue;
-                        if (!sConID.StartsWith(serID + "\\") && sConID.IndexOf("\\" + serID + "\\") == -1) continue;
+                        if (!sConID.StartsWith(serID + "\\")) continue;
                         {
                             UcPreviewCtl usc = ReserchUcByOrder("Pv" + (i + 1).ToString());
                             usc.lblChName.Text = "";
