@@ -393,7 +393,7 @@ namespace ALTATO.PlatformClient.MapMng
             private void panelAll_DragEnter(object sender, DragEventArgs e)
             {
                 TreeNode node = e.Data.GetData("System.Windows.Forms.TreeNode") as TreeNode;
-                if (node != null && node == DragNote && node.Tag is TreeStruct && ((TreeStruct)node.Tag).kind == DataDefine.AltatoKindType.AMCU_CAMERA.ToString("d"))
+                if (node != null && node == DragNote && ((TreeStruct)node.Tag).kind == DataDefine.AltatoKindType.AMCU_CAMERA.ToString("d"))
                 {
                     e.Effect = DragDropEffects.Move;
                 }
