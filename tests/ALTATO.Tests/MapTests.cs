@@ -219,6 +219,22 @@ namespace ALTATO.Tests
         }
 
         [Fact]
+        public void ADeviceEditReloadsMapManagementWhichStaysSubscribedOnce()
+        {
+            Form frm = TestEnv.OpenModule(OpenForm.MapManageForm, true);
+            MapManageControl ctrl = TestEnv.Get<MapManageControl>(frm, "mapManageControl1");
+            PlatformClient.Main.Mainfrm main = (PlatformClient.Main.Mainfrm)InitializaClientPara.MsgFrm;
+            TestEnv.Run(delegate
+            {
+                // Device management raises this after each add, edit or delete.
+                main.OnLoadingEvent(EventArgs.Empty);
+                main.OnLoadingEvent(EventArgs.Empty);
+            });
+            foreach (string name in new[] { "MessageSendHandleLoadingClick", "MessageSendHandleClick" })
+                Assert.Single(TestEnv.Get<Delegate>(main, name).GetInvocationList(), d => d.Target == ctrl);
+        }
+
+        [Fact]
         public void MapWithoutNameOrImageGetsItsMessageAndIsNotMade()
         {
             Form frm = TestEnv.OpenModule(OpenForm.MapManageForm, true);

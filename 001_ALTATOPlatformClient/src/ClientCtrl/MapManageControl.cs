@@ -937,7 +937,10 @@ namespace ALTATO.PlatformClient.ClientCtrl
         {
             frm = (Main.Mainfrm)BLL.InitializaClientPara.MsgFrm;
             // These subscriptions on the main form are removed again in MapManageControl_Disposed,
-            // so the form stops calling into a disposed control.
+            // so the form stops calling into a disposed control. The loading event runs this
+            // again, so any earlier copy is removed first and each handler stays subscribed once.
+            frm.MessageSendHandleClick -= new Main.Mainfrm.EquipCallBackEventHander(frm_MessageSendHandleClick);
+            frm.MessageSendHandleLoadingClick -= new Main.Mainfrm.LoadingEventHander(frm_MessageSendHandleLoadingClick);
             frm.MessageSendHandleClick += new Main.Mainfrm.EquipCallBackEventHander(frm_MessageSendHandleClick);
             frm.MessageSendHandleLoadingClick += new Main.Mainfrm.LoadingEventHander(frm_MessageSendHandleLoadingClick);
         }
