@@ -355,6 +355,29 @@ namespace ALTATO.Tests
         }
 
         [Fact]
+        public void ABatchAddThatThePlatformRefusesIsReportedByEachLanSearchDialog()
+        {
+            TestEnv.LogIn();
+            // The area the dialogs were opened for is gone, so the platform refuses the add.
+            Form[] dialogs = TestEnv.Run(() => new Form[]
+            {
+                new OnVifSearchFrm("\\area=999"), new HxSearchFrm("\\area=999"),
+                new AltatoSearchFrm("\\area=999", "6000"), new XMSearchFrm("\\area=999")
+            });
+            foreach (Form dialog in dialogs)
+            {
+                var shown = TestEnv.MessagesDuring(delegate
+                {
+                    DataGridView list = TestEnv.Get<DataGridView>(dialog, dialog is HxSearchFrm ? "dgvHXList" : "dgvOnvifList");
+                    list.Rows.Add(true, "127.0.0.9", "8000", "Hall camera", "admin", "admin");
+                    TestEnv.Call(dialog, "ImgBtnMultiAdd_Click", dialog, EventArgs.Empty);
+                    dialog.Dispose();
+                });
+                Assert.Equal(new List<string> { Eng.Ini.IniReadvalue("Common", "Oprfail") }, shown);
+            }
+        }
+
+        [Fact]
         public void StorageServerPlanRoutesAndDisksAreSeenAgainOnReopening()
         {
             EquipManageControl ctrl = Control();

@@ -162,9 +162,10 @@ namespace ALTATO.PlatformClient.Equip
                     dev.devtype = int.Parse(strDevTypeId);
 
                     string strCfg = "";
-                    // The result of each add is ignored; a failed device does not stop the others.
-                    if (Altato_Config_Para.Altato_AddDeviceInfoToTree(InitializaClientPara.IntpLogin,parentID, ref dev, "123", strCfg) == DataDefine.Success)
-                    {                        
+                    // A failed add is reported and does not stop the others.
+                    if (Altato_Config_Para.Altato_AddDeviceInfoToTree(InitializaClientPara.IntpLogin,parentID, ref dev, "123", strCfg) != DataDefine.Success)
+                    {
+                        MessageBox.Show(this, Ini.IniReadvalue("Common", "Oprfail"), Ini.IniReadvalue("Common", "Prompt"));
                     }
                 }
             }

@@ -195,7 +195,10 @@ namespace ALTATO.PlatformClient.Equip
                     deviceparam.devkind = 2;
                     deviceparam.devtype = 4003;
                     string veddevid = "";
-                    Altato_Config_Para.Altato_AddDeviceInfoToTree(InitializaClientPara.IntpLogin, parentID, ref deviceparam, "123", veddevid);
+                    if (Altato_Config_Para.Altato_AddDeviceInfoToTree(InitializaClientPara.IntpLogin, parentID, ref deviceparam, "123", veddevid) != DataDefine.Success)
+                    {
+                        MessageBox.Show(this, Ini.IniReadvalue("Common", "Oprfail"), Ini.IniReadvalue("Common", "Prompt"));
+                    }
                 }
             }
             XmlToTree.OPERAT_SUCESS_LOAD_INFO();

@@ -186,10 +186,11 @@ namespace ALTATO.PlatformClient.Equip
                     deviceInfo.devkind = 2;
                     deviceInfo.devtype = 6001;//onvif设备
                     string strresult = "";
-                    // Each ticked row is added on its own, so a failure on one does not stop the
-                    // rest.
+                    // Each ticked row is added on its own, so a failure on one is reported and does
+                    // not stop the rest.
                     if (Altato_Config_Para.Altato_AddDeviceInfoToTree(InitializaClientPara.IntpLogin, parentID, ref deviceInfo, "123", strresult) != DataDefine.Success)   // 新增设备
                     {
+                        MessageBox.Show(this, Ini.IniReadvalue("Common", "Oprfail"), Ini.IniReadvalue("Common", "Prompt"));
                     }
                 }
             }

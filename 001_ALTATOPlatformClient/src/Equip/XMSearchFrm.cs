@@ -159,6 +159,7 @@ namespace ALTATO.PlatformClient.Equip
                        strXmlRetun)
                      != DataDefine.Success)
                     {
+                        MessageBox.Show(this, Ini.IniReadvalue("Common", "Oprfail"), Ini.IniReadvalue("Common", "Prompt"));
                     }
                 }
             }
