@@ -172,6 +172,25 @@ namespace ALTATO.Tests
         }
 
         [Fact]
+        public void OpenAllAndCloseAllOnAMobileRecorderPlayAndStopItsChannels()
+        {
+            PreviewFrm frm = OpenPreview();
+            TestEnv.Run(delegate
+            {
+                TreeNode dvr = Node(frm, "TVList", EntranceDvr);
+                TreeStruct ts = (TreeStruct)dvr.Tag;
+                ts.kind = DataDefine.AltatoKindType.DEVICE_MDVR.ToString("d");
+                dvr.Tag = ts;
+                RightClickNode(frm, EntranceDvr);
+                Assert.True(TestEnv.Get<ToolStripMenuItem>(frm, "TsmiOpenDVRAll").Available);
+                TestEnv.Call(frm, "TsmiOpenDVRAll_Click", null, EventArgs.Empty);
+                Assert.Equal(dvr.Nodes.Count, Array.FindAll(Items(), i => (i.PreviewSrc ?? "").StartsWith(EntranceDvr + "\\")).Length);
+                TestEnv.Call(frm, "TsmiDVRCloseAllPrev_Click", null, EventArgs.Empty);
+                Assert.Empty(Array.FindAll(Items(), i => (i.PreviewSrc ?? "").StartsWith(EntranceDvr + "\\")));
+            });
+        }
+
+        [Fact]
         public void TheDeviceListFollowsADeviceGoingOffAndOnLine()
         {
             PreviewFrm frm = OpenPreview();

@@ -91,7 +91,7 @@ namespace ALTATO.PlatformClient.Client
         private void TsmiDVRCloseAllPrev_Click(object sender, EventArgs e) {
             if (Node != null) {
                 TreeStruct tss = (TreeStruct)Node.Tag;
-                if (tss.kind == ((int)AltatoKindType.DVR).ToString("d")) {
+                if (tss.kind == ((int)AltatoKindType.DVR).ToString("d") || tss.kind == AltatoKindType.DEVICE_MDVR.ToString("d")) {
                     uint nums = 0;
                     int[] pLogID = new int[64];
                     string serID = tss.oid;
@@ -229,13 +229,13 @@ namespace ALTATO.PlatformClient.Client
         }
 
         /// <summary>
-        /// Only a node of recorder kind sends a reboot. The command goes to the node's oid, and
-        /// selecting any other kind does nothing.
+        /// Only a node of recorder kind (DVR or MDVR) sends a reboot. The command goes to the
+        /// node's oid, and selecting any other kind does nothing.
         /// </summary>
         private void TsmiReboot_Click(object sender, EventArgs e) {
             if (Node != null) {
                 TreeStruct tss = (TreeStruct)Node.Tag;
-                if (tss.kind == ((int)AltatoKindType.DVR).ToString("d")) {
+                if (tss.kind == ((int)AltatoKindType.DVR).ToString("d") || tss.kind == AltatoKindType.DEVICE_MDVR.ToString("d")) {
                     Altato_Client_Para.Altato_RebootDevice(InitializaClientPara.IntpLogin, tss.oid);
                 }
             }

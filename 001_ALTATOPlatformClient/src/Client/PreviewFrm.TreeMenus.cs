@@ -705,9 +705,9 @@ namespace ALTATO.PlatformClient.Client
             {
                 TreeStruct ts = (TreeStruct)Node.Tag;
 
-                // Only the DVR kind, not MDVR, opens all channels in one batch call; nodes of kind
-                // "-1" are opened one at a time further down.
-                if (ts.kind == AltatoKindType.DEVICE_DVR.ToString("d"))
+                // The DVR and MDVR kinds, for which the tree menus show this item, open all
+                // channels in one batch call; nodes of kind "-1" are opened one at a time further down.
+                if (ts.kind == AltatoKindType.DEVICE_DVR.ToString("d") || ts.kind == AltatoKindType.DEVICE_MDVR.ToString("d"))
                 {
                     uint iPreviewNumber = (uint)Node.Nodes.Count;
                     // InfoStream and previewid below are fixed at 64 entries, so a device with
