@@ -43,9 +43,11 @@ namespace ALTATO.BLL
         {
             XmlDocument userXml = new XmlDocument();
             GetUserPurview(ref userXml, xmlstr);
-            // The result is null when no userinfo element has a name equal to LogName, and the
-            // next lookup of ChildNodes then throws.
+            // The result is null when no userinfo element has a name equal to LogName; the rights
+            // are then unknown, so this fails with the message for that case.
             XmlNode userInfoNode = getAreaXmlNote(userXml);
+            if (userInfoNode == null)
+                throw new Exception(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"));
             DataTable dt = new DataTable();//用来存储用户权限的dt
             dt.Columns.Add("oid", Type.GetType("System.String"));
             dt.Columns.Add("rightMask", Type.GetType("System.String"));
@@ -108,6 +110,8 @@ namespace ALTATO.BLL
             XmlDocument userXml = new XmlDocument();
             GetUserPurview(ref userXml);
             XmlNode userInfoNode = getAreaXmlNote(userXml);
+            if (userInfoNode == null)
+                throw new Exception(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"));
             DataTable dt = new DataTable();//用来存储用户权限的dt
             dt.Columns.Add("oid", Type.GetType("System.String"));
             dt.Columns.Add("rightMask", Type.GetType("System.String"));

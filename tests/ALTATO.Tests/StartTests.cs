@@ -117,6 +117,23 @@ namespace ALTATO.Tests
         }
 
         [Fact]
+        public void RightsOfAUserTheServerListsUnderAnotherSpellingFailWithTheirMessage()
+        {
+            TestEnv.LogIn();
+            string name = InitializaClientPara.LogName;
+            InitializaClientPara.LogName = "Admin";
+            try
+            {
+                Exception e = Assert.ThrowsAny<Exception>(() => TestEnv.Run(InitiallizaClientPurview.InitiaUserinfo));
+                Assert.Equal(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"), e.InnerException.Message);
+            }
+            finally
+            {
+                InitializaClientPara.LogName = name;
+            }
+        }
+
+        [Fact]
         public void BadServerAddressGetsTheFormsWarning()
         {
             var shown = TestEnv.MessagesDuring(delegate
