@@ -43,11 +43,9 @@ namespace ALTATO.BLL
         {
             XmlDocument userXml = new XmlDocument();
             GetUserPurview(ref userXml, xmlstr);
-            // The result is null when no userinfo element has a name equal to LogName; the rights
-            // are then unknown, so this fails with the message for that case.
+            // Throws with the message for unknown rights when no userinfo element has a name
+            // equal to LogName.
             XmlNode userInfoNode = getAreaXmlNote(userXml);
-            if (userInfoNode == null)
-                throw new Exception(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"));
             DataTable dt = new DataTable();//用来存储用户权限的dt
             dt.Columns.Add("oid", Type.GetType("System.String"));
             dt.Columns.Add("rightMask", Type.GetType("System.String"));
@@ -110,8 +108,6 @@ namespace ALTATO.BLL
             XmlDocument userXml = new XmlDocument();
             GetUserPurview(ref userXml);
             XmlNode userInfoNode = getAreaXmlNote(userXml);
-            if (userInfoNode == null)
-                throw new Exception(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"));
             DataTable dt = new DataTable();//用来存储用户权限的dt
             dt.Columns.Add("oid", Type.GetType("System.String"));
             dt.Columns.Add("rightMask", Type.GetType("System.String"));
@@ -321,6 +317,9 @@ namespace ALTATO.BLL
                     break;
                 }
             }
+            // Without the user's entry the rights are unknown, so loading them fails here.
+            if (userInfoNode == null)
+                throw new Exception(Eng.Ini.IniReadvalue("InitiallizaClientPurview", "show1"));
             return userInfoNode;
         }
 

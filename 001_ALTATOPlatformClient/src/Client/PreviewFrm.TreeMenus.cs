@@ -706,7 +706,8 @@ namespace ALTATO.PlatformClient.Client
                 TreeStruct ts = (TreeStruct)Node.Tag;
 
                 // The DVR and MDVR kinds, for which the tree menus show this item, open all
-                // channels in one batch call; nodes of kind "-1" are opened one at a time further down.
+                // channels in one batch call; nodes of kind "-1" are opened one at a time further
+                // down.
                 if (ts.kind == AltatoKindType.DEVICE_DVR.ToString("d") || ts.kind == AltatoKindType.DEVICE_MDVR.ToString("d"))
                 {
                     uint iPreviewNumber = (uint)Node.Nodes.Count;
